@@ -1,0 +1,14 @@
+namespace DRAROTIA.Core.SystemFields
+{
+	/// <summary>
+	/// Member order fixes the numeric values, so inserting members shifts any stored integers.
+	/// </summary>
+	public enum TempFieldType
+	{
+		Text,
+		Number,
+		Date,
+		Boolean,
+		Image
+	}
+}

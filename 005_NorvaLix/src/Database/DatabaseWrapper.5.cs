@@ -1,0 +1,639 @@
+using NorvaLix.src.Configuration;
+using NorvaLix.src.Database.src;
+using NorvaLix.src.Database.Wrappers;
+using NorvaLix.src.DataStructures;
+using NorvaLix.src.Logging;
+using DRAROTIA.Core.Enums;
+using DRAROTIA.Core.Models;
+using DRAROTIA.Core.State;
+using DRAROTIA.Core.UniC10;
+using Newtonsoft.Json;
+using Oracle.ManagedDataAccess.Client;
+using SDKShim;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Numerics;
+using System.Windows.Forms;
+
+namespace NorvaLix.src.Database
+{
+    public partial class DatabaseWrapper
+    {
+        public List<string> SearchSystemData(DbSearchRequest searchData, List<string> filteredIDs)
+        {
+            List<string> list = new List<string>();
+            if (filteredIDs.Count == 0)
+            {
+                return list;
+            }
+            string text = "";
+            if (!string.IsNullOrEmpty(searchData.searchTerm))
+            {
+                foreach (object searchColumn in searchData.searchColumns)
+                {
+                    if (!(searchColumn is SystemField))
+                    {
+                        continue;
+                    }
+                    SystemField systemField = (SystemField)searchColumn;
+                    if (!(systemField.type == DB_DataType.BIT))
+                    {
+                        switch (systemField.systemField)
+                        {
+                        case ESystemField.CARDID:
+                        case ESystemField.CARDHOLDERNAME:
+                        case ESystemField.CARDHOLDERSURNAME:
+                        case ESystemField.CARDHOLDERID:
+                            text = text + string.Format("[{0}].[{1}] LIKE '%{2}%' OR ", DB_Tables.CUSTOMERS, systemField.systemFieldName, EscStr(searchData.searchTerm));
+                            break;
+                        }
+                    }
+                }
+                if (text.EndsWith("OR "))
+                {
+                    text = text.Substring(0, text.Length - 4);
+                }
+            }
+            else
+            {
+                return filteredIDs;
+            }
+            if (!string.IsNullOrEmpty(text))
+            {
+                string sQLSelectStatement = string.Format("SELECT [{0}].[{1}] ", DB_Tables.CUSTOMERS, CustomerTableReference.CUSTOMERID) + $"FROM {dBConfiguration.schema}{DB_Tables.CUSTOMERS} " + "WHERE " + text + ";";
+                try
+                {
+                    List<List<object>> list2 = database.Select(sQLSelectStatement);
+                    foreach (List<object> item in list2)
+                    {
+                        string text3 = Convert.ToString(item[0]);
+                        if (!string.IsNullOrEmpty(text3))
+                        {
+                            list.Add(text3);
+                        }
+                    }
+                    list = list.Distinct().ToList<string>();
+                    if (list.Count > 0)
+                    {
+                        list = filteredIDs.Intersect(list).ToList<string>();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    ErrorLog.CreateEntry("Database", ex.Message, LogType.ERROR);
+                }
+            }
+            return list;
+        }
+
+        public List<string> FilterSystemData(SystemConfiguration sysConfig, DbSearchRequest searchData, List<DbFilterElement> filterRequests, ref bool sortBySystem, string orderBy = "", bool asc = true)
+        {
+            List<string> list = new List<string>();
+            string text = "";
+            if (!string.IsNullOrEmpty(orderBy))
+            {
+                bool flag = false;
+                foreach (object searchColumn in searchData.searchColumns)
+                {
+                    if (!(searchColumn is SystemField))
+                    {
+                        continue;
+                    }
+                    SystemField systemField = (SystemField)searchColumn;
+                    if (systemField.systemField.ToString().Equals(orderBy))
+                    {
+                        flag = true;
+                        orderBy = systemField.systemFieldName;
+                        sortBySystem = true;
+                        break;
+                    }
+                }
+                if (flag)
+                {
+                    text = $"ORDER BY [{DB_Tables.CUSTOMERS}].[{orderBy}] {((!asc) ? "DESC" : "ASC")}";
+                }
+                else
+                {
+                    CustomerTableReference customerTableReference = CustomerTableReference.CUSTOMERID;
+                    text = $"ORDER BY [{DB_Tables.CUSTOMERS}].[{customerTableReference}] ASC";
+                }
+            }
+            else
+            {
+                CustomerTableReference customerTableReference = CustomerTableReference.CUSTOMERID;
+                text = $"ORDER BY [{DB_Tables.CUSTOMERS}].[{customerTableReference}] ASC";
+            }
+            string text2 = $"SELECT [{DB_Tables.CUSTOMERS}].[{CustomerTableReference.CUSTOMERID}] " + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMERS}]";
+            string text3 = $"([{DB_Tables.CUSTOMERS}].[{CustomerTableReference.CUSTOMERREFTABLE}]={sysConfig.activeTableID}) AND (";
+            if (text3.EndsWith(" OR "))
+            {
+                text3 = text3.Substring(0, text3.Length - 4);
+                text3 += ")";
+            }
+            else
+            {
+                text3 = text3.Substring(0, text3.Length - 6);
+            }
+            string text4 = "";
+            if (!string.IsNullOrEmpty(text3))
+            {
+                text4 = "(" + text3 + ")";
+            }
+            string text5 = "";
+            bool flag2 = false;
+            foreach (DbFilterElement filterRequest in filterRequests)
+            {
+                if (filterRequest.systemColumn == null)
+                {
+                    continue;
+                }
+                switch (filterRequest.filterType)
+                {
+                case DbFilterElementType.CARDTYPE:
+                {
+                    flag2 = true;
+                    string text9 = "";
+                    switch (filterRequest.condition)
+                    {
+                    case DbFilterCondition.NULL:
+                        text9 = $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
+                        text5 = text5 + "(" + text9 + ") AND ";
+                        break;
+                    case DbFilterCondition.NOT_NULL:
+                    {
+                        text9 += $"[{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}] IN (";
+                        if (frmMainApp.GetCurrentUser().userRole.cardTypesList.Count <= 0)
+                        {
+                            break;
+                        }
+                        foreach (IDO360_CardType cardTypes in frmMainApp.GetCurrentUser().userRole.cardTypesList)
+                        {
+                            text9 += $"{cardTypes.cardTypeId},";
+                        }
+                        if (text9.EndsWith(","))
+                        {
+                            text9 = text9.Substring(0, text9.Length - 1);
+                            text9 += ")";
+                            text5 = text5 + "(" + text9 + ") AND ";
+                        }
+                        break;
+                    }
+                    case DbFilterCondition.VALUE:
+                    {
+                        text9 += $"[{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}] IN (";
+                        foreach (int cardTypeId in filterRequest.cardTypeIds)
+                        {
+                            text9 += $"{cardTypeId},";
+                        }
+                        if (text9.EndsWith(","))
+                        {
+                            text9 = text9.Substring(0, text9.Length - 1);
+                            text9 += ")";
+                            text5 = text5 + "(" + text9 + ") AND ";
+                        }
+                        break;
+                    }
+                    }
+                    break;
+                }
+                case DbFilterElementType.DATETIME_BASIC:
+                {
+                    string text7 = "";
+                    if (filterRequest.condition == DbFilterCondition.NULL)
+                    {
+                        text7 += $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
+                    }
+                    else
+                    {
+                        text7 += $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] IS NOT NULL";
+                    }
+                    text5 = text5 + "(" + text7 + ") AND ";
+                    break;
+                }
+                case DbFilterElementType.DATETIME_SPECIFIC:
+                {
+                    string text6 = "";
+                    text6 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.specificDate.ToString("yyyy-MM-dd") + "T00:00:00' AND " + $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.specificDate.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
+                    text5 = text5 + "(" + text6 + ") AND ";
+                    break;
+                }
+                case DbFilterElementType.DATETIME_FROM:
+                {
+                    string text12 = "";
+                    text12 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] >=#{filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 00:00:00#");
+                    text5 = text5 + "(" + text12 + ") AND ";
+                    break;
+                }
+                case DbFilterElementType.DATETIME_TO:
+                {
+                    string text13 = "";
+                    text13 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] < ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] <=#{filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 23:59:59#");
+                    text5 = text5 + "(" + text13 + ") AND ";
+                    break;
+                }
+                case DbFilterElementType.DATETIME_FROM_TO:
+                {
+                    string text8 = "";
+                    text8 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00' " + $"AND [{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
+                    text5 = text5 + "(" + text8 + ") AND ";
+                    break;
+                }
+                case DbFilterElementType.OTHER:
+                {
+                    string text14 = "";
+                    if (filterRequest.condition == DbFilterCondition.NULL)
+                    {
+                        text14 += $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
+                    }
+                    else if (string.IsNullOrEmpty(filterRequest.notNullValue))
+                    {
+                        text14 += $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] IS NOT NULL";
+                    }
+                    else
+                    {
+                        text14 += $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}]='{EscStr(filterRequest.notNullValue)}'";
+                    }
+                    text5 = text5 + "(" + text14 + ") AND ";
+                    break;
+                }
+                }
+            }
+            if (!flag2)
+            {
+                string text10 = $"[{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}] IN (";
+                if (frmMainApp.GetCurrentUser().userRole.cardTypesList.Count == 0)
+                {
+                    text10 = $"[{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}] IS NULL OR [{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}]=0";
+                    text5 = text5 + "(" + text10 + ") AND ";
+                }
+                else
+                {
+                    foreach (IDO360_CardType cardTypes2 in frmMainApp.GetCurrentUser().userRole.cardTypesList)
+                    {
+                        text10 += $"{cardTypes2.cardTypeId},";
+                    }
+                    if (text10.EndsWith(","))
+                    {
+                        text10 = text10.Substring(0, text10.Length - 1);
+                        text10 += ")";
+                    }
+                    text5 += $"({text10} OR [{RequiredCustomerFields.CARDTYPE}] IS NULL OR [{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}]=0) AND ";
+                }
+            }
+            if (text5.EndsWith(" AND "))
+            {
+                text5 = text5.Substring(0, text5.Length - 5);
+            }
+            string text11 = "";
+            bool flag3 = !string.IsNullOrEmpty(text4) && !string.IsNullOrEmpty(text5);
+            if (!string.IsNullOrEmpty(text3) || !string.IsNullOrEmpty(text5))
+            {
+                text11 = " WHERE (" + text4 + ((!flag3) ? "" : " AND ") + text5 + ")";
+            }
+            text2 += text11;
+            if (!string.IsNullOrEmpty(text))
+            {
+                text2 = $"{text2} {text}";
+            }
+            text2 += ";";
+            try
+            {
+                List<List<object>> list2 = database.Select(text2);
+                foreach (List<object> item in list2)
+                {
+                    if (!string.IsNullOrEmpty(Convert.ToString(item[0])))
+                    {
+                        list.Add(Convert.ToString(item[0]));
+                    }
+                }
+                list = list.Distinct().ToList<string>();
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.CreateEntry("Database", ex.Message, LogType.ERROR);
+            }
+            return list;
+        }
+
+        public List<string> GetAllCustomerIDs(SystemConfiguration sysConfig)
+        {
+            return database.GetAllCustomerIDs(sysConfig);
+        }
+
+        public List<string> GetAllSystemIDs(SystemConfiguration sysConfig)
+        {
+            List<string> list = new List<string>();
+            string sQLSelectStatement = string.Format("SELECT [{0}].[{1}] ", DB_Tables.CUSTOMERS, CustomerTableReference.CUSTOMERID) + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMERS}] " + string.Format("WHERE [{0}].[{1}]={2};", DB_Tables.CUSTOMERS, CustomerTableReference.CUSTOMERREFTABLE, sysConfig.activeTableID);
+            try
+            {
+                List<List<object>> list2 = database.Select(sQLSelectStatement);
+                foreach (List<object> item in list2)
+                {
+                    string text = Convert.ToString(item[0]);
+                    if (!string.IsNullOrEmpty(text))
+                    {
+                        list.Add(text);
+                    }
+                }
+                list = list.Distinct().ToList<string>();
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.CreateEntry("Database", ex.Message, LogType.ERROR);
+            }
+            return list;
+        }
+
+        public List<string> FilterCustomerData(SystemConfiguration sysConfig, DbSearchRequest searchData, List<DbFilterElement> filterRequests, ref bool sortBySystem, string orderBy = "", bool asc = true)
+        {
+            return database.FilterCustomerData(sysConfig, searchData, filterRequests, ref sortBySystem, orderBy, asc);
+        }
+
+        public void ChangeCustomerCardtype(CCustomerData entry)
+        {
+            bool flag = false;
+            if (!database.isConnected())
+            {
+                flag = true;
+                database.Connect();
+            }
+            database.InsertCustomerReferenceData(entry, false);
+            if (flag)
+            {
+                database.Disconnect();
+            }
+        }
+
+        public void UpdateCustomerEntry(CCustomerData entry)
+        {
+            if (entry.customerDataList.Count == 0)
+            {
+                return;
+            }
+            bool flag = false;
+            if (!database.isConnected())
+            {
+                database.Connect();
+                flag = true;
+            }
+            database.UpdateCustomerEntry(entry);
+            if (flag)
+            {
+                database.Disconnect();
+            }
+        }
+
+        public bool DeleteSystemReference(CCustomerData entry)
+        {
+            string sQLQuery = string.Format("DELETE FROM {0}{1} ", dBConfiguration.schema, DB_Tables.CUSTOMERS) + string.Format("WHERE ({0}='{1}' AND {2}={3});", CustomerTableReference.CUSTOMERID, EscStr(Convert.ToString(entry.primaryKeyValue)), CustomerTableReference.CUSTOMERREFTABLE, entry.mappingID);
+            try
+            {
+                database.ExecuteSQLQuery(sQLQuery);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public bool DeleteSystemReference(string id)
+        {
+            string sQLQuery = string.Format("DELETE FROM {0}{1} ", dBConfiguration.schema, DB_Tables.CUSTOMERS) + string.Format("WHERE ({0}='{1}' AND {2}={3});", CustomerTableReference.CUSTOMERID, EscStr(id), CustomerTableReference.CUSTOMERREFTABLE, frmMainApp.GetSysConfig().activeTableID);
+            try
+            {
+                database.ExecuteSQLQuery(sQLQuery);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public bool DeleteCustomerEntry(string id)
+        {
+            return database.DeleteCustomerEntry(id);
+        }
+
+        public bool CardIdExists(string cardId, string customerTable, string cardIdCol, string pkCol = "", string pkVal = "")
+        {
+            bool result = false;
+            if (string.IsNullOrEmpty(cardId))
+            {
+                return false;
+            }
+            if (!BigInteger.TryParse(cardId, out BigInteger _))
+            {
+                return false;
+            }
+            string text = "SELECT [" + customerTable + "].[" + cardIdCol + "] FROM " + ((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "") + "[" + customerTable + "] WHERE [" + customerTable + "].[" + cardIdCol + "]=" + cardId + " " + string.Format("AND [{0}].[{1}]={2};", customerTable, CustomerTableReference.CUSTOMERREFTABLE, frmMainApp.GetSysConfig().activeTableID);
+            if (!string.IsNullOrEmpty(pkCol))
+            {
+                text = "SELECT [" + customerTable + "].[" + cardIdCol + "],[" + customerTable + "].[" + pkCol + "] FROM " + ((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "") + "[" + customerTable + "] WHERE [" + customerTable + "].[" + cardIdCol + "]=" + cardId + " " + string.Format("AND [{0}].[{1}]={2};", customerTable, CustomerTableReference.CUSTOMERREFTABLE, frmMainApp.GetSysConfig().activeTableID);
+                bool flag = false;
+                if (!database.isConnected())
+                {
+                    database.Connect();
+                    flag = true;
+                }
+                List<List<object>> list = database.Select(text);
+                if (flag)
+                {
+                    database.Disconnect();
+                }
+                foreach (List<object> item in list)
+                {
+                    if (item[1] != null && !item[1].ToString().Equals(pkVal))
+                    {
+                        result = true;
+                        break;
+                    }
+                }
+            }
+            else
+            {
+                bool flag2 = false;
+                if (!database.isConnected())
+                {
+                    database.Connect();
+                    flag2 = true;
+                }
+                List<object> list2 = database.SingleSelect(text);
+                if (flag2)
+                {
+                    database.Disconnect();
+                }
+                if (list2.Count > 0 && list2[0] != null)
+                {
+                    result = true;
+                }
+            }
+            return result;
+        }
+
+        public bool GetMaxCardnumberCard(int cardTypeId, ref CCustomerData customerData, BigInteger from, BigInteger to)
+        {
+            bool result = false;
+            if (!database.isConnected())
+            {
+                database.Connect();
+                result = true;
+            }
+            bool result2 = database.GetMaxCardnumber(cardTypeId, ref customerData, from, to);
+            if (result)
+            {
+                database.Disconnect();
+            }
+            return result2;
+        }
+
+        public bool GetGlobalMaxNumber(List<IDO360_CardType> layouts, ref CCustomerData customerData, BigInteger from, BigInteger to)
+        {
+            bool result = false;
+            if (!database.isConnected())
+            {
+                database.Connect();
+                result = true;
+            }
+            bool result2 = database.GetGlobalMaxNumber(layouts, ref customerData, from, to);
+            if (result)
+            {
+                database.Disconnect();
+            }
+            return result2;
+        }
+
+        public BigInteger GetMaxCardnumber(int cardtypeId)
+        {
+            string text = string.Format("SELECT MAX([{0}]) ", RequiredCustomerFields.CARDID) + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMERS}] " + "WHERE " + string.Format("[{0}]={1} AND [{2}]={3};", RequiredCustomerFields.CARDTYPE, cardtypeId, CustomerTableReference.CUSTOMERREFTABLE, frmMainApp.GetSysConfig().activeTableID);
+            if (database.GetDbType() == DB_TYPE.MS_ACCESS)
+            {
+                text = text.Replace("[", "");
+            }
+            if (database.GetDbType() == DB_TYPE.MS_ACCESS)
+            {
+                text = text.Replace("]", "");
+            }
+            bool flag = false;
+            if (!database.isConnected())
+            {
+                database.Connect();
+                flag = true;
+            }
+            List<object> list = database.SingleSelect(text);
+            if (flag)
+            {
+                database.Disconnect();
+            }
+            if (list[0] == null)
+            {
+                return BigInteger.Zero;
+            }
+            return BigInteger.Parse(list[0].ToString());
+        }
+
+        public BigInteger GetMaxGlobalCardId(List<IDO360_CardType> cardtypes)
+        {
+            BigInteger bigInteger = BigInteger.Zero;
+            string text = string.Format("SELECT MAX([{0}]),[{1}] ", RequiredCustomerFields.CARDID, RequiredCustomerFields.CARDTYPE) + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMERS}] " + string.Format("WHERE [{0}]={1} ", CustomerTableReference.CUSTOMERREFTABLE, frmMainApp.GetSysConfig().activeTableID) + $"GROUP BY [{RequiredCustomerFields.CARDTYPE}];";
+            if (database.GetDbType() == DB_TYPE.MS_ACCESS)
+            {
+                text = text.Replace("[", "");
+            }
+            if (database.GetDbType() == DB_TYPE.MS_ACCESS)
+            {
+                text = text.Replace("]", "");
+            }
+            bool flag = false;
+            if (!database.isConnected())
+            {
+                database.Connect();
+                flag = true;
+            }
+            List<List<object>> list = database.Select(text);
+            if (flag)
+            {
+                database.Disconnect();
+            }
+            List<BigInteger> list2 = new List<BigInteger>();
+            foreach (List<object> item in list)
+            {
+                int num = (item[1] == null) ? 0 : Convert.ToInt32(item[1]);
+                BigInteger item2 = (item[0] == null) ? BigInteger.Zero : BigInteger.Parse(item[0].ToString());
+                bool flag2 = false;
+                foreach (IDO360_CardType cardtype in cardtypes)
+                {
+                    if (cardtype.autoNum && cardtype.cardTypeId == num)
+                    {
+                        flag2 = true;
+                        break;
+                    }
+                }
+                if (!flag2)
+                {
+                    list2.Add(item2);
+                }
+            }
+            list2 = list2.Distinct().OrderBy((BigInteger x) => x).ToList<BigInteger>();
+            if (list2.Count > 0)
+            {
+                bigInteger = list2[list2.Count - 1];
+            }
+            return bigInteger;
+        }
+
+        public UniC10CodingInformation GetUniC10CodingInformation(int cardtypeId)
+        {
+            UniC10CodingInformation result = null;
+            string text = $"SELECT {ECardtypeSettings.COL_3} " + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}{DB_Tables.CARDTYPE} WHERE {Col_CardtypeUniC10Commission.COMMISSIONINFO}={cardtypeId};";
+            bool flag = false;
+            if (!database.isConnected())
+            {
+                flag = true;
+                database.Connect();
+            }
+            List<object> list = database.SingleSelect(text);
+            if (flag)
+            {
+                database.Disconnect();
+            }
+            if (list.Count == 1)
+            {
+                IDO360_CardType iDO360_CardType = (IDO360_CardType)JsonConvert.DeserializeObject(list[0] as string, typeof(IDO360_CardType));
+                if (iDO360_CardType.uniC10CodingInfo != null)
+                {
+                    result = new UniC10CodingInformation();
+                    result.savedCommission = iDO360_CardType.uniC10CodingInfo.savedCommission;
+                    result.batchName = iDO360_CardType.uniC10CodingInfo.batchName;
+                    result.codingBatchId = iDO360_CardType.uniC10CodingInfo.codingBatchId;
+                    result.commissions = iDO360_CardType.uniC10CodingInfo.commissions;
+                }
+                if (result != null)
+                {
+                    UniC10Wrapper uniC10Wrapper = new UniC10Wrapper();
+                    List<UniC10Commission> commissions = uniC10Wrapper.GetCommissions(result.savedCommission);
+                    if (commissions.Count == 0)
+                    {
+                        return null;
+                    }
+                    foreach (UniC10Commission item in commissions)
+                    {
+                        foreach (CodingFile commission in result.commissions)
+                        {
+                            if (commission.id == item.commissionID)
+                            {
+                                commission.codingSettings.xmlString = item.commissionVersion.xmlFile;
+                                commission.codingSettings.CommissionVersionID = item.commissionVersion.commissionVersionID;
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+
+using NorvaLix.src.Language;
+
+namespace NorvaLix.src.Printing
+{
+}
