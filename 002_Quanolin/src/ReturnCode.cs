@@ -15,6 +15,7 @@ namespace Quanolin
         ECANCELLED          =   - 3,
         EDISABLED           =   - 4,
         EUNSUPPORTED        =   - 5,
+        NOT_SUPPORTED       =   EUNSUPPORTED,
         EPARAMS             =   - 6,
         ETIMEOUT            =   - 7,
 
