@@ -13,7 +13,6 @@ namespace NorvaLix
     using NorvaLix.src.Settings;
     using DRAROTIA.Core;
     using DRAROTIA.Core.Enums;
-    using DRAROTIA.Core.Managers;
     using DRAROTIA.Core.Models;
     using DRAROTIA.Core.SystemFields;
     using Newtonsoft.Json;

@@ -1,6 +1,5 @@
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
-using DRAROTIA.Core.Services;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.Database;
 using NorvaLix.src.Licensing;

@@ -13,7 +13,7 @@ namespace NorvaLix {
         /// Every filled, coloured or stroked element is repainted in one colour; elements set to
         /// none stay unpainted. Returns null if parsing or drawing fails.
         /// </summary>
-        public static Bitmap GetBitmap(byte[] img, Color color, int height = 0, int width = 0)
+        public static Bitmap GetBitmap(this byte[] img, Color color, int height = 0, int width = 0)
         {
             try
             {
@@ -32,7 +32,7 @@ namespace NorvaLix {
             }
         }
 
-        public static Bitmap GetOrigImage(byte[] img, int height = 0, int width = 0)
+        public static Bitmap GetOrigImage(this byte[] img, int height = 0, int width = 0)
         {
             try
             {

@@ -11,7 +11,6 @@ using NorvaLix.src.Language;
 using NorvaLix.src.Licensing;
 using NorvaLix.src.Database;
 using NorvaLix.src.Logging;
-using NorvaLix.src.Utility;
 
 namespace NorvaLix
 {

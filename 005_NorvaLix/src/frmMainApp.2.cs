@@ -6,24 +6,18 @@ using NorvaLix.src.Configuration;
 using NorvaLix.src.Database;
 using NorvaLix.src.Encoding;
 using NorvaLix.src.Language;
-using NorvaLix.src.Profiling;
 using NorvaLix.src;
 using Oracle.ManagedDataAccess.Client;
 using System.Drawing;
 using NorvaLix.src.Colors;
 using System.Drawing.Drawing2D;
 using NorvaLix.src.Printing;
-using NorvaLix.src.Wardrobe;
 using DRAROTIA.Core.Models;
 using DRAROTIA.Core.Enums;
-using DRAROTIA.Core.DataStructures;
-using DRAROTIA.Core.DbModels;
 using NorvaLix.src.Licensing;
-using DRAROTIABitmapPipeline.src.Printing.Job;
 using NorvaLix.Properties;
 using System.Linq.Expressions;
 using System.Runtime.InteropServices.ComTypes;
-using DRAROTIA.Core.Models.Special;
 
 namespace NorvaLix
 {

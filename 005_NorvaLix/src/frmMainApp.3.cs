@@ -4,38 +4,25 @@ using DRAROTIA.Core.Models;
 using System.Windows.Forms;
 using NorvaLix.src.Configuration;
 using System.DirectoryServices.AccountManagement;
-using NorvaLix.src.IO;
-using NorvaLix.src.Zoom;
 using System.Collections.Generic;
 using System.Linq;
-using NorvaLix.src.Users;
 using NorvaLix.src.Settings;
 using System.Drawing;
 using System.Drawing.Imaging;
 using SDKShim;
 using OnlineServicesLib;
-using StandardLibrary.Settings;
 using NorvaLix.src.Cardtypes;
-using NorvaLix.src.Speech;
 using System.Threading;
-using NorvaLix.src.Backup;
 using System.Xml.Linq;
 using System.Runtime;
-using NorvaLix.src.PrinterControls;
-using BetterFolderBrowserNS;
 using System.Diagnostics;
 using Newtonsoft.Json;
-using NorvaLix.src.Properties;
 using NorvaLix.src.CustomerData;
 using System.ComponentModel;
 using NorvaLix.Properties;
 using NorvaLix.src;
 using System.Drawing.Drawing2D;
-using IDPictureCapture;
-using NorvaLix.src.Notify;
 using DRAROTIA.Core;
-using static NorvaLix.src.Settings.UcUserConfig;
-using NorvaLix.src.Speech.Service;
 
 namespace NorvaLix
 {

@@ -10,16 +10,11 @@ using NorvaLix.src.Licensing;
 using NorvaLix.src.Database;
 using NorvaLix.src.Language;
 using NorvaLix.src.Colors;
-using DRAROTIA.Core.Licensing;
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
 using NorvaLix.src;
-using BetterFolderBrowserNS;
-using static DRAROTIA.Core.Environment.SystemEnvironmentProvider;
 using NorvaLix.src.Settings;
-using SoftkeyPosLogAPI;
 using OnlineServicesLib;
-using NorvaLix.src.Pairing;
 
 namespace NorvaLix
 {

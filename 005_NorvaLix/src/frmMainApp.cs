@@ -11,7 +11,6 @@ using NorvaLix.src.Database;
 using NorvaLix.src.Language;
 using NorvaLix.src.Licensing;
 using NorvaLix.src.Logging;
-using NorvaLix.src.ObjectWrappers;
 using NorvaLix.src.ReleaseNotes.Controllers;
 using NorvaLix.src.ReleaseNotes.Models;
 using NorvaLix.src.ReleaseNotes.Views;

@@ -3,7 +3,6 @@ using NorvaLix.src.CustomerData;
 using NorvaLix.src.Database;
 using NorvaLix.src.Language;
 using NorvaLix.src.LayoutEditor;
-using NorvaLix.src.PrintTool;
 using NorvaLix.src.Settings;
 using System;
 using System.Collections.Generic;

@@ -9,12 +9,10 @@ using System.Drawing.Drawing2D;
 using System.Net;
 using System.Windows.Forms;
 using NorvaLix.src.Colors;
-using NorvaLix.src.Extensions;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.Database;
 using NorvaLix.src.Language;
 using NorvaLix.src.Licensing;
-using DRAROTIA.Core.Request;
 using NorvaLix.Properties;
 
 namespace NorvaLix

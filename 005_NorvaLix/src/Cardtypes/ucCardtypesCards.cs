@@ -1,6 +1,5 @@
 using NorvaLix.src.Configuration;
 using NorvaLix.src.Database;
-using NorvaLix.src.Directory;
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
 using System;

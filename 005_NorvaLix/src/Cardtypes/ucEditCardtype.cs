@@ -4,9 +4,7 @@ using NorvaLix.src.LayoutEditor;
 using NorvaLix.src.Settings;
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
-using DRAROTIA.Core.Services;
 using DRAROTIA.Core.SystemFields;
-using DRAROTIA.Core.Types.CodingFiles;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -2123,7 +2121,7 @@ namespace NorvaLix.src.Cardtypes
                 fileName = openFileDialog.FileName;
                 try
                 {
-                    string text = System.IO.File.ReadAllText(fileName, Encoding.UTF8);
+                    string text = System.IO.File.ReadAllText(fileName, System.Text.Encoding.UTF8);
                     // The file text, read as UTF-8, becomes the layout as is. In edit mode it is
                     // saved at once when it differs from the stored layout.
                     layoutFront = text;
@@ -2152,7 +2150,7 @@ namespace NorvaLix.src.Cardtypes
                 fileName = openFileDialog.FileName;
                 try
                 {
-                    string text = System.IO.File.ReadAllText(fileName, Encoding.UTF8);
+                    string text = System.IO.File.ReadAllText(fileName, System.Text.Encoding.UTF8);
                     layoutBack = text;
                     FastReportWrapper.InitDatatable(dBFieldObjects, layoutBack, null, "", GetCurrentTempFields());
                     ShowBackPreview();
@@ -2341,7 +2339,7 @@ namespace NorvaLix.src.Cardtypes
             {
                 try
                 {
-                    System.IO.File.WriteAllText(saveFileDialog.FileName, layoutString, Encoding.UTF8);
+                    System.IO.File.WriteAllText(saveFileDialog.FileName, layoutString, System.Text.Encoding.UTF8);
                 }
                 catch (Exception)
                 {

@@ -2,7 +2,6 @@ using NorvaLix.src.Configuration;
 using NorvaLix.src.CustomElements;
 using NorvaLix.src.Database;
 using DRAROTIA.Core.Enums;
-using DRAROTIA.Core.JSON;
 using DRAROTIA.Core.Models;
 using Newtonsoft.Json;
 using System;

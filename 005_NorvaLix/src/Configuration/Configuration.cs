@@ -14,9 +14,6 @@ using NorvaLix.src.Settings;
 using Svg;
 using NorvaLix.src.Language;
 using NorvaLix.src.Database;
-using NorvaLix.src.Serialize;
-using DRAROTIA.Core.Database.Models;
-using DRAROTIA.Core.Database;
 using Newtonsoft.Json;
 using NorvaLix.src.Printing;
 
@@ -333,8 +330,8 @@ namespace NorvaLix.src.Configuration
                 }
                 else if (File.Exists(sHardwareFile) && !File.Exists(sHardwareFileJson))
                 {
-                    string text = File.ReadAllText(sHardwareFile, Encoding.UTF8);
-                    File.WriteAllText(sHardwareFileJson, text, Encoding.UTF8);
+                    string text = File.ReadAllText(sHardwareFile, System.Text.Encoding.UTF8);
+                    File.WriteAllText(sHardwareFileJson, text, System.Text.Encoding.UTF8);
                     File.Delete(sHardwareFile);
 
                 }
@@ -379,7 +376,7 @@ namespace NorvaLix.src.Configuration
                 // Only the first line is parsed. SerializeObject with default formatting writes a
                 // single line, so saved files fit this. An indented or empty file makes the parse
                 // throw; that is logged and the defaults are returned.
-                string[] lines = File.ReadAllLines(sHardwareFileJson, Encoding.UTF8);
+                string[] lines = File.ReadAllLines(sHardwareFileJson, System.Text.Encoding.UTF8);
 
                 try
                 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Threading;
 using System.Windows.Forms;
-using ADOX;
-using ExCSS;
 using NorvaLix.src.Database;
 using System.Data.OleDb;
 

@@ -5,14 +5,9 @@ using NorvaLix.src.DataStructures;
 using NorvaLix.src.Language;
 using NorvaLix.src.Licensing;
 using NorvaLix.src.Logging;
-using NorvaLix.src.PrintRules;
-using NorvaLix.src.ValidationRules;
-using NorvaLix.src.VideoIdent;
-using NorvaLix.src.VideoIdent.PostidentVideoIDent;
 using DRAROTIA.Core;
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
-using DRAROTIA.Core.Serialization;
 using IDOPictureCapture;
 using OnlineServicesLib;
 using Svg;
@@ -33,7 +28,6 @@ using Size = System.Drawing.Size;
 using System.ComponentModel;
 using System.Globalization;
 using NorvaLix.src.Configuration;
-using NorvaLix.src.PersonalizePrint;
 
 namespace NorvaLix.src.CustomerData
 {

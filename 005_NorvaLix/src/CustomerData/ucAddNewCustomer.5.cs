@@ -5,7 +5,6 @@ using NorvaLix.src.Database;
 using NorvaLix.src.LayoutEditor;
 using NorvaLix.src.Language;
 using NorvaLix.src.Licensing;
-using NorvaLix.src.Utils;
 using IDOPictureCapture;
 
 using DRAROTIA.Core.Enums;

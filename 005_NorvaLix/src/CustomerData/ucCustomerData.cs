@@ -1,4 +1,3 @@
-using NorvaLix.src.Authentification;
 using NorvaLix.src.Cardtypes;
 using NorvaLix.src.Colors;
 using NorvaLix.src.Configuration;

@@ -595,7 +595,7 @@ namespace NorvaLix.src.CustomerData
         /// </summary>
         private void FillProtocolElement()
         {
-            ConfigData cData = ConfigWrapper.GetConfigData(false);
+            IDO360_DBConfig cData = ConfigWrapper.GetConfigData(false);
             DatabaseWrapper dbWrapper = new DatabaseWrapper(cData.systemDBConfig);
 
             int height = 0;
@@ -785,7 +785,7 @@ namespace NorvaLix.src.CustomerData
         public void FillFilterElements(DbFilterElement filter, List<IDO360_CardType> cardtypes = null)
         {
             this.cardtypes = cardtypes;
-            NorvaLix.src.Configuration.ConfigData cData = ConfigWrapper.GetConfigData(false);
+            NorvaLix.src.Configuration.IDO360_DBConfig cData = ConfigWrapper.GetConfigData(false);
 
             filterElement = filter;
             if (filter.customerColumn != null)

@@ -1,4 +1,3 @@
-using NorvaLix.Service.Structs;
 
 namespace NorvaLix.src.DataStructures
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DRAROTIA.Core.Enums;
-using DRAROTIA.Core.IdCard;
-using DRAROTIA.Core.IdCard.Parser;
 using NorvaLix.src;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.Database;

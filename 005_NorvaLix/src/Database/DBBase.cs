@@ -1,39 +1,12 @@
 using Bytescout.BarCode;
-using ExCSS;
-using GarderioNetAPI;
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Extensions;
-using DRAROTIA.Core.Helpers;
-using DRAROTIA.Core.ExportLogic;
-using DRAROTIA.Core.Interfaces;
-using DRAROTIA.Core.Logging;
 using DRAROTIA.Core.Models;
-using DRAROTIA.Core.Models.OnlineServices;
-using DRAROTIA.Core.Regula.DocReader_v7.DocumentReader;
-using DRAROTIA.Core.SecurityLayout.Xignum.Application;
-using DRAROTIA.Core.Util;
-using NorvaLix.src.CardReader;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.DataStructures;
-using NorvaLix.src.Dialogs.Messages;
 using NorvaLix.src.Logging;
-using NorvaLix.src.OnlineServices;
-using NorvaLix.src.UserManagment;
-using NorvaLix.ui.HardwareConfiguration;
-using NorvaLix.ui.Http;
-using NorvaLix.ui.Settings;
-using NorvaLix.ui.User_Settings;
-using NorvaLix.util;
-using NorvaLix.util.Http;
-using NorvaLix.util.OnlineServices;
-using NorvaLix.util.OnlineServices.OnlLib;
-using NorvaLix.util.PresetUtilities;
-using NorvaLix.util.PrintingFilp;
 using Newtonsoft.Json;
 using OnlineServicesLib;
-using OnlineServicesLib.Datastruct;
-using OnlineServicesLib.Errors;
-using STPadLibNet;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
@@ -45,7 +18,6 @@ using System.Security.Policy;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Forms;
-using QuanolinAdapter = DRAROTIA.Core.Interfaces.QuanolinAdapter;
 
 namespace NorvaLix.src.Database
 {

@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using idOffice;
-using NorvaLix.src.Exceptions;
-using NorvaLix.src.Form_Core_Controls;
 using DRAROTIA.Core.Enums;
-using DRAROTIA.Core.FormControls;
-using iDOSS.Core.Enums;
 
 namespace NorvaLix.src.Database
 {

@@ -1,13 +1,11 @@
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Extensions;
 using DRAROTIA.Core.Models;
-using NorvaLix.src.CardtypeConverter;
 using NorvaLix.src.Cardtypes;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.CustomerData;
 using NorvaLix.src.DataStructures;
 using NorvaLix.src.Logging;
-using NorvaLix.src.Wrapper;
 using System;
 using System.Collections.Generic;
 using System.Data;

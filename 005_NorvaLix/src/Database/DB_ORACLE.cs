@@ -9,7 +9,6 @@ using NorvaLix.src.Configuration;
 using NorvaLix.src.Logging;
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Extensions;
-using DRAROTIA.Core.Helpers;
 using DRAROTIA.Core.Models;
 using Oracle.ManagedDataAccess.Client;
 

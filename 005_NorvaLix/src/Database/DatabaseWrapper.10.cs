@@ -1,9 +1,7 @@
 using DRAROTIA.Core;
 using DRAROTIA.Core.Enums;
-using DRAROTIA.Core.ExtraConfig;
 using DRAROTIA.Core.Extensions;
 using DRAROTIA.Core.Models;
-using DRAROTIA.Core.Statics;
 using DRAROTIA.Core.SystemFields;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.Logging;

@@ -1,9 +1,7 @@
 using DRAROTIA.Core.Models;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.DataStructures;
-using NorvaLix.src.Helpers;
 using NorvaLix.src.ImgProc;
-using ID_PhotoIdent.Datastructures;
 using System;
 using System.Collections.Generic;
 using System.Data;

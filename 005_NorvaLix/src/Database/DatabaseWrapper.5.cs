@@ -1,12 +1,8 @@
 using NorvaLix.src.Configuration;
-using NorvaLix.src.Database.src;
-using NorvaLix.src.Database.Wrappers;
 using NorvaLix.src.DataStructures;
 using NorvaLix.src.Logging;
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
-using DRAROTIA.Core.State;
-using DRAROTIA.Core.UniC10;
 using Newtonsoft.Json;
 using Oracle.ManagedDataAccess.Client;
 using SDKShim;

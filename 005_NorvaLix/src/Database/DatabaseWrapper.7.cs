@@ -1,17 +1,12 @@
-using BetterFolderBrowserNS;
-using GarderioNetAPI;
 using DRAROTIA.Core;
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
-using NorvaLix.src.Config;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.DataStructures;
 using NorvaLix.src.Export.Models;
 using NorvaLix.src.Import.Models;
-using NorvaLix.src.Users;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PortableSettingsProvider;
 using System;
 using System.Collections.Generic;
 using System.Data;

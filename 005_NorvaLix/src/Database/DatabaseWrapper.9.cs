@@ -1,14 +1,9 @@
 using DRAROTIA.Core.Enums;
-using DRAROTIA.Core.Exceptions;
 using DRAROTIA.Core.Extensions;
 using DRAROTIA.Core.Models;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.DataStructures;
-using NorvaLix.src.External.CCustomers;
-using NorvaLix.src.Forms;
 using NorvaLix.src.Licensing;
-using NorvaLix.src.UserManagement;
-using NorvaLix.src.Utils;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using NorvaLix.src.Logging;
 using Newtonsoft.Json;
 using System.Windows.Forms;
 
-using DRAROTIA.Core.Models.Empty;
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Extensions;
 

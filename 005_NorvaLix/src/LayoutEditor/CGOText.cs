@@ -9,13 +9,10 @@ using System.Windows.Controls;
 using System.Net.Mail;
 using System.Drawing.Design;
 using System.Drawing.Text;
-using IDTsLib;
 using Bytescout.BarCode;
 using System.Drawing.Drawing2D;
 using Svg;
 using System.Runtime.Remoting.Messaging;
-using static NorvaLix.src.LayoutEditor.TwoDQuad;
-using static NorvaLix.src.LayoutEditor.ThreeDCuboid;
 
 namespace NorvaLix.src.LayoutEditor {
     public class CGOText : CGOBase {

@@ -111,7 +111,7 @@ namespace NorvaLix.src.LayoutEditor
             loadedColumns = columns;
 
             // The built-in blank layout is used unless caller XML is given.
-            layoutString = Encoding.UTF8.GetString(Properties.Resources.BlankLayoutPrintReport);
+            layoutString = System.Text.Encoding.UTF8.GetString(Properties.Resources.BlankLayoutPrintReport);
             if (!string.IsNullOrEmpty(xml))
             {
                 layoutString = xml;
@@ -180,10 +180,10 @@ namespace NorvaLix.src.LayoutEditor
             loadedColumns = columns;
             // Start from the landscape default layout; "Portrait" selects the portrait default.
             // Any other layoutMode, including an empty string, gives landscape.
-            layoutString = Encoding.UTF8.GetString(Properties.Resources.NewDefault);
+            layoutString = System.Text.Encoding.UTF8.GetString(Properties.Resources.NewDefault);
             if (layoutMode.Equals("Portrait"))
             {
-                layoutString = Encoding.UTF8.GetString(Properties.Resources.newDefaultPortrait);
+                layoutString = System.Text.Encoding.UTF8.GetString(Properties.Resources.newDefaultPortrait);
             }
             // Caller XML replaces the default only when it is not a layout carrying the
             // uniC10Layout marker; such layouts are never loaded here and fall back to the
@@ -505,7 +505,7 @@ namespace NorvaLix.src.LayoutEditor
                 e.Cancel = false;
                 try
                 {
-                    FastReportWrapper.layoutString = System.IO.File.ReadAllText(openDialog.FileName, Encoding.UTF8);
+                    FastReportWrapper.layoutString = System.IO.File.ReadAllText(openDialog.FileName, System.Text.Encoding.UTF8);
                     Report report = new FastReport.Report();
                     report.Load(openDialog.FileName);
                     e.FileName = openDialog.FileName;
@@ -1042,7 +1042,7 @@ namespace NorvaLix.src.LayoutEditor
                     // layout instead of their own content.
                     if (layoutF.Contains(uniC10Layout))
                     {
-                        reportF.LoadFromString(Encoding.UTF8.GetString(Properties.Resources.NewDefault));
+                        reportF.LoadFromString(System.Text.Encoding.UTF8.GetString(Properties.Resources.NewDefault));
                     }
                     else
                     {
@@ -1092,7 +1092,7 @@ namespace NorvaLix.src.LayoutEditor
                     reportB.SmoothGraphics = true;
                     if (layoutB.Contains(uniC10Layout))
                     {
-                        reportB.LoadFromString(Encoding.UTF8.GetString(Properties.Resources.NewDefault));
+                        reportB.LoadFromString(System.Text.Encoding.UTF8.GetString(Properties.Resources.NewDefault));
                     }
                     else
                     {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.IO;
-using IDCard_XPER_Edu;
 using DRAROTIA.Core.Enums;
 
 namespace NorvaLix.src.LayoutEditor

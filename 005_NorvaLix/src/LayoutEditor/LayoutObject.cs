@@ -1,8 +1,5 @@
 using NorvaLix.src.Database;
 using NorvaLix.src.Language;
-using NorvaLix.src.LayoutObjects;
-using NorvaLix.src.SVG;
-using NorvaLix.src.UniC10;
 using Bytescout.BarCode;
 using System.Drawing.Design;
 using System.Windows.Forms;

@@ -25,7 +25,7 @@ namespace NorvaLix.src.Licensing
         public static IDOLicense foundLicense = null;
         private static DatabaseWrapper systemDb = new DatabaseWrapper(config.systemDBConfig);
         private static DatabaseWrapper customerDb = new DatabaseWrapper(config.customerDBConfig);
-        private static string authStr = Convert.ToBase64String(Encoding.UTF8.GetBytes("LICENSE_USER:LICENSE_TOKEN_PLACEHOLDER"));
+        private static string authStr = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("LICENSE_USER:LICENSE_TOKEN_PLACEHOLDER"));
         private static string url = "https://license.example";
         private static bool isActive = true;
 
@@ -538,7 +538,7 @@ namespace NorvaLix.src.Licensing
                 request.Method = "POST";
                 // Create POST data and convert it to a byte array.
                 var json = JsonSerializer.Serialize<string>(SNR);
-                byte[] byteArray = Encoding.UTF8.GetBytes(json);
+                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(json);
                 // Set the ContentType property of the WebRequest.
                 request.ContentType = "application/json";
                 // Set the ContentLength property of the WebRequest.
@@ -602,7 +602,7 @@ namespace NorvaLix.src.Licensing
                 request.Method = "POST";
                 // Create POST data and convert it to a byte array.
                 var json = JsonSerializer.Serialize<IDOLicense>(license);
-                byte[] byteArray = Encoding.UTF8.GetBytes(json);
+                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(json);
                 // Set the ContentType property of the WebRequest.
                 request.ContentType = "application/json";
                 // Set the ContentLength property of the WebRequest.
@@ -648,7 +648,7 @@ namespace NorvaLix.src.Licensing
                 request.Method = "POST";
                 // Create POST data and convert it to a byte array.
                 var json = JsonSerializer.Serialize<string>(license.serialNumber + "#" + ver);
-                byte[] byteArray = Encoding.UTF8.GetBytes(json);
+                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(json);
                 // Set the ContentType property of the WebRequest.
                 request.ContentType = "application/json";
                 // Set the ContentLength property of the WebRequest.
@@ -696,7 +696,7 @@ namespace NorvaLix.src.Licensing
                 request.Method = "POST";
                 // Create POST data and convert it to a byte array.
                 var json = JsonSerializer.Serialize<IDOLicense>(license);
-                byte[] byteArray = Encoding.UTF8.GetBytes(json);
+                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(json);
                 // Set the ContentType property of the WebRequest.
                 request.ContentType = "application/json";
                 // Set the ContentLength property of the WebRequest.
@@ -752,7 +752,7 @@ namespace NorvaLix.src.Licensing
                 webRequest.Method = "POST";
                 // Create POST data and convert it to a byte array.
                 var json = JsonSerializer.Serialize<IDO_CreditRequest>(request);
-                byte[] byteArray = Encoding.UTF8.GetBytes(json);
+                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(json);
                 // Set the ContentType property of the WebRequest.
                 webRequest.ContentType = "application/json";
                 // Set the ContentLength property of the WebRequest.
@@ -816,7 +816,7 @@ namespace NorvaLix.src.Licensing
                 webRequest.Method = "POST";
                 // Create POST data and convert it to a byte array.
                 var json = JsonSerializer.Serialize<IDO_CreditRequest>(request);
-                byte[] byteArray = Encoding.UTF8.GetBytes(json);
+                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(json);
                 // Set the ContentType property of the WebRequest.
                 webRequest.ContentType = "application/json";
                 // Set the ContentLength property of the WebRequest.

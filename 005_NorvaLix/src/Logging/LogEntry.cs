@@ -1,7 +1,5 @@
-using NorvaLix.Logging;
 using NorvaLix.src.Database;
 using NorvaLix.src.Language;
-using NorvaLix.src.SmartCard;
 
 
 using Oracle.ManagedDataAccess.Client;

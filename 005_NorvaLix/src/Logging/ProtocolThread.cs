@@ -73,7 +73,7 @@ namespace NorvaLix.src.Logging
                 {
                     foreach (DbFilterElement filter in filters)
                     {
-                        if (filter.filterType != FilterType.NONE)
+                        if (filter.filterType != DbFilterElementType.NONE)
                         {
                             useSearch = true;
                             break;

@@ -6,7 +6,6 @@ using NorvaLix.src.Database;
 using NorvaLix.src.DataStructures;
 using NorvaLix.src.Language;
 using DRAROTIA.Core.Enums;
-using DRAROTIA.Core.Models.CardCustomLogic.CustomFilters;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

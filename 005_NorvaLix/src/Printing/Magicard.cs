@@ -2,7 +2,6 @@ using System;
 using System.Runtime.ExceptionServices;
 using SDKShim;
 using System.Drawing;
-using NorvaLix.src.Config;
 
 
 namespace NorvaLix.src.Printing

@@ -8,7 +8,6 @@ using NorvaLix.src.Encoding;
 using NorvaLix.src.LayoutEditor;
 using NorvaLix.src.Language;
 using NorvaLix.src.Logging;
-using NorvaLix.src.WorkingArea;
 using DRAROTIA.Core.Models;
 
 namespace NorvaLix.src.Printing

@@ -273,7 +273,7 @@ namespace NorvaLix.src.Printing {
 
                 // The whole 1024-byte buffer is decoded, trailing zero bytes included. Through
                 // Ansi marshalling, the library reads the text up to the first zero byte.
-                string pDevName = Encoding.UTF8.GetString(pSzEnumList);
+                string pDevName = System.Text.Encoding.UTF8.GetString(pSzEnumList);
                 ret = DSCP2x_ConnEnumeratedDev(ConnectionMode, pDevName, ref DeviceHandle);
 
                 if (ret != 0) throw new Exception("Connect device error，error code:[" + ret.ToString() + "]");
@@ -310,7 +310,7 @@ namespace NorvaLix.src.Printing {
                 ret = DSCP2x_EnumDev((int)ConnectionType, pSzEnumList, ref pDevSize, ref pDevNum);
                 if (ret != 0) throw new Exception("Enumerate device error，error code:[" + ret.ToString() + "]");
 
-                string pDevName = Encoding.UTF8.GetString(pSzEnumList);
+                string pDevName = System.Text.Encoding.UTF8.GetString(pSzEnumList);
                 ret = DSCP2x_ConnEnumeratedDev(ConnectionMode, pDevName, ref DeviceHandle);
 
                 if (ret != 0) throw new Exception("Connect device error，error code:[" + ret.ToString() + "]");

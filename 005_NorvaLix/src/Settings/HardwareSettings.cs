@@ -1,5 +1,4 @@
 using NorvaLix.src.Configuration;
-using DRAROTIA.Core.Classes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

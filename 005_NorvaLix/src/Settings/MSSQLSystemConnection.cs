@@ -1,11 +1,8 @@
-using ADOX;
 using NorvaLix.src;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.Database;
 using NorvaLix.src.Language;
 using NorvaLix.src.Settings;
-using NorvaLix.src.Settings.ContentControl.Controller.General;
-using DRAROTIA.Core.CustomControl;
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
 using DRAROTIA.Core.Extensions;

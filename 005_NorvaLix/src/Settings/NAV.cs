@@ -1,4 +1,3 @@
-using NorvaLix.src.Controls;
 using NorvaLix.src.Language;
 using NorvaLix.src.LayoutEditor;
 using NorvaLix.src.Printing;

@@ -1,12 +1,9 @@
-using DRAROTIA.Core.Configuration;
 using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Extensions;
 using DRAROTIA.Core.Models;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.Database;
-using NorvaLix.src.Extensions;
 using NorvaLix.src.Language;
-using NorvaLix.src.Utils;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -14,7 +11,6 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
-using static DRAROTIA.Core.Enums.Interfaces;
 
 namespace NorvaLix.src.Settings
 {

@@ -4,7 +4,6 @@ using NorvaLix.src.Configuration;
 using NorvaLix.src.Database;
 using NorvaLix.src.DataStructures;
 using NorvaLix.src.Language;
-using NorvaLix.src.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -2,7 +2,6 @@ using NorvaLix.src.Colors;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.CustomElements;
 using NorvaLix.src.Database;
-using NorvaLix.src.Fonts;
 using NorvaLix.src.Language;
 using NorvaLix.Properties;
 using DRAROTIA.Core.Extensions;

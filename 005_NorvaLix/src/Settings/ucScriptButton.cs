@@ -8,15 +8,12 @@ using System.Windows.Forms;
 
 using NorvaLix.src.Language;
 
-using DRAROTIA.Core.Database;
 using DRAROTIA.Core.Utility;
 using DRAROTIA.Core.Models;
 
-using DRAROTIA.Core.Printing;
 
 using Newtonsoft.Json;
 
-using static DRAROTIA.Core.ExternalDLLs.Win32;
 
 namespace NorvaLix.src.Settings
 {
@@ -134,7 +131,7 @@ namespace NorvaLix.src.Settings
                         string path = openFileDialog.FileName;
                         try // to open file
                         {
-                            Encoding encoding = Encoding.UTF8;
+                            Encoding encoding = System.Text.Encoding.UTF8;
                             // UTF-8 is only the fallback; a UTF-16 or UTF-32 byte-order mark still
                             // overrides it.
                             string content = File.ReadAllText(path, encoding);

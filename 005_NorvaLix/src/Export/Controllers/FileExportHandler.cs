@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using NorvaLix.src.Database;
 using NorvaLix.src.Export.Models;
-using NorvaLix.src.Serialize;
 
 namespace NorvaLix.src.Export.Controllers
 {

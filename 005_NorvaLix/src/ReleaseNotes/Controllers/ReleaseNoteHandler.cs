@@ -25,7 +25,7 @@ namespace NorvaLix.src.ReleaseNotes.Controllers {
             // An unreadable file, invalid JSON or a JSON literal null all give an empty list
             // instead of an exception.
             try {
-                string json = File.ReadAllText(_filePath, Encoding.UTF8);
+                string json = File.ReadAllText(_filePath, System.Text.Encoding.UTF8);
                 Notes = JsonConvert.DeserializeObject<List<ReleaseNote>>(json) ?? new List<ReleaseNote>();
             } catch (Exception) {
                 Notes = new List<ReleaseNote>();
