@@ -31,6 +31,9 @@ namespace SqlServerStandIn
             Type + (Length == -1 ? "(MAX)" : Length != null ? "(" + Length + ")" :
                     Precision != null ? "(" + Precision + (Scale != null ? "," + Scale : "") + ")" : "");
 
+        /// <summary>The declared type as SQLite takes it (no MAX there).</summary>
+        public string SqliteType => TypeText.Replace("(MAX)", "(-1)") + (IsText ? " COLLATE NOCASE" : "");
+
         public bool IsText => SqlTypeOf(Type) == SqlType.NVarChar;
 
         public static SqlType SqlTypeOf(string type)
@@ -265,7 +268,7 @@ namespace SqlServerStandIn
                 }
                 else
                 {
-                    decl = c.TypeText + (c.IsText ? " COLLATE NOCASE" : "") + (c.NotNull ? " NOT NULL" : "");
+                    decl = c.SqliteType + (c.NotNull ? " NOT NULL" : "");
                     if (c.Default != null)
                         decl += " DEFAULT (" + c.Default + ")";
                 }
@@ -280,7 +283,7 @@ namespace SqlServerStandIn
             return "CREATE TABLE " + sqliteName + " (" + string.Join(", ", parts) + ")";
         }
 
-        private static void NameConstraints(TableDef t, SqliteConnection conn)
+        private static void NameConstraints(TableDef t)
         {
             foreach (var k in t.Constraints.Where(k => k.Name == null))
                 k.Name = (k.Kind == "UNIQUE" ? "UQ__" : "PK__") + t.Name + "__" + Guid.NewGuid().ToString("N").Substring(0, 16).ToUpperInvariant();
@@ -318,7 +321,7 @@ namespace SqlServerStandIn
                             throw new SqlServerError(2714, $"There is already an object named '{ddl.Table}' in the database.");
                         var nt = new TableDef { Name = ddl.Table, Columns = ddl.Columns, Constraints = ddl.Constraints };
                         nt.ObjectId = (tables.Count == 0 ? 900000 : tables.Values.Max(x => x.ObjectId)) + 1000;
-                        NameConstraints(nt, conn);
+                        NameConstraints(nt);
                         Exec(conn, CreateSql(nt, Quote(nt.Name)));
                         SaveTable(conn, nt);
                         return;
@@ -355,7 +358,7 @@ namespace SqlServerStandIn
                                 throw new SqlServerError(1911, $"Column name '{col}' does not exist in the target table or view.");
                         t.Constraints.Add(k);
                     }
-                    NameConstraints(t, conn);
+                    NameConstraints(t);
                     simpleAdd = ddl.Constraints.Count == 0 && ddl.Columns.All(c => !c.NotNull && !c.Identity);
                     break;
                 case DdlKind.AlterColumn:
@@ -412,7 +415,7 @@ namespace SqlServerStandIn
             {
                 foreach (var c in ddl.Columns)
                 {
-                    string decl = c.TypeText + (c.IsText ? " COLLATE NOCASE" : "") + (c.Default != null ? " DEFAULT (" + c.Default + ")" : "");
+                    string decl = c.SqliteType + (c.Default != null ? " DEFAULT (" + c.Default + ")" : "");
                     Exec(conn, $"ALTER TABLE {Quote(t.Name)} ADD COLUMN {Quote(c.Name)} {decl}");
                 }
             }

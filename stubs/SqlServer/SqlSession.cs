@@ -255,8 +255,9 @@ namespace SqlServerStandIn
 
         private void RunQuery(Statement st, Dictionary<string, object> parameters, List<Reply> replies)
         {
-            foreach (var (view, db) in st.Views)
+            foreach (var (view, viewDb) in st.Views)
             {
+                string db = viewDb;
                 var dbTables = tables ?? (tables = Catalog.LoadTables(conn));
                 if (!string.Equals(db, Database, StringComparison.OrdinalIgnoreCase))
                 {

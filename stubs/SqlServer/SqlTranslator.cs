@@ -371,7 +371,7 @@ namespace SqlServerStandIn
                 }
                 var parts = new List<string> { t.Text };
                 int j = i;
-                while (j + 2 < toks.Count + 1 && j + 1 < toks.Count && toks[j + 1].IsSym("."))
+                while (j + 1 < toks.Count && toks[j + 1].IsSym("."))
                 {
                     if (j + 2 < toks.Count && toks[j + 2].IsSym(".")) { parts.Add(""); j += 1; continue; }
                     if (j + 2 < toks.Count && (toks[j + 2].IsName || toks[j + 2].IsSym("*"))) { parts.Add(toks[j + 2].Text); j += 2; continue; }
@@ -421,7 +421,7 @@ namespace SqlServerStandIn
                 else keep = parts;
                 if (parts.Count > 1 || !IsKeyword(t))
                 {
-                    string table = keep.Count == 1 ? keep[0] : keep[0];
+                    string table = keep[0];
                     if (ctx.FindTable(table) != null && !st.Tables.Contains(table, StringComparer.OrdinalIgnoreCase))
                         st.Tables.Add(table);
                 }
@@ -547,7 +547,7 @@ namespace SqlServerStandIn
         {
             for (int i = 0; i + 1 < toks.Count; i++)
             {
-                if (toks[i].Kind != TokKind.Word || !toks[i].IsSym("(") && !toks[i + 1].IsSym("("))
+                if (toks[i].Kind != TokKind.Word || !toks[i + 1].IsSym("("))
                     continue;
                 var f = toks[i];
                 if (f.Is("ISNULL")) f.Text = "IFNULL";

@@ -9,6 +9,13 @@ namespace DRAROTIA.Core.SystemFields
 		Number,
 		Date,
 		Boolean,
-		Image
+		Image,
+		DOUBLE,
+		STRING = Text,
+		INT = Number,
+		DATETIME = Date,
+		DateTime = Date,
+		BooleanTrue = Boolean,
+		IMG = Image
 	}
 }
