@@ -1,4 +1,3 @@
-using DRAROTIA.Core.DBConnector;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

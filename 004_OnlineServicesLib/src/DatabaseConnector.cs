@@ -1,6 +1,4 @@
 using System;
-using DRAROTIA_Routines_Core;
-using DRAROTIA.Core.DBConnector;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Newtonsoft.Json;

@@ -110,7 +110,7 @@ namespace OnlineServicesLib
 
     public enum RequestType { ExtImg, Signature, SendData, SendOrUpdateWallet, DeleteWallet, UpdateWalletIfExists, ExtImgRemoveBackground }
 
-    public enum RequestStatus { FETCHED, FINISHED, WALLET_OK }
+    public enum RequestStatus { FETCHED, FINISHED, WALLET_OK, ExtImageReceivedOK = FETCHED, Finished = FINISHED, WalletSetOK = WALLET_OK }
 
     public enum DBServiceConfig { configId, configTag, configValue, serviceVersion, onlinePicture, requestId, customerId, requestStatus, cloudServiceId, imgObj, imgSig, requestType, requestDate, deleteDate, autoImport, autoExport, wallet}
 }

@@ -1,7 +1,6 @@
 using System.Security.Claims;
 using System.Timers;
 using DRAROTIA.Core.SystemFields;
-using static DRAROTIA.Core.Enums.IDOEnums;
 using System.Dynamic;
 
 namespace DRAROTIA.Core.Models

@@ -1,0 +1,19 @@
+namespace DRAROTIA.Core.Enums
+{
+	/// <summary>
+	/// Column names. Members are written into SQL text as column names through ToString(), so each
+	/// member has a value of its own and ToString() gives back exactly that name.
+	/// </summary>
+	public enum ClientLockTable
+	{
+		ENTRY_ID,
+		CUSTOMER_IDS,
+		LOCK_TIME,
+		USER,
+		physAddr,
+		locktime,
+		id,
+		softwareUser,
+		clientLockId
+	}
+}

@@ -1,0 +1,23 @@
+namespace DRAROTIA.Core.Enums
+{
+	/// <summary>
+	/// Column names. Members are written into SQL text as column names through ToString(), so each
+	/// member has a value of its own and ToString() gives back exactly that name.
+	/// </summary>
+	public enum Col_ProtocolCardtype
+	{
+		CARDTYPE_ID,
+		CARDTYPE_VERSION,
+		CARDTYPE_NAME,
+		cardtypeId,
+		cardtypeVersion,
+		cardtypeName,
+		protocolId,
+		cardtype,
+		cardtypeVer,
+		_Id,
+		name,
+		version,
+		CARDTYPE
+	}
+}

@@ -1,0 +1,14 @@
+namespace DRAROTIA.Core.Enums
+{
+	/// <summary>
+	/// Column names. Members are written into SQL text as column names through ToString(), so each
+	/// member has a value of its own and ToString() gives back exactly that name.
+	/// </summary>
+	public enum ConfigTable
+	{
+		TAG,
+		VALUE,
+		CONFIG_VALUE,
+		CONFIG_TAG_ID
+	}
+}

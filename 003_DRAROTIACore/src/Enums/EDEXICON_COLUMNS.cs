@@ -1,0 +1,55 @@
+namespace DRAROTIA.Core.Enums
+{
+	/// <summary>
+	/// Columns of the DEXICON configuration profile. ConfigurationProfile walks Enum.GetValues in this
+	/// order and uses ToString() as the column name, so each member has a value of its own.
+	/// </summary>
+	public enum EDEXICON_COLUMNS
+	{
+		DEXICON_NO,
+		PARAM_01,
+		PARAM_02,
+		PARAM_03,
+		DATUM_POCATECNI,
+		JMENO_PRIJMENI,
+		JMENO_PRIJMENI_ZALOHA,
+		RODNE_PRIJMENI_ZALOHA,
+		RIDICI_OPRAVNENI,
+		DIC,
+		IC,
+		POVOLENI_POBYTU,
+		PARAM_29,
+		PARAM_30,
+		CISLO_DOKLADU,
+		RODNE_CISLO,
+		MISTO_NAROZENI,
+		STAT_NAROZENI_KOD,
+		ADRESA_ULICE_CP,
+		ADRESA_CO_PSC_KRAJ,
+		STAT_KOD,
+		STAT,
+		STATNI_OBCANSTVI,
+		POHLAVI,
+		PLATNOST_DATUM,
+		DATUM_POR_BLOKACE,
+		DATUM_NAROZENI,
+		DATUM_POSLEDNI_METODA,
+		PARAM_18,
+		PARAM_19,
+		PARAM_20,
+		JEDNOTKA_CELY_NAZEV,
+		PARAM_22,
+		PARAM_23,
+		PARAM_26,
+		PARAM_35,
+		PARAM_36,
+		DATUM_PLATNOSTI_POVOLENI_POBYTU,
+		PARAM_38,
+		PARAM_39,
+		ZACISLI_TITUL_RODNE_PRIJMENI,
+		PARAM_41,
+		PARAM_42,
+		PARAM_43,
+		PARAM_44
+	}
+}

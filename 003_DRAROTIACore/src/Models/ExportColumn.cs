@@ -1,0 +1,8 @@
+namespace DRAROTIA.Core.Models
+{
+	public class ExportColumn
+	{
+		public string columnName { get; set; }
+		public object value { get; set; }
+	}
+}

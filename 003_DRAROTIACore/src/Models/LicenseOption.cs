@@ -1,0 +1,10 @@
+using DRAROTIA.Core.Enums;
+
+namespace DRAROTIA.Core.Models
+{
+	public class LicenseOption
+	{
+		public DRAROTIA_Option option { get; set; }
+		public bool isActive { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace DRAROTIA.Core.Models
+{
+	public class PictureCredit
+	{
+		public int credits { get; set; }
+	}
+}

@@ -1,0 +1,8 @@
+namespace DRAROTIA.Core.Models
+{
+	public class UniC10User
+	{
+		public ushort userID { get; set; }
+		public string storedPw { get; set; }
+	}
+}
