@@ -1,5 +1,4 @@
 using System.Numerics;
-using DRAROTIA.Core.Enums;
 
 namespace DRAROTIA.Core.Models
 {
