@@ -16,7 +16,6 @@ using System.Runtime.Remoting.Contexts;
 using System.Security.Cryptography;
 using System.Security.Policy;
 using System.Windows;
-using System.Windows.Documents;
 using System.Windows.Forms;
 
 namespace NorvaLix.src.Database

@@ -1,11 +1,9 @@
 using System;
-using System.Windows.Media.Media3D;
 using System.Windows;
 using System.Windows.Media;
 using System.Drawing;
 using System.Xml;
 using System.Drawing.Imaging;
-using System.Windows.Controls;
 using System.Net.Mail;
 using System.Drawing.Design;
 using System.Drawing.Text;
