@@ -1,3 +1,4 @@
+using DRAROTIA.Core.Models;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.Database;
 using NorvaLix.src.DataStructures;
