@@ -108,7 +108,7 @@ namespace OnlineServicesLib
 
     public enum Command { ERR_Saving, ExtImg, Options, Mail, FeatureActive, Valid, FieldMail, TestMail, SendTestMail, MailFrom, MailSubject, MailBody, DoubleClickPlaceholder, AddrMissing, TestMailSent, walletHeader, validInYears }
 
-    public enum RequestType { ExtImg, Signature, SendData, SendOrUpdateWallet, DeleteWallet, UpdateWalletIfExists, ExtImgRemoveBackground }
+    public enum RequestType { ExtImg, Signature, SendData, SendOrUpdateWallet, DeleteWallet, UpdateWalletIfExists, ExtImgRemoveBackground, EXTERNAL_IMG = ExtImg, WALLET_CREATE = SendOrUpdateWallet, WALLET_DELETE = DeleteWallet, WALLET_EXPIRATION_CHANGE = UpdateWalletIfExists, EXTERNAL_IMG_REMOVE_BG = ExtImgRemoveBackground }
 
     public enum RequestStatus { FETCHED, FINISHED, WALLET_OK, ExtImageReceivedOK = FETCHED, Finished = FINISHED, WalletSetOK = WALLET_OK }
 

@@ -8,7 +8,7 @@ namespace NorvaLix
 {
     public enum BRAND
     {
-        TORRINIA, QUANEDEX, FIS
+        TORRINIA, QUANEDEX, FIS, SKY = TORRINIA, WELSAVO = FIS
     }
     /// <summary>
     /// NONE is the last member (8), so a default NAVIGATION is DASHBOARD, not NONE.

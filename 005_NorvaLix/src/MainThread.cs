@@ -17,6 +17,7 @@ namespace NorvaLix
     using DRAROTIA.Core.SystemFields;
     using Newtonsoft.Json;
     using OnlineServicesLib;
+    using RequestType = NorvaLix.src.Database.RequestType;
     using System;
     using System.Collections.Generic;
     using System.Drawing;
@@ -636,7 +637,7 @@ namespace NorvaLix
                                     }
                                     else
                                     {
-                                        if (FastReportWrapper.PrintLayout(customerData, info.content, "", this.settings.reportPrinter))
+                                        if (FastReportWrapper.PrintLayout(customerData, info.content, "", this.settings.reportPrinter, false))
                                         {
                                             ProtocolWrapper.CreateProtocolEntry(UserAction.PRINT_REPORT, ProtocolDesc.Print_OK, "", 1, cardToPrint.cardTypeId, customerData);
                                         }
@@ -683,7 +684,7 @@ namespace NorvaLix
                     var protocolCard = new ProtocolCard();
                     protocolCard.userInputs = new List<UserInput>();
                     protocolCard.startTime = DateTime.Now;
-                    ENCODER.CodeCard(cardId, current.codingSettings.varDataFields, out protocolCard, out adMask, out nextNum);
+                    ENCODER.CodeCard(cardId, current.codingSettings.varDataFields, ref protocolCard, ref adMask, ref nextNum);
 
                     firstGenUids.Add(protocolCard.UID);
                     protocolCard.endTime = DateTime.Now;
@@ -914,7 +915,7 @@ namespace NorvaLix
                         ConnectEncoder();
                         string sReadWPin = "";
                         int flagReadMask = 0;
-                        ENCODER.ReadCardData(out sReadWPin, out flagReadMask, sMach05Layout);
+                        ENCODER.ReadCardData(ref sReadWPin, ref flagReadMask, sMach05Layout);
                         ENCODER.DisconnectReader();
                         // A read mask result other than 0 or an empty PIN counts as a coding
                         // failure and is handled like one above.
@@ -1179,7 +1180,7 @@ namespace NorvaLix
             {
                 // Reads from the coding masks whether card ids are counted up and the largest
                 // allowed value; maxCodeValue 0 turns the range check off.
-                ENCODER.AnalyzeCodingMasks(info, out valueCardType, out maxCodeValue, out incCodeValues);
+                ENCODER.AnalyzeCodingMasks(info, ref valueCardType, ref maxCodeValue, ref incCodeValues);
             }
             catch (Exception e)
             {
@@ -1263,7 +1264,7 @@ namespace NorvaLix
             {
                 try
                 {
-                    ENCODER.GetVarDataAndTranstype(ref current.codingSettings);
+                    CodingSettings codingSettings = current.codingSettings; ENCODER.GetVarDataAndTranstype(ref codingSettings); current.codingSettings = codingSettings;
                     // Only the first transponder whose internal name matches the file's
                     // transponder type is added for each coding file.
                     foreach (TransponderInfo elem in allTransponders.Where(x => x.internalName.Equals(current.codingSettings.transponderType)))
@@ -1502,15 +1503,15 @@ namespace NorvaLix
                         // taken.
                         if (transponderName.Equals("MifareClassic1k"))
                         {
-                            ENCODER.ReadCardUID(transponderName, out cardUID);
+                            ENCODER.ReadCardUID(transponderName, ref cardUID);
                             if(string.IsNullOrEmpty(cardUID))
                             {
-                                ENCODER.ReadCardUID("MifareClassic4k", out cardUID);
+                                ENCODER.ReadCardUID("MifareClassic4k", ref cardUID);
                             }
                         }
                         else
                         {
-                            ENCODER.ReadCardUID(transponderName, out cardUID);
+                            ENCODER.ReadCardUID(transponderName, ref cardUID);
                         }
                         if (string.IsNullOrEmpty(cardUID))
                         {
@@ -1835,7 +1836,7 @@ namespace NorvaLix
                 encSettings.databits = settings.DesktopAdvancedEncoderSettings.DataBits;
                 encSettings.stopbits = settings.DesktopAdvancedEncoderSettings.StopBits;
             }
-            ENCODER.Connect(encSettings);
+            ENCODER.Connect(encSettings, false);
         }
 
         private void SendMsgToUI(ThreadStatus state, int currentProgress = 0, string failedId = "", object obj = null)

@@ -6,6 +6,7 @@ using NorvaLix.src.Licensing;
 using NorvaLix.src.Logging;
 using Newtonsoft.Json;
 using OnlineServicesLib;
+using RequestType = OnlineServicesLib.RequestType;
 using System;
 using System.Collections.Generic;
 using System.Linq;

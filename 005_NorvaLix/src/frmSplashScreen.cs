@@ -70,7 +70,7 @@ namespace NorvaLix
                 else if (frmMainApp.softwareBrand.brand == BRAND.WELSAVO)
                 {
                     pnImage.BackgroundImageLayout = ImageLayout.Stretch;
-                    pnImage.BackgroundImage = Properties.Resources.FISsmartID_Splashscreen1;
+                    pnImage.BackgroundImage = Properties.Resources.BranoVelID_Splashscreen1;
                 }
                 else
                 {

@@ -57,7 +57,7 @@ namespace NorvaLix
             {
                 case BRAND.TORRINIA: pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.DRAROTIA_Logo_Neu, 400, 0); break;
                 case BRAND.QUANEDEX: pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.Jalrilin, 400, 0); break;
-                case BRAND.WELSAVO: pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.FISsmartID_logo_gray, 400, 0); break;
+                case BRAND.WELSAVO: pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.BranoVelID_logo_gray, 400, 0); break;
             }
             pnLogo.Visible = true;
             Update();
@@ -142,7 +142,7 @@ namespace NorvaLix
             {
                 case BRAND.TORRINIA: pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.DRAROTIA_Logo_Neu, 400, 0); break;
                 case BRAND.QUANEDEX: pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.Jalrilin, 400, 0); break;
-                case BRAND.WELSAVO: pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.FISsmartID_logo_gray, 400, 0); break;
+                case BRAND.WELSAVO: pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.BranoVelID_logo_gray, 400, 0); break;
             }
             LoadLogin();
         }

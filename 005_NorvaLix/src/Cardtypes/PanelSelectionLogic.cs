@@ -27,7 +27,8 @@ namespace NorvaLix.src.Cardtypes
     {
         CREATE_NEW,
         EDIT,
-        NONE
+        NONE,
+        COPY
     }
     /// <summary>
     /// Numbered by declaration order. Inserting a member shifts all later ones.

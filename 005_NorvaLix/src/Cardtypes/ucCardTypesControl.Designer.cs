@@ -576,7 +576,7 @@ namespace NorvaLix.src.Cardtypes
         {
             var sysConfig = e.Argument as DRAROTIA.Core.Models.SystemConfiguration;
             DatabaseWrapper dbWrapper = new DatabaseWrapper(this.config.systemDBConfig);
-            bool res = dbWrapper.SaveSystemConfig(sysConfig);
+            dbWrapper.SaveSystemConfig(sysConfig);
 
             frmMainApp.SetSysConfig(sysConfig);
         }

@@ -105,8 +105,8 @@ namespace NorvaLix.src.Configuration
                     Icon = Properties.Resources.Jalrilin_CMYK_Besuchermanagement3;
                     break;
                 case BRAND.WELSAVO:
-                    pnLogo.BackgroundImage = (Image)Properties.Resources.FISsmartID_logo;
-                    Icon = Properties.Resources.FISsmart_ID;
+                    pnLogo.BackgroundImage = (Image)Properties.Resources.BranoVelID_logo;
+                    Icon = Properties.Resources.BranoVel_ID;
                     break;
             }
             this.Text = LocaleWrapper.GetMsg(localeComponent.Txt_ChooseConfig);

@@ -40,6 +40,6 @@ namespace NorvaLix.src.CustomerData
     }
     public enum SqlResultType
     {
-        Select, NonQuery
+        Select, NonQuery, Scalar = Select
     }
 }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using OnlineServicesLib;
+using RequestType = NorvaLix.src.Database.RequestType;
 using NorvaLix.src.DataStructures;
 using NorvaLix.src.Database;
 using NorvaLix.src.Language;
@@ -269,8 +270,8 @@ namespace NorvaLix.src.CustomerData
                 }
             }
 
-            DatabaseWrapper.ConnectionResult resCust = wrapperCust.Connect();
-            DatabaseWrapper.ConnectionResult resSys = wrapperSys.Connect();
+            wrapperCust.Connect();
+            wrapperSys.Connect();
             for (int i = startIndex; i < foundLines.Count; i++)
             {
                 if (ShutdownEvent.WaitOne(0))

@@ -14,6 +14,7 @@ using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
 using Newtonsoft.Json;
 using OnlineServicesLib;
+using RequestType = NorvaLix.src.Database.RequestType;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -297,7 +298,7 @@ namespace NorvaLix.src.CustomerData
 
             // The entry with Tag 0 removes the card type. Its text follows the application
             // language: DE or any other.
-            ToolStripMenuItem noCardtype = new ToolStripMenuItem(Settings.Default.ApplicationLanguage.Equals("DE") ? "--Kein Ausweistyp--" : "--No Cardtype--");
+            ToolStripMenuItem noCardtype = new ToolStripMenuItem(Properties.Settings.Default.ApplicationLanguage.Equals("DE") ? "--Kein Ausweistyp--" : "--No Cardtype--");
             noCardtype.Tag = 0;
             noCardtype.Click += new EventHandler(Item_Click);
             changeCardtype.DropDownItems.Add(noCardtype);

@@ -751,7 +751,7 @@ namespace NorvaLix.src.CustomerData
 
                 case "cardtypeId":
                     {
-                        foreach (IDO360_CardType cardtype in dbWrapper.GetLayouts(onlyActive: true, onlyAgency: false, onlyAccessoires: false))
+                        foreach (IDO360_CardType cardtype in dbWrapper.GetLayouts(true, false, false))
                         {
                             CheckBox cb = new CheckBox();
                             cb.AutoSize = false;

@@ -32,6 +32,12 @@ namespace NorvaLix.src.Database
         Signature,
         SendData,
         SendOrUpdateWallet,
-        DeleteWallet
+        DeleteWallet,
+        UpdateWalletIfExists,
+        Create = SendOrUpdateWallet,
+        WALLET = SendOrUpdateWallet,
+        INSERTORUPDATE = SendOrUpdateWallet,
+        W_UPDATE = UpdateWalletIfExists,
+        CustomerUpdate = UpdateWalletIfExists
     }
 }

@@ -210,7 +210,7 @@ namespace NorvaLix.src.Logging
             columns = new List<object>();
             List<SystemField> systemColumns = customerDB.GetSystemFields();
             List<CustomerField> customerColumns = customerDB.GetCustomerColumns(config.customerTable, false, "");
-            List<CustomerField> visibleColumns = systemDB.GetVisibleColumns();
+            List<string> visibleColumns = systemDB.GetVisibleColumns();
 
             foreach (var col in customerColumns)
             {

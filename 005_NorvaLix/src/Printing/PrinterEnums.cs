@@ -41,6 +41,14 @@ namespace NorvaLix.src.Printing
         XID_8600 = 9,
         Quanolin_Avansia = 10,
         Windows_Retransfer = 11,
-        DASCOM_8600 = 12
+        DASCOM_8600 = 12,
+        XID8300 = XID_8300,
+        XID8600 = XID_8600,
+        Magicard = Magicard300_Magicard600_PriceCardProFLEX,
+        QuanolinPrimacy = Quanolin_Direct,
+        QuanolinAvansia = Quanolin_Avansia,
+        QuanolinQuantum = Quanolin_Quantum,
+        GarderioDTC = Garderio_DTC,
+        GarderioHDP = Garderio_HDP
     }
 }

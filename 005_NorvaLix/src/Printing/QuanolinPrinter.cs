@@ -17,7 +17,7 @@ namespace NorvaLix.src.Printing
         /// </summary>
         public override void AwaitPrint()
         {
-            Quanolin.Connection conn = new Quanolin.Connection(printerName, Quanolin.OpenMode.CONN_SUPERVISED);
+            Quanolin.Connection conn = new Quanolin.Connection(printerName, Quanolin.OpenMode.SUPERVISED);
             bool next = false;
             while (!next)
             {
@@ -25,9 +25,9 @@ namespace NorvaLix.src.Printing
                 Quanolin.State.MinorState minor;
                 if (conn.GetState(out major, out minor))
                 {
-                    if (major != Quanolin.State.MajorState.ST_IDLE)
+                    if (major != Quanolin.State.MajorState.READY)
                         throw new Exception(string.Format("Quanolin Printer: {0} {1}", major, minor));
-                    if (minor == Quanolin.State.MinorState.ST_SUCCESSFULL_JOB)
+                    if (minor == Quanolin.State.MinorState.PRINTER_READY)
                         next = true;
                     else
                         System.Threading.Thread.Sleep(500);
@@ -43,17 +43,17 @@ namespace NorvaLix.src.Printing
             Quanolin.State.MinorState minor;
             // Both idle and busy count as connected. Unknown, unsupported, other major states and
             // a failed query all return false.
-            if (new Quanolin.Connection(printerName, Quanolin.OpenMode.CONN_SUPERVISED).GetState(out major, out minor))
+            if (new Quanolin.Connection(printerName, Quanolin.OpenMode.SUPERVISED).GetState(out major, out minor))
             {
                 switch (major)
                 {
-                    case Quanolin.State.MajorState.ST_UNKNOWN:
-                    case Quanolin.State.MajorState.ST_UNSUPPORTED:
+                    case Quanolin.State.MajorState.OFF:
+                    case Quanolin.State.MajorState.ERROR:
                         {
                             return false;
                         }
-                    case Quanolin.State.MajorState.ST_IDLE:
-                    case Quanolin.State.MajorState.ST_BUSY:
+                    case Quanolin.State.MajorState.READY:
+                    case Quanolin.State.MajorState.WARNING:
                         {
                             return true;
                         }
@@ -65,15 +65,15 @@ namespace NorvaLix.src.Printing
         public override void DisconnectPrinter()
         {
             // Closes a freshly opened connection, not one kept from an earlier call.
-            new Quanolin.Connection(printerName, Quanolin.OpenMode.CONN_SUPERVISED).Close();
+            new Quanolin.Connection(printerName, Quanolin.OpenMode.SUPERVISED).Close();
         }
 
         public override bool EjectCard(bool toNOK = true)
         {
-            Quanolin.Connection conn = new Quanolin.Connection(printerName, Quanolin.OpenMode.CONN_SUPERVISED);
-            conn.SetInputTray(Quanolin.InputTray.IT_FEEDER1);
-            conn.SetOutputTray(Quanolin.OutputTray.OT_FEEDER1);
-            conn.SetErrorTray(Quanolin.OutputTray.OT_FEEDER8);
+            Quanolin.Connection conn = new Quanolin.Connection(printerName, Quanolin.OpenMode.SUPERVISED);
+            conn.SetInputTray(Quanolin.InputTray.FEEDER);
+            conn.SetOutputTray(Quanolin.OutputTray.STANDARD);
+            conn.SetErrorTray(Quanolin.OutputTray.ERROR);
             if (toNOK)
             {
                 // Reject sends the card to the error tray (feeder 8) set above, and eject sends it
@@ -87,17 +87,17 @@ namespace NorvaLix.src.Printing
 
         public override bool FeedCard(PRINTER_POSITION pos, int flip = 0)
         {
-            Quanolin.Connection conn = new Quanolin.Connection(printerName, Quanolin.OpenMode.CONN_SUPERVISED);
-            conn.SetInputTray(Quanolin.InputTray.IT_FEEDER1);
-            conn.SetOutputTray(Quanolin.OutputTray.OT_FEEDER1);
-            conn.SetErrorTray(Quanolin.OutputTray.OT_FEEDER8);
+            Quanolin.Connection conn = new Quanolin.Connection(printerName, Quanolin.OpenMode.SUPERVISED);
+            conn.SetInputTray(Quanolin.InputTray.FEEDER);
+            conn.SetOutputTray(Quanolin.OutputTray.STANDARD);
+            conn.SetErrorTray(Quanolin.OutputTray.ERROR);
 
             switch (pos)
             {
                 case PRINTER_POSITION.RFID_ENCODER:
                     // For the encoder the card is first inserted and then moved to CP_POS6; the &&
                     // skips the move if the insert fails.
-                    return conn.InsertCard() && conn.SetCardPos(Quanolin.CardPos.CP_POS6);
+                    return conn.InsertCard() && conn.SetCardPos(Quanolin.CardPos.CONTACTLESS);
                 case PRINTER_POSITION.PRINT:
                     return conn.InsertCard();
                 case PRINTER_POSITION.NOK:
@@ -116,17 +116,17 @@ namespace NorvaLix.src.Printing
         {
             Quanolin.State.MajorState major;
             Quanolin.State.MinorState minor;
-            if (new Quanolin.Connection(printerName, Quanolin.OpenMode.CONN_SUPERVISED).GetState(out major, out minor))
+            if (new Quanolin.Connection(printerName, Quanolin.OpenMode.SUPERVISED).GetState(out major, out minor))
             {
                 switch (major)
                 {
-                    case Quanolin.State.MajorState.ST_IDLE:
+                    case Quanolin.State.MajorState.READY:
                         {
                             return PRINTER_STATUS.OK;
                         }
-                    case Quanolin.State.MajorState.ST_UNKNOWN:
-                    case Quanolin.State.MajorState.ST_BUSY:
-                    case Quanolin.State.MajorState.ST_UNSUPPORTED:
+                    case Quanolin.State.MajorState.OFF:
+                    case Quanolin.State.MajorState.WARNING:
+                    case Quanolin.State.MajorState.ERROR:
                         {
                             return PRINTER_STATUS.ERROR;
                         }
@@ -143,15 +143,15 @@ namespace NorvaLix.src.Printing
         /// </summary>
         public override bool MoveCard(PRINTER_POSITION pos)
         {
-            Quanolin.Connection conn = new Quanolin.Connection(printerName, Quanolin.OpenMode.CONN_SUPERVISED);
-            conn.SetInputTray(Quanolin.InputTray.IT_FEEDER1);
-            conn.SetOutputTray(Quanolin.OutputTray.OT_FEEDER1);
-            conn.SetErrorTray(Quanolin.OutputTray.OT_FEEDER8);
+            Quanolin.Connection conn = new Quanolin.Connection(printerName, Quanolin.OpenMode.SUPERVISED);
+            conn.SetInputTray(Quanolin.InputTray.FEEDER);
+            conn.SetOutputTray(Quanolin.OutputTray.STANDARD);
+            conn.SetErrorTray(Quanolin.OutputTray.ERROR);
             
             switch (pos)
             {
                 case PRINTER_POSITION.RFID_ENCODER:
-                    return conn.InsertCard() && conn.SetCardPos(Quanolin.CardPos.CP_POS6);
+                    return conn.InsertCard() && conn.SetCardPos(Quanolin.CardPos.CONTACTLESS);
                 case PRINTER_POSITION.PRINT:
                     return conn.InsertCard();
                 case PRINTER_POSITION.NOK:

@@ -228,7 +228,7 @@ namespace NorvaLix.src.Settings
                 }
                 int typeIndex = types.IndexOf(typeString);
 
-                var listIconHasDropdownConfig = (c.configuration.AdvancedDropdownConfig.Mode != EAdvDropDownMode.notSupported);
+                var listIconHasDropdownConfig = (c.configuration.AdvancedDropdownConfig.Mode != DropdownMode.DISABLED);
 
                 var alias = string.IsNullOrEmpty(c.configuration.nameAlias) ? "" : c.configuration.nameAlias;
                 // The values are positional and must follow the designer column order: FName,
@@ -652,7 +652,7 @@ namespace NorvaLix.src.Settings
                 CustomerField c = (CustomerField)dgvFields.SelectedRows[0].Tag;
                 frmEditPreDef frm = new frmEditPreDef(c);
                 frm.ShowDialog();
-                var listIconHasDropdownConfig = (c.configuration.AdvancedDropdownConfig.Mode != EAdvDropDownMode.notSupported);
+                var listIconHasDropdownConfig = (c.configuration.AdvancedDropdownConfig.Mode != DropdownMode.DISABLED);
                 react = listIconHasDropdownConfig ? false : true;
                 dgvFields.SelectedRows[0].Cells["FList"].Value = listIconHasDropdownConfig;
             }
@@ -770,7 +770,7 @@ namespace NorvaLix.src.Settings
                 CustomerField c = (CustomerField)dgvFields.SelectedRows[0].Tag;
                 frmEditPreDef frm = new frmEditPreDef(c);
                 frm.ShowDialog();
-                var listIconHasDropdownConfig = (c.configuration.AdvancedDropdownConfig.Mode != EAdvDropDownMode.notSupported);
+                var listIconHasDropdownConfig = (c.configuration.AdvancedDropdownConfig.Mode != DropdownMode.DISABLED);
                 react = listIconHasDropdownConfig ? false : true;
                 dgvFields.SelectedRows[0].Cells["FList"].Value = listIconHasDropdownConfig;
             }

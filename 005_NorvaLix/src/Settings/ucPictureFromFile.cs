@@ -88,8 +88,8 @@ namespace NorvaLix.src.Settings
             // combos also list system fields.
             cbPictureFieldname.InitCombobox(customerCols, config.pictureField);
 
-            cbFieldnameSearch.InitCombobox(columns);
-            cbFieldnameSave.InitCombobox(columns);
+            cbFieldnameSearch.InitCombobox(columns, "");
+            cbFieldnameSave.InitCombobox(columns, "");
 
             try
             {

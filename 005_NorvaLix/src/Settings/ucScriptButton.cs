@@ -131,7 +131,7 @@ namespace NorvaLix.src.Settings
                         string path = openFileDialog.FileName;
                         try // to open file
                         {
-                            Encoding encoding = System.Text.Encoding.UTF8;
+                            System.Text.Encoding encoding = System.Text.Encoding.UTF8;
                             // UTF-8 is only the fallback; a UTF-16 or UTF-32 byte-order mark still
                             // overrides it.
                             string content = File.ReadAllText(path, encoding);

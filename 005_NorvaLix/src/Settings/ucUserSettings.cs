@@ -156,7 +156,7 @@ namespace NorvaLix.src.Settings
             // initial list, so the combo gets no entries.
             if (frmMainApp.GetSysConfig().activeDirectoryConfig.useAD)
             {
-                cbADNames.InitCombobox(ADNames);
+                cbADNames.InitCombobox(ADNames, "");
             }
             mainApp.Notify_Dialog(userConfig);
         }
@@ -530,9 +530,9 @@ namespace NorvaLix.src.Settings
             {
                 pnUserSettings.Enabled = true;
                 selectedUser = null;
-                cbADNames.InitCombobox(ADNames);
+                cbADNames.InitCombobox(ADNames, "");
 
-                cbCustomerField.InitCombobox(_CustomerFields);
+                cbCustomerField.InitCombobox(_CustomerFields, "");
                 tbCustomerValue.SetText("");
                 chbApplyUserFilter.Checked = false;
 
