@@ -51,12 +51,14 @@ namespace NorvaLix
     public class SoftwareBrand
     {
         
+#if false
         public enum BRAND
         {
             TORRINIA,
             QUANEDEX,
             FIS
         }
+#endif
         public BRAND brand;
 
         /// <summary>
@@ -126,10 +128,10 @@ namespace NorvaLix
                     return Properties.Resources.id_office360_favicon_rgb_transparent;
 
                 case BRAND.QUANEDEX:
-                    return Properties.Resources.Pridento_CMYK_Besuchermanagement3;
+                    return Properties.Resources.Jalrilin_CMYK_Besuchermanagement3;
 
                 case BRAND.FIS:
-                    return Properties.Resources.FISsmart_ID;
+                    return Properties.Resources.BranoVel_ID;
 
                 default:
                     return Properties.Resources.id_office360_favicon_rgb_transparent;

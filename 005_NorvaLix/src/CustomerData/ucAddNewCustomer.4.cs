@@ -10,6 +10,7 @@ using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
 using IDOPictureCapture;
 using OnlineServicesLib;
+using RequestType = NorvaLix.src.Database.RequestType;
 using Svg;
 using System;
 using System.Collections.Generic;

@@ -11,6 +11,7 @@ using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
 
 using OnlineServicesLib;
+using RequestType = NorvaLix.src.Database.RequestType;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1109,7 +1109,7 @@ namespace NorvaLix.src.Database
         private void Update_AddUserToClientLock()
         {
             string statement = $"ALTER TABLE {databaseConfiguration.schema}{DB_Tables.CLIENT_LOCK} "
-                + $"ADD {ClientLockTable.USER} {GetDBDataType(DB_DataType.PASSWORD)};";
+                + $"ADD {ClientLockTable.softwareUser} {GetDBDataType(DB_DataType.PASSWORD)};";
             ExecuteSQLQuery(statement);
         }
 

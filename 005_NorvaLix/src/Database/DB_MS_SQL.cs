@@ -312,7 +312,7 @@ namespace NorvaLix.src.Database
 
             foreach (DB_Tables table in Enum.GetValues(typeof(DB_Tables)))
             {
-                if (table == DB_Tables.SoftwareUserSettings)
+                if (table == DB_Tables.USER_SETTINGS)
                     continue;
                 try
                 {
@@ -536,18 +536,18 @@ namespace NorvaLix.src.Database
         public override void AddUserConstraint()
         {
             using (SqlCommand command = new SqlCommand(
-                $@"ALTER TABLE {databaseConfiguration.schema}{DB_Tables.SoftwareUserSettings} " +
+                $@"ALTER TABLE {databaseConfiguration.schema}{DB_Tables.USER_SETTINGS} " +
                 $"ADD CONSTRAINT [UQ_UserSettings_UserId_ConfigProfile] " +
-                $"UNIQUE ([{UserSettingsColumns.userId}], [{UserSettingsColumns.configProfileName}]);", sqlConnection))
+                $"UNIQUE ([{UserSettingsColumns.USER_ID}], [{UserSettingsColumns.CONFIG_TYPE}]);", sqlConnection))
             {
                 command.ExecuteNonQuery();
             }
         }
         public override void ChangeCustomerReference()
         {
-            string tableName = "IDO360_CustomerTableReference";
-            string column1Name = "customerID";
-            string column2Name = "mappingID";
+            string tableName = DB_Tables.CUSTOMER_DATA.ToString();
+            string column1Name = CustomerTableReference.CUSTOMER_TABLE_ID.ToString();
+            string column2Name = CustomerTableReference.CUSTOMER_MAPPING_ID.ToString();
 
             string findConstraintQuery = @"SELECT kc.name FROM sys.key_constraints kc
             JOIN sys.index_columns ic ON kc.unique_index_id = ic.index_id AND kc.parent_object_id = ic.object_id
@@ -589,8 +589,8 @@ namespace NorvaLix.src.Database
             try
             {
                 //Kartenformate
-                string query = string.Format("SELECT {0},{1},{2}, {3}", ECardtypeSettings.cardTypeId, ECardtypeSettings.name, ECardtypeSettings.groupId, ECardtypeSettings.jsonConfig) +
-                    string.Format(" FROM {0}{1};", databaseConfiguration.schema, DB_Tables.CardtypesTable);
+                string query = string.Format("SELECT {0},{1},{2}, {3}", DB_ColumnNames.CARDTYPE_ID, DB_ColumnNames.NAME, DB_ColumnNames.CARD_CATEGORY_ID, ECardtypeSettings.CARD_JSON) +
+                    string.Format(" FROM {0}{1};", databaseConfiguration.schema, DB_Tables.CARDTYPE);
 
                 foreach (var item in Select(query))
                 {
@@ -604,15 +604,15 @@ namespace NorvaLix.src.Database
 
                 for (int i = 0; i < cardtypes.Count; i++)
                 {
-                    string subQuery = string.Format("SELECT {0},{1},{2} ", DB_ColumnNames.versionNumber, DB_ColumnNames.layoutFront, DB_ColumnNames.layoutBack) +
-                    string.Format("FROM {0}{1} WHERE {2}={3} ", databaseConfiguration.schema, DB_Tables.CardtypesVersionTable, DB_ColumnNames.cardTypeId, cardtypes[i].cardTypeId) +
-                    string.Format("ORDER BY {0} DESC;", DB_ColumnNames.versionNumber);
+                    string subQuery = string.Format("SELECT {0},{1},{2} ", DB_ColumnNames.VERSION, DB_ColumnNames.LAYOUT_FRONT, DB_ColumnNames.LAYOUT_BACK) +
+                    string.Format("FROM {0}{1} WHERE {2}={3} ", databaseConfiguration.schema, DB_Tables.CARDTYPE_VERSION, DB_ColumnNames.CARDTYPE_ID, cardtypes[i].cardTypeId) +
+                    string.Format("ORDER BY {0} DESC;", DB_ColumnNames.VERSION);
 
                     if (withoutXMLs)
                     {
-                        subQuery = string.Format("SELECT {0} ", DB_ColumnNames.versionNumber) +
-                            string.Format("FROM {0}{1} WHERE {2}={3} ", databaseConfiguration.schema, DB_Tables.CardtypesVersionTable, DB_ColumnNames.cardTypeId, cardtypes[i].cardTypeId) +
-                            string.Format("ORDER BY {0} DESC;", DB_ColumnNames.versionNumber);
+                        subQuery = string.Format("SELECT {0} ", DB_ColumnNames.VERSION) +
+                            string.Format("FROM {0}{1} WHERE {2}={3} ", databaseConfiguration.schema, DB_Tables.CARDTYPE_VERSION, DB_ColumnNames.CARDTYPE_ID, cardtypes[i].cardTypeId) +
+                            string.Format("ORDER BY {0} DESC;", DB_ColumnNames.VERSION);
                     }
 
                     List<object> queryData = SingleSelect(subQuery);
@@ -663,7 +663,7 @@ namespace NorvaLix.src.Database
         {
             bool exists = false;
 
-            string query = string.Format("SELECT {0} FROM {1}{2} WHERE {3}='{4}';", DB_ColumnNames.name, databaseConfiguration.schema, DB_Tables.CardtypesTable, DB_ColumnNames.name, EscStr(cardType));
+            string query = string.Format("SELECT {0} FROM {1}{2} WHERE {3}='{4}';", DB_ColumnNames.NAME, databaseConfiguration.schema, DB_Tables.CARDTYPE, DB_ColumnNames.NAME, EscStr(cardType));
 
             // Antwort vorhanden? -> Exists
             if (Select(query).Count > 0)
@@ -680,9 +680,9 @@ namespace NorvaLix.src.Database
 
             string jsonConfig = Newtonsoft.Json.JsonConvert.SerializeObject(cardType);
 
-            string query = string.Format("INSERT INTO {0}{1} ", databaseConfiguration.schema, DB_Tables.CardtypesTable) +
-                string.Format("({0},{1},{2}) ", ECardtypeSettings.name, ECardtypeSettings.groupId, ECardtypeSettings.jsonConfig) +
-                string.Format("OUTPUT INSERTED.{0} ", ECardtypeSettings.cardTypeId) +
+            string query = string.Format("INSERT INTO {0}{1} ", databaseConfiguration.schema, DB_Tables.CARDTYPE) +
+                string.Format("({0},{1},{2}) ", DB_ColumnNames.NAME, DB_ColumnNames.CARD_CATEGORY_ID, ECardtypeSettings.CARD_JSON) +
+                string.Format("OUTPUT INSERTED.{0} ", DB_ColumnNames.CARDTYPE_ID) +
                 "VALUES " +
                 string.Format("('{0}',{1},@jsonConfig);", EscStr(cardType.name), cardType.catId);
 
@@ -717,12 +717,12 @@ namespace NorvaLix.src.Database
         {
             string jsonConfig = Newtonsoft.Json.JsonConvert.SerializeObject(cardType);
 
-            string query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.CardtypesTable) +
+            string query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.CARDTYPE) +
                 "SET " +
-                string.Format("{0}='{1}',", ECardtypeSettings.name, EscStr(cardType.name)) +
-                string.Format("{0}={1},", ECardtypeSettings.groupId, cardType.catId) +
-                string.Format("{0}=@jsonConfig ", ECardtypeSettings.jsonConfig) +
-                string.Format("WHERE {0}={1};", DB_ColumnNames.cardTypeId, cardType.cardTypeId);
+                string.Format("{0}='{1}',", DB_ColumnNames.NAME, EscStr(cardType.name)) +
+                string.Format("{0}={1},", DB_ColumnNames.CARD_CATEGORY_ID, cardType.catId) +
+                string.Format("{0}=@jsonConfig ", ECardtypeSettings.CARD_JSON) +
+                string.Format("WHERE {0}={1};", DB_ColumnNames.CARDTYPE_ID, cardType.cardTypeId);
 
 
             SqlTransaction transaction = sqlConnection.BeginTransaction();
@@ -758,16 +758,16 @@ namespace NorvaLix.src.Database
 
             if (updateStringOnly)
             {
-                query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.CardtypesVersionTable) +
+                query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.CARDTYPE_VERSION) +
                 "SET " +
-              string.Format("{0}=@p1,", DB_ColumnNames.layoutFront) +
-              string.Format("{0}=@p2 ", DB_ColumnNames.layoutBack) +
-                string.Format("WHERE ({0}={1} AND {2}={3});", DB_ColumnNames.cardTypeId, cardType.cardTypeId, DB_ColumnNames.versionNumber, cardType.versionNumber);
+              string.Format("{0}=@p1,", DB_ColumnNames.LAYOUT_FRONT) +
+              string.Format("{0}=@p2 ", DB_ColumnNames.LAYOUT_BACK) +
+                string.Format("WHERE ({0}={1} AND {2}={3});", DB_ColumnNames.CARDTYPE_ID, cardType.cardTypeId, DB_ColumnNames.VERSION, cardType.versionNumber);
             }
             else if (cardType.versionNumber == 0)
             {
-                query = string.Format("INSERT INTO {0}{1} ", databaseConfiguration.schema, DB_Tables.CardtypesVersionTable) +
-                    string.Format("({0},{1}, {2}, {3}) ", DB_ColumnNames.cardTypeId, DB_ColumnNames.versionNumber, DB_ColumnNames.layoutFront, DB_ColumnNames.layoutBack) +
+                query = string.Format("INSERT INTO {0}{1} ", databaseConfiguration.schema, DB_Tables.CARDTYPE_VERSION) +
+                    string.Format("({0},{1}, {2}, {3}) ", DB_ColumnNames.CARDTYPE_ID, DB_ColumnNames.VERSION, DB_ColumnNames.LAYOUT_FRONT, DB_ColumnNames.LAYOUT_BACK) +
                     "VALUES " +
                     string.Format("({0},{1},", cardType.cardTypeId, cardType.versionNumber) +
                     "@p1,@p2);";
@@ -776,12 +776,12 @@ namespace NorvaLix.src.Database
             {
                 int previousVersion = cardType.versionNumber - 1;
 
-                query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.CardtypesVersionTable) +
+                query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.CARDTYPE_VERSION) +
              "SET " +
-              string.Format("{0}={1},", DB_ColumnNames.versionNumber, cardType.versionNumber) +
-              string.Format("{0}=@p1,", DB_ColumnNames.layoutFront) +
-              string.Format("{0}=@p2 ", DB_ColumnNames.layoutBack) +
-              string.Format("WHERE ({0}={1} AND {2}={3});", DB_ColumnNames.cardTypeId, cardType.cardTypeId, DB_ColumnNames.versionNumber, previousVersion);
+              string.Format("{0}={1},", DB_ColumnNames.VERSION, cardType.versionNumber) +
+              string.Format("{0}=@p1,", DB_ColumnNames.LAYOUT_FRONT) +
+              string.Format("{0}=@p2 ", DB_ColumnNames.LAYOUT_BACK) +
+              string.Format("WHERE ({0}={1} AND {2}={3});", DB_ColumnNames.CARDTYPE_ID, cardType.cardTypeId, DB_ColumnNames.VERSION, previousVersion);
             }
 
             SqlTransaction transaction = sqlConnection.BeginTransaction();
@@ -1255,7 +1255,7 @@ namespace NorvaLix.src.Database
                 dbColumns = dbColumns.Remove(dbColumns.Length - 1, 1);
             }
 
-            string selectStatement = "SELECT " + dbColumns + " FROM [" + DatabaseWrapper.GetShemaName() + "].[" + customerData[0].customerTable + "] WHERE [" + customerData[0].primaryKeyColumn + "] IN (" + pkList + ")" + DatabaseWrapper.GetBcomString() + ";";
+            string selectStatement = "SELECT " + dbColumns + " FROM [" + DatabaseWrapper.GetShemaName() + "].[" + customerData[0].customerTable + "] WHERE [" + customerData[0].primaryKeyColumn + "] IN (" + pkList + ")" + DatabaseWrapper.GetObsaviaString() + ";";
 
             try
             {
@@ -1294,7 +1294,7 @@ namespace NorvaLix.src.Database
                 columns = columns.Remove(columns.Length - 1, 1);
             }
 
-            string selectStatement = "SELECT " + columns + " FROM [" + DatabaseWrapper.GetShemaName() + "].[" + customerData.customerTable + "] WHERE [" + customerData.primaryKeyColumn + "]=@paramPrimary" + DatabaseWrapper.GetBcomString() + ";";
+            string selectStatement = "SELECT " + columns + " FROM [" + DatabaseWrapper.GetShemaName() + "].[" + customerData.customerTable + "] WHERE [" + customerData.primaryKeyColumn + "]=@paramPrimary" + DatabaseWrapper.GetObsaviaString() + ";";
 
             try
             {
@@ -1386,21 +1386,21 @@ namespace NorvaLix.src.Database
             // Die Spalte "desc" ist auf 250 Zeichen beschränkt
             desc = desc?.Length > 250 ? desc.Substring(0, 250) : desc;
 
-            string query = string.Format("INSERT INTO {0}{1} ", databaseConfiguration.schema, DB_Tables.ProtocolTable) +
-                string.Format("({0},", Col_Protocol.actionId) +
-                 string.Format("{0},", Col_Protocol.userId) +
-                 string.Format("{0},", Col_Protocol.timefield) +
-                 string.Format("{0},", Col_Protocol.result) +
-                 string.Format("{0},", Col_Protocol.desc) +
-                 string.Format("{0},", Col_Protocol.customerId) +
-                 string.Format("{0},", Col_Protocol.swVersion) +
-                 string.Format("{0},", Col_Protocol.dbVersion) +
-                 string.Format("{0},", Col_ProtocolCardtype.cardtypeId) +
-                 string.Format("{0},", Col_ProtocolCardtype.cardtypeVersion) +
-                 string.Format("{0},", Col_ProtocolCardtype.cardtypeName) +
-                 string.Format("{0},", Col_Protocol.mappingID) +
-                 string.Format("{0}) ", Col_Protocol.swReportDataTransfer) +
-                 string.Format("OUTPUT INSERTED.{0} ", Col_Protocol.protocolId) +
+            string query = string.Format("INSERT INTO {0}{1} ", databaseConfiguration.schema, DB_Tables.PROTOCOL) +
+                string.Format("({0},", Col_Protocol.ACTION_ID) +
+                 string.Format("{0},", Col_Protocol.USER_ID) +
+                 string.Format("{0},", Col_Protocol.ACTION_TIME) +
+                 string.Format("{0},", Col_Protocol.SUCCESS) +
+                 string.Format("{0},", Col_Protocol.MESSAGE) +
+                 string.Format("{0},", Col_Protocol.REFERENCE) +
+                 string.Format("{0},", Col_Protocol.CLIENT_NAME) +
+                 string.Format("{0},", Col_Protocol.ENTRY_ID) +
+                 string.Format("{0},", Col_ProtocolCardtype.CARDTYPE_ID) +
+                 string.Format("{0},", Col_ProtocolCardtype.CARDTYPE_VERSION) +
+                 string.Format("{0},", Col_ProtocolCardtype.CARDTYPE_NAME) +
+                 string.Format("{0},", Col_Protocol.MAPPING_ID) +
+                 string.Format("{0}) ", Col_Protocol.DYNAMIC_DATA) +
+                 string.Format("OUTPUT INSERTED.{0} ", Col_Protocol.PROTOCOL_ID) +
                  "VALUES " +
                  string.Format("({0},", (int)entry.userAction) +
                  string.Format("{0},", entry.userId) +
@@ -1448,9 +1448,9 @@ namespace NorvaLix.src.Database
             IDO360_CardType type = new IDO360_CardType();
 
             string query =
-                String.Format("SELECT {0},{1}, {2}, {3} ", ECardtypeSettings.cardTypeId, ECardtypeSettings.name, ECardtypeSettings.groupId, ECardtypeSettings.jsonConfig) +
-                String.Format("FROM {0}{1} ", databaseConfiguration.schema, DB_Tables.CardtypesTable) +
-                string.Format("WHERE {0}={1};", DB_ColumnNames.cardTypeId, id);
+                String.Format("SELECT {0},{1}, {2}, {3} ", DB_ColumnNames.CARDTYPE_ID, DB_ColumnNames.NAME, DB_ColumnNames.CARD_CATEGORY_ID, ECardtypeSettings.CARD_JSON) +
+                String.Format("FROM {0}{1} ", databaseConfiguration.schema, DB_Tables.CARDTYPE) +
+                string.Format("WHERE {0}={1};", DB_ColumnNames.CARDTYPE_ID, id);
             {
                 try
                 {
@@ -1462,17 +1462,17 @@ namespace NorvaLix.src.Database
                     type.catId = Convert.ToInt32(queryData[2]);
 
                     query =
-                        String.Format("SELECT {0},{1},{2} ", DB_ColumnNames.versionNumber, DB_ColumnNames.layoutFront, DB_ColumnNames.layoutBack) +
-                        String.Format("FROM {0}{1} WHERE {2}={3} ", databaseConfiguration.schema, DB_Tables.CardtypesVersionTable, DB_ColumnNames.cardTypeId, type.cardTypeId) +
-                        string.Format("ORDER BY {0} DESC;", DB_ColumnNames.versionNumber);
+                        String.Format("SELECT {0},{1},{2} ", DB_ColumnNames.VERSION, DB_ColumnNames.LAYOUT_FRONT, DB_ColumnNames.LAYOUT_BACK) +
+                        String.Format("FROM {0}{1} WHERE {2}={3} ", databaseConfiguration.schema, DB_Tables.CARDTYPE_VERSION, DB_ColumnNames.CARDTYPE_ID, type.cardTypeId) +
+                        string.Format("ORDER BY {0} DESC;", DB_ColumnNames.VERSION);
 
                     if (withXML)
                     {
                         if (withVer)
                         {
-                            query = String.Format("SELECT {0},{1},{2} ", DB_ColumnNames.versionNumber, DB_ColumnNames.layoutFront, DB_ColumnNames.layoutBack) +
-                            String.Format("FROM {0}{1} WHERE {2}={3} ", databaseConfiguration.schema, DB_Tables.CardtypesVersionTable, DB_ColumnNames.cardTypeId, type.cardTypeId) +
-                            string.Format("AND {0}={1};", DB_ColumnNames.versionNumber, ver);
+                            query = String.Format("SELECT {0},{1},{2} ", DB_ColumnNames.VERSION, DB_ColumnNames.LAYOUT_FRONT, DB_ColumnNames.LAYOUT_BACK) +
+                            String.Format("FROM {0}{1} WHERE {2}={3} ", databaseConfiguration.schema, DB_Tables.CARDTYPE_VERSION, DB_ColumnNames.CARDTYPE_ID, type.cardTypeId) +
+                            string.Format("AND {0}={1};", DB_ColumnNames.VERSION, ver);
                         }
 
                         queryData = SingleSelect(query);
@@ -1523,12 +1523,12 @@ namespace NorvaLix.src.Database
 
         public override void InsertNewLicense(IDOLicense license)
         {
-            string query = string.Format("INSERT INTO {0}{1} ", databaseConfiguration.schema, DB_Tables.LicenseTable) +
-                string.Format("({0},", LicenseTable.physicalAddr) +
-                 string.Format("{0},", LicenseTable.regKey) +
-                 string.Format("{0},", LicenseTable.insert_date) +
-                 string.Format("{0},", LicenseTable.serial_number) +
-                 string.Format("{0}) ", LicenseTable.commissionName) +
+            string query = string.Format("INSERT INTO {0}{1} ", databaseConfiguration.schema, DB_Tables.LICENSE) +
+                string.Format("({0},", LicenseTable.DONGLE_ID) +
+                 string.Format("{0},", LicenseTable.REG_KEY) +
+                 string.Format("{0},", LicenseTable.EXPDATE) +
+                 string.Format("{0},", LicenseTable.SERIAL_NR) +
+                 string.Format("{0}) ", LicenseTable.COMMISSION_NAME) +
 
                  "VALUES " +
                  "('" + EscStr(license.physicalAddr) + "',"
@@ -1566,16 +1566,16 @@ namespace NorvaLix.src.Database
 
         public override void UpdateLicense(IDOLicense license)
         {
-            string query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.LicenseTable) +
+            string query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.LICENSE) +
                 "SET " +
-                string.Format("{0}='{1}',", LicenseTable.physicalAddr, EscStr(license.physicalAddr)) +
-                string.Format("{0}=N'{1}',", LicenseTable.regKey, EscStr(license.regKey)) +
-                string.Format("{0}=@insertDate,", LicenseTable.update_date) +
-                string.Format("{0}='{1}',", LicenseTable.serial_number, EscStr(license.serialNumber)) +
-                string.Format("{0}=N'{1}' ", LicenseTable.commissionName, EscStr(license.commissionName)) +
+                string.Format("{0}='{1}',", LicenseTable.DONGLE_ID, EscStr(license.physicalAddr)) +
+                string.Format("{0}=N'{1}',", LicenseTable.REG_KEY, EscStr(license.regKey)) +
+                string.Format("{0}=@insertDate,", LicenseTable.LAST_SEEN) +
+                string.Format("{0}='{1}',", LicenseTable.SERIAL_NR, EscStr(license.serialNumber)) +
+                string.Format("{0}=N'{1}' ", LicenseTable.COMMISSION_NAME, EscStr(license.commissionName)) +
 
                 "WHERE " +
-                string.Format("{0}={1};", LicenseTable.id, license.id);
+                string.Format("{0}={1};", LicenseTable.LICENSE_ID, license.id);
 
             SqlTransaction transaction = sqlConnection.BeginTransaction();
 
@@ -1607,11 +1607,11 @@ namespace NorvaLix.src.Database
         // Die Methode ändert die Zeiten von gelockten Clients in der Datenbank.
         public override void InsertLockTime(ClientLock lockTime)
         {
-            string query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.LockTimeTable) +
+            string query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.CLIENT_LOCK) +
                 "SET " +
-                string.Format("{0}=N'{1}',", ClientLockTable.physAddr, EscStr(lockTime.physAddr ?? "")) +
-                string.Format("{0}=@lockedTime ", ClientLockTable.locktime) +
-                string.Format("WHERE {0}={1};", ClientLockTable.id, lockTime.clientLockID);
+                string.Format("{0}=N'{1}',", ClientLockTable.CUSTOMER_IDS, EscStr(lockTime.physAddr ?? "")) +
+                string.Format("{0}=@lockedTime ", ClientLockTable.LOCK_TIME) +
+                string.Format("WHERE {0}={1};", ClientLockTable.ENTRY_ID, lockTime.clientLockID);
 
             SqlTransaction transaction = sqlConnection.BeginTransaction();
 
@@ -1639,7 +1639,7 @@ namespace NorvaLix.src.Database
 
         public override void RemoveClientLock(ClientLock clientLock)
         {
-            string query = string.Format("DELETE FROM {0}{1} WHERE {2}={3};", databaseConfiguration.schema, DB_Tables.LockTimeTable, ClientLockTable.id, clientLock.clientLockID);
+            string query = string.Format("DELETE FROM {0}{1} WHERE {2}={3};", databaseConfiguration.schema, DB_Tables.CLIENT_LOCK, ClientLockTable.ENTRY_ID, clientLock.clientLockID);
             ExecuteSQLQuery(query);
             return;
         }
@@ -1647,20 +1647,20 @@ namespace NorvaLix.src.Database
         // Die Methode legt einen Client-Lock in der Datenbank an oder aktualisiert ihn.
         public override void CreateClientLock(ref ClientLock clientLock)
         {
-            string query = string.Format("INSERT INTO {0}{1} ", databaseConfiguration.schema, DB_Tables.LockTimeTable) +
-                string.Format("({0},{1},{2}) ", ClientLockTable.physAddr, ClientLockTable.locktime, ClientLockTable.softwareUser) +
-                "OUTPUT INSERTED.clientLockID " +
+            string query = string.Format("INSERT INTO {0}{1} ", databaseConfiguration.schema, DB_Tables.CLIENT_LOCK) +
+                string.Format("({0},{1},{2}) ", ClientLockTable.CUSTOMER_IDS, ClientLockTable.LOCK_TIME, ClientLockTable.softwareUser) +
+                "OUTPUT INSERTED.ENTRY_ID " +
                 "VALUES (" +
                 "N'" + EscStr(clientLock.physAddr) + "'," +
                 "@lockedTime, @softwareUser);";
 
             if (clientLock.clientLockID != 0)
             {
-                query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.LockTimeTable) +
+                query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.CLIENT_LOCK) +
                 "SET " +
-                string.Format("{0}=N'{1}',", ClientLockTable.physAddr, EscStr(clientLock.physAddr)) +
-                string.Format("{0}=@lockedTime ", ClientLockTable.locktime) +
-                string.Format("WHERE {0}={1};", ClientLockTable.id, clientLock.clientLockID);
+                string.Format("{0}=N'{1}',", ClientLockTable.CUSTOMER_IDS, EscStr(clientLock.physAddr)) +
+                string.Format("{0}=@lockedTime ", ClientLockTable.LOCK_TIME) +
+                string.Format("WHERE {0}={1};", ClientLockTable.ENTRY_ID, clientLock.clientLockID);
             }
 
             SqlTransaction transaction = sqlConnection.BeginTransaction();
@@ -1715,14 +1715,14 @@ namespace NorvaLix.src.Database
 
         public override void InsertCustomerReferenceData(CCustomerData entry, bool isMatchingInit = false)
         {
-            string query = string.Format("SELECT {0} ", CustomerTableReference.uid) +
-                string.Format("FROM {0}{1} ", databaseConfiguration.schema, DB_Tables.CustomerTableReference) +
-                string.Format("WHERE {0}={1} AND {2}='{3}';", CustomerTableReference.mappingID, entry.mappingID, CustomerTableReference.customerId, EscStr(entry.primaryKeyValue?.ToString() ?? ""));
+            string query = string.Format("SELECT {0} ", CustomerTableReference.CUSTOMER_REF_ID) +
+                string.Format("FROM {0}{1} ", databaseConfiguration.schema, DB_Tables.CUSTOMER_DATA) +
+                string.Format("WHERE {0}={1} AND {2}='{3}';", CustomerTableReference.CUSTOMER_MAPPING_ID, entry.mappingID, CustomerTableReference.CUSTOMER_TABLE_ID, EscStr(entry.primaryKeyValue?.ToString() ?? ""));
 
             List<object> res = SingleSelect(query);
             if (res.Count == 0)
             {
-                query = string.Format("INSERT INTO {0}{1} ({2},{3},", databaseConfiguration.schema, DB_Tables.CustomerTableReference, CustomerTableReference.mappingID, CustomerTableReference.customerId);
+                query = string.Format("INSERT INTO {0}{1} ({2},{3},", databaseConfiguration.schema, DB_Tables.CUSTOMER_DATA, CustomerTableReference.CUSTOMER_MAPPING_ID, CustomerTableReference.CUSTOMER_TABLE_ID);
                 foreach (var item in entry.systemDataList)
                 {
                     query = query + item.column.systemFieldName + ",";
@@ -1823,7 +1823,7 @@ namespace NorvaLix.src.Database
                     return;
                 }
                 int recordID = (int)res[0];
-                query = string.Format("UPDATE {0}{1} SET ", databaseConfiguration.schema, DB_Tables.CustomerTableReference);
+                query = string.Format("UPDATE {0}{1} SET ", databaseConfiguration.schema, DB_Tables.CUSTOMER_DATA);
                 foreach (var item in entry.systemDataList)
                 {
                     switch(item.column.systemField)
@@ -1924,7 +1924,7 @@ namespace NorvaLix.src.Database
                     }
                 }
                 query = query.Substring(0, query.Length - 1);
-                query += string.Format(" WHERE {0}={1};", CustomerTableReference.uid, recordID);
+                query += string.Format(" WHERE {0}={1};", CustomerTableReference.CUSTOMER_REF_ID, recordID);
             }
 
             SqlTransaction transaction = sqlConnection.BeginTransaction();
@@ -2027,11 +2027,11 @@ namespace NorvaLix.src.Database
             {
                 try
                 {
-                    string query = $@"SELECT MAX([{RequiredCustomerFields.cardId}]),[{RequiredCustomerFields.cardTypeId}] " +                             // Cardids + Cardtype wählen
-                                        $"FROM {databaseConfiguration.schema}[{DB_Tables.CustomerTableReference}] WITH (TABLOCKX, HOLDLOCK) " +
+                    string query = $@"SELECT MAX([{RequiredCustomerFields.CARD_ID}]),[{RequiredCustomerFields.CATEGORY_FIELD}] " +                             // Cardids + Cardtype wählen
+                                        $"FROM {databaseConfiguration.schema}[{DB_Tables.CUSTOMER_DATA}] WITH (TABLOCKX, HOLDLOCK) " +
                                         $"WHERE " +
-                                        $"[{CustomerTableReference.mappingID}]={frmMainApp.GetSysConfig().activeTableID} " +
-                                        $"GROUP BY [{RequiredCustomerFields.cardTypeId}];";
+                                        $"[{CustomerTableReference.CUSTOMER_MAPPING_ID}]={frmMainApp.GetSysConfig().activeTableID} " +
+                                        $"GROUP BY [{RequiredCustomerFields.CATEGORY_FIELD}];";
 
                     SqlCommand sqlCommand = sqlConnection.CreateCommand();
                     sqlCommand.Transaction = transaction;
@@ -2107,17 +2107,17 @@ namespace NorvaLix.src.Database
                     {
                         DatabaseWrapper.SetCardId(newMax, ref customerData);
 
-                        query = $"SELECT {CustomerTableReference.uid} " +                       // Uid
-                                $"FROM {databaseConfiguration.schema}{DB_Tables.CustomerTableReference} " +
-                                $"WHERE {CustomerTableReference.mappingID}={frmMainApp.GetSysConfig().activeTableID} AND {CustomerTableReference.customerId}='{EscStr(customerData.primaryKeyValue?.ToString() ?? "")}';";
+                        query = $"SELECT {CustomerTableReference.CUSTOMER_REF_ID} " +                       // Uid
+                                $"FROM {databaseConfiguration.schema}{DB_Tables.CUSTOMER_DATA} " +
+                                $"WHERE {CustomerTableReference.CUSTOMER_MAPPING_ID}={frmMainApp.GetSysConfig().activeTableID} AND {CustomerTableReference.CUSTOMER_TABLE_ID}='{EscStr(customerData.primaryKeyValue?.ToString() ?? "")}';";
                         sqlCommand.CommandText = query;
                         object uidRaw = sqlCommand.ExecuteScalar();
                         int uid = (uidRaw != DBNull.Value) ? Convert.ToInt32(uidRaw) : 0;
                         if (uid > 0)
                         {
-                            query = $"UPDATE {databaseConfiguration.schema}[{DB_Tables.CustomerTableReference}] " +
-                                    $"SET {RequiredCustomerFields.cardId}={newMax} " +
-                                    $"WHERE {CustomerTableReference.uid}={uid};";
+                            query = $"UPDATE {databaseConfiguration.schema}[{DB_Tables.CUSTOMER_DATA}] " +
+                                    $"SET {RequiredCustomerFields.CARD_ID}={newMax} " +
+                                    $"WHERE {CustomerTableReference.CUSTOMER_REF_ID}={uid};";
                             sqlCommand.CommandText = query;
                             sqlCommand.ExecuteNonQuery();
                         }
@@ -2149,10 +2149,10 @@ namespace NorvaLix.src.Database
             {
                 try
                 {
-                    string query = $"SELECT MAX([{RequiredCustomerFields.cardId}]) " +           // Cardids
-                        $"FROM {databaseConfiguration.schema}[{DB_Tables.CustomerTableReference}] WITH (TABLOCKX, HOLDLOCK) " +
+                    string query = $"SELECT MAX([{RequiredCustomerFields.CARD_ID}]) " +           // Cardids
+                        $"FROM {databaseConfiguration.schema}[{DB_Tables.CUSTOMER_DATA}] WITH (TABLOCKX, HOLDLOCK) " +
                         $"WHERE " +
-                        $"[{RequiredCustomerFields.cardTypeId}]={cardTypeId} AND [{CustomerTableReference.mappingID}]={frmMainApp.GetSysConfig().activeTableID};";          // Cardtype
+                        $"[{RequiredCustomerFields.CATEGORY_FIELD}]={cardTypeId} AND [{CustomerTableReference.CUSTOMER_MAPPING_ID}]={frmMainApp.GetSysConfig().activeTableID};";          // Cardtype
 
                     SqlCommand sqlCommand = sqlConnection.CreateCommand();
                     sqlCommand.Transaction = transaction;
@@ -2178,16 +2178,16 @@ namespace NorvaLix.src.Database
                     {
                         DatabaseWrapper.SetCardId(newMax, ref customerData);
 
-                        query = $"SELECT {CustomerTableReference.uid} " +                       // Uid
-                                $"FROM {databaseConfiguration.schema}{DB_Tables.CustomerTableReference} " +
-                                $"WHERE {CustomerTableReference.mappingID}={frmMainApp.GetSysConfig().activeTableID} AND {CustomerTableReference.customerId}='{EscStr(customerData.primaryKeyValue?.ToString() ?? "")}';";
+                        query = $"SELECT {CustomerTableReference.CUSTOMER_REF_ID} " +                       // Uid
+                                $"FROM {databaseConfiguration.schema}{DB_Tables.CUSTOMER_DATA} " +
+                                $"WHERE {CustomerTableReference.CUSTOMER_MAPPING_ID}={frmMainApp.GetSysConfig().activeTableID} AND {CustomerTableReference.CUSTOMER_TABLE_ID}='{EscStr(customerData.primaryKeyValue?.ToString() ?? "")}';";
                         sqlCommand.CommandText = query;
                         object uidRaw = sqlCommand.ExecuteScalar();
                         int uid = (uidRaw != DBNull.Value) ? Convert.ToInt32(uidRaw) : 0;
                         if (uid > 0)
                         {
-                            query = $"UPDATE {databaseConfiguration.schema}[{DB_Tables.CustomerTableReference}] " +
-                                $"SET {RequiredCustomerFields.cardId}={newMax} WHERE {CustomerTableReference.uid}={uid};";
+                            query = $"UPDATE {databaseConfiguration.schema}[{DB_Tables.CUSTOMER_DATA}] " +
+                                $"SET {RequiredCustomerFields.CARD_ID}={newMax} WHERE {CustomerTableReference.CUSTOMER_REF_ID}={uid};";
                             sqlCommand.CommandText = query;
                             sqlCommand.ExecuteNonQuery();
                         }
@@ -2235,11 +2235,11 @@ namespace NorvaLix.src.Database
             {
                 try
                 {
-                    string query = $"SELECT MAX([{RequiredCustomerFields.cardId}]),[{RequiredCustomerFields.cardTypeId}] " +                             // Cardids + Cardtype wählen
-                                        $"FROM {databaseConfiguration.schema}[{DB_Tables.CustomerTableReference}] WITH (TABLOCKX, HOLDLOCK) " +
+                    string query = $"SELECT MAX([{RequiredCustomerFields.CARD_ID}]),[{RequiredCustomerFields.CATEGORY_FIELD}] " +                             // Cardids + Cardtype wählen
+                                        $"FROM {databaseConfiguration.schema}[{DB_Tables.CUSTOMER_DATA}] WITH (TABLOCKX, HOLDLOCK) " +
                                         $"WHERE " +
-                                        $"[{CustomerTableReference.mappingID}]={frmMainApp.GetSysConfig().activeTableID} " +
-                                        $"GROUP BY [{RequiredCustomerFields.cardTypeId}];";
+                                        $"[{CustomerTableReference.CUSTOMER_MAPPING_ID}]={frmMainApp.GetSysConfig().activeTableID} " +
+                                        $"GROUP BY [{RequiredCustomerFields.CATEGORY_FIELD}];";
 
                     SqlCommand sqlCommand = connection.CreateCommand();
                     sqlCommand.Transaction = transaction;
@@ -2316,16 +2316,16 @@ namespace NorvaLix.src.Database
                     {
                         DatabaseWrapper.SetCardId(newMax, ref customerData);
 
-                        query = $"SELECT {CustomerTableReference.uid} " +                       // Uid
-                                $"FROM {databaseConfiguration.schema}{DB_Tables.CustomerTableReference} " +
-                                $"WHERE {CustomerTableReference.mappingID}={frmMainApp.GetSysConfig().activeTableID} AND {CustomerTableReference.customerId}='{EscStr(customerData.primaryKeyValue?.ToString() ?? "")}';";
+                        query = $"SELECT {CustomerTableReference.CUSTOMER_REF_ID} " +                       // Uid
+                                $"FROM {databaseConfiguration.schema}{DB_Tables.CUSTOMER_DATA} " +
+                                $"WHERE {CustomerTableReference.CUSTOMER_MAPPING_ID}={frmMainApp.GetSysConfig().activeTableID} AND {CustomerTableReference.CUSTOMER_TABLE_ID}='{EscStr(customerData.primaryKeyValue?.ToString() ?? "")}';";
                         sqlCommand.CommandText = query;
                         object uidRaw = sqlCommand.ExecuteScalar();
                         int uid = (uidRaw != DBNull.Value) ? Convert.ToInt32(uidRaw) : 0;
                         if (uid > 0)
                         {
-                            query = $"UPDATE {databaseConfiguration.schema}[{DB_Tables.CustomerTableReference}] " +
-                                    $"SET {RequiredCustomerFields.cardId}={newMax} WHERE {CustomerTableReference.uid}={uid};";
+                            query = $"UPDATE {databaseConfiguration.schema}[{DB_Tables.CUSTOMER_DATA}] " +
+                                    $"SET {RequiredCustomerFields.CARD_ID}={newMax} WHERE {CustomerTableReference.CUSTOMER_REF_ID}={uid};";
                             sqlCommand.CommandText = query;
                             sqlCommand.ExecuteNonQuery();
                         }
@@ -2374,10 +2374,10 @@ namespace NorvaLix.src.Database
             {
                 try
                 {
-                    string query = $"SELECT MAX([{RequiredCustomerFields.cardId}]) " +           // Cardids
-                        $"FROM {databaseConfiguration.schema}[{DB_Tables.CustomerTableReference}] WITH (TABLOCKX, HOLDLOCK) " +
+                    string query = $"SELECT MAX([{RequiredCustomerFields.CARD_ID}]) " +           // Cardids
+                        $"FROM {databaseConfiguration.schema}[{DB_Tables.CUSTOMER_DATA}] WITH (TABLOCKX, HOLDLOCK) " +
                         $"WHERE " +
-                        $"[{RequiredCustomerFields.cardTypeId}]={cardTypeId} AND [{CustomerTableReference.mappingID}]={frmMainApp.GetSysConfig().activeTableID}";          // Cardtype
+                        $"[{RequiredCustomerFields.CATEGORY_FIELD}]={cardTypeId} AND [{CustomerTableReference.CUSTOMER_MAPPING_ID}]={frmMainApp.GetSysConfig().activeTableID}";          // Cardtype
 
                     SqlCommand sqlCommand = connection.CreateCommand();
                     sqlCommand.Transaction = transaction;
@@ -2405,16 +2405,16 @@ namespace NorvaLix.src.Database
                     {
                         DatabaseWrapper.SetCardId(newMax, ref customerData);
 
-                        query = $"SELECT {CustomerTableReference.uid} " +                       // Uid
-                                $"FROM {databaseConfiguration.schema}{DB_Tables.CustomerTableReference} " +
-                                $"WHERE {CustomerTableReference.mappingID}={frmMainApp.GetSysConfig().activeTableID} AND {CustomerTableReference.customerId}='{EscStr(customerData.primaryKeyValue?.ToString() ?? "")}';";
+                        query = $"SELECT {CustomerTableReference.CUSTOMER_REF_ID} " +                       // Uid
+                                $"FROM {databaseConfiguration.schema}{DB_Tables.CUSTOMER_DATA} " +
+                                $"WHERE {CustomerTableReference.CUSTOMER_MAPPING_ID}={frmMainApp.GetSysConfig().activeTableID} AND {CustomerTableReference.CUSTOMER_TABLE_ID}='{EscStr(customerData.primaryKeyValue?.ToString() ?? "")}';";
                         sqlCommand.CommandText = query;
                         object uidRaw = sqlCommand.ExecuteScalar();
                         int uid = (uidRaw != DBNull.Value) ? Convert.ToInt32(uidRaw) : 0;
                         if (uid > 0)
                         {
-                            query = $"UPDATE {databaseConfiguration.schema}[{DB_Tables.CustomerTableReference}] " +
-                                $"SET {RequiredCustomerFields.cardId}={newMax} WHERE {CustomerTableReference.uid}={uid};";
+                            query = $"UPDATE {databaseConfiguration.schema}[{DB_Tables.CUSTOMER_DATA}] " +
+                                $"SET {RequiredCustomerFields.CARD_ID}={newMax} WHERE {CustomerTableReference.CUSTOMER_REF_ID}={uid};";
                             sqlCommand.CommandText = query;
                             sqlCommand.ExecuteNonQuery();
                         }
@@ -2441,11 +2441,11 @@ namespace NorvaLix.src.Database
         // Die Methode implementiert bzw. überschreibt die Datensätze, anhand der Parameter in der Tabelle für gespeicherte Reports.
         public override void UpdatePrintReport(PrintReport report)
         {
-            string query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.ReportTable) +
+            string query = string.Format("UPDATE {0}{1} ", databaseConfiguration.schema, DB_Tables.REPORT) +
                 "SET " +
-                string.Format("{0}='{1}',", TableReport.name, EscStr(report.name)) +
-                string.Format("{0}=@p1, {1}=@p2 ", TableReport.content, TableReport.options) +
-                string.Format("WHERE {0}={1};", TableReport.id, report.id);
+                string.Format("{0}='{1}',", TableReport.REPORT_NAME, EscStr(report.name)) +
+                string.Format("{0}=@p1, {1}=@p2 ", TableReport.REPORT_CONTENT, TableReport.REPORT_EXTRA_CONFIG) +
+                string.Format("WHERE {0}={1};", TableReport.REPORT_ID, report.id);
 
             SqlTransaction transaction = sqlConnection.BeginTransaction();
 
@@ -2477,7 +2477,7 @@ namespace NorvaLix.src.Database
         // Die Methode trägt den Report in der Datenbank ein, als neuen Eintrag in der entsprechende Tabelle.
         public override void SaveNewPrintReport(string content, string name)
         {
-            string query = string.Format("INSERT INTO {0}{1} ({2},{3}) ", databaseConfiguration.schema, DB_Tables.ReportTable, TableReport.name, TableReport.content) +
+            string query = string.Format("INSERT INTO {0}{1} ({2},{3}) ", databaseConfiguration.schema, DB_Tables.REPORT, TableReport.REPORT_NAME, TableReport.REPORT_CONTENT) +
                 "VALUES (" +
                 "'" + EscStr(name) + "'," +
                 "@p1);";
@@ -2711,7 +2711,7 @@ namespace NorvaLix.src.Database
             Dictionary<int, int> ret = new Dictionary<int, int>();
 
             string query = "SELECT COUNT([" + cardtypeField.name + "]),[" + cardtypeField.name + "] FROM [" + DatabaseWrapper.GetShemaName() + "].[" + tableName + "]"
-                            + " WHERE [" + cardtypeField.name + "] IS NOT NULL" + DatabaseWrapper.GetBcomString() + " GROUP BY [" + cardtypeField.name + "];";
+                            + " WHERE [" + cardtypeField.name + "] IS NOT NULL" + DatabaseWrapper.GetObsaviaString() + " GROUP BY [" + cardtypeField.name + "];";
 
             foreach (var item in Select(query))
             {
@@ -2748,7 +2748,7 @@ namespace NorvaLix.src.Database
             string cardType = "";
 
             string query = "SELECT " + columnName + " FROM [" + DatabaseWrapper.GetShemaName() + "].[" + frmMainApp.GetSysConfig().customerTable + "]"
-                            + " WHERE " + frmMainApp.GetSysConfig().customerPrimaryKey + "=@pCustomerID" + DatabaseWrapper.GetBcomString() + ";";
+                            + " WHERE " + frmMainApp.GetSysConfig().customerPrimaryKey + "=@pCustomerID" + DatabaseWrapper.GetObsaviaString() + ";";
             try
             {
                 SqlCommand sqlCommand = sqlConnection.CreateCommand();
@@ -2879,7 +2879,7 @@ namespace NorvaLix.src.Database
             if (customerTable)
                 query = "SELECT " + dbColumns + " FROM " + "[" + DatabaseWrapper.GetShemaName() + "].[" + frmMainApp.GetSysConfig().customerTable + "] WHERE [" + frmMainApp.GetSysConfig().customerPrimaryKey + "]=@pCustomerId" + ";";
             else
-                query = "SELECT " + dbColumns + " FROM " + databaseConfiguration.schema + DB_Tables.CustomerTableReference + " WHERE " + CustomerTableReference.customerId + "=@pCustomerId" + $" AND {CustomerTableReference.mappingID}={frmMainApp.GetSysConfig().activeTableID};";
+                query = "SELECT " + dbColumns + " FROM " + databaseConfiguration.schema + DB_Tables.CUSTOMER_DATA + " WHERE " + CustomerTableReference.CUSTOMER_TABLE_ID + "=@pCustomerId" + $" AND {CustomerTableReference.CUSTOMER_MAPPING_ID}={frmMainApp.GetSysConfig().activeTableID};";
 
             SqlCommand sqlCommand = sqlConnection.CreateCommand();
             sqlCommand.CommandText = query;
@@ -2911,7 +2911,7 @@ namespace NorvaLix.src.Database
             bool ret = true;
 
             string query = "SELECT " + cardtypeColumn + " FROM [" + DatabaseWrapper.GetShemaName() + "].[" + frmMainApp.GetSysConfig().customerTable + "]"
-                            + " WHERE [" + frmMainApp.GetSysConfig().customerPrimaryKey + "]=@pSearchValue" + DatabaseWrapper.GetBcomString() + ";";
+                            + " WHERE [" + frmMainApp.GetSysConfig().customerPrimaryKey + "]=@pSearchValue" + DatabaseWrapper.GetObsaviaString() + ";";
             try
             {
                 SqlCommand sqlCommand = sqlConnection.CreateCommand();
@@ -3034,7 +3034,7 @@ namespace NorvaLix.src.Database
             if (!string.IsNullOrEmpty(selectPart))
             {
                 string selectSearch = "SELECT [" + sysConfig.customerTable + "].[" + sysConfig.customerPrimaryKey + "] FROM [" + DatabaseWrapper.GetShemaName() + "].[" + sysConfig.customerTable + "]" +
-                                    " WHERE " + selectPart + DatabaseWrapper.GetBcomString() + ";";
+                                    " WHERE " + selectPart + DatabaseWrapper.GetObsaviaString() + ";";
 
                 try
                 {
@@ -3155,7 +3155,7 @@ namespace NorvaLix.src.Database
                     case DbFilterElementType.DATETIME_BASIC:
                         {
                             string statement = "";
-                            if (filterRequest.condition == DbFilterCondition.IS_NULL)
+                            if (filterRequest.condition == DbFilterCondition.NULL)
                             {
                                 statement += "[" + sysConfig.customerTable + "].[" + filterRequest.customerColumn.name + "] IS NULL";
                             }
@@ -3205,7 +3205,7 @@ namespace NorvaLix.src.Database
                     case DbFilterElementType.OTHER:
                         {
                             string statement = "";
-                            if (filterRequest.condition == DbFilterCondition.IS_NULL)
+                            if (filterRequest.condition == DbFilterCondition.NULL)
                             {
                                 statement += "[" + sysConfig.customerTable + "].[" + filterRequest.customerColumn.name + "] IS NULL";
                             }
@@ -3270,11 +3270,11 @@ namespace NorvaLix.src.Database
             string whereStatement = "";
             if (!string.IsNullOrEmpty(filterPart))
             {
-                whereStatement = " WHERE " + filterPart + DatabaseWrapper.GetBcomString();
+                whereStatement = " WHERE " + filterPart + DatabaseWrapper.GetObsaviaString();
             }
-            else if (!string.IsNullOrEmpty(DatabaseWrapper.GetBcomString()))
+            else if (!string.IsNullOrEmpty(DatabaseWrapper.GetObsaviaString()))
             {
-                whereStatement += " WHERE " + DatabaseWrapper.GetBcomStatement();
+                whereStatement += " WHERE " + DatabaseWrapper.GetObsaviaStatement();
             }
 
             selectSearch += whereStatement;
@@ -3319,7 +3319,7 @@ namespace NorvaLix.src.Database
 
         public override bool DeleteCustomerEntry(string id)
         {
-            string statement = "DELETE FROM [" + DatabaseWrapper.GetShemaName() + "].[" + frmMainApp.GetSysConfig().customerTable + "] WHERE [" + frmMainApp.GetSysConfig().customerPrimaryKey + "]=@paramKey" + DatabaseWrapper.GetBcomString() + ";";
+            string statement = "DELETE FROM [" + DatabaseWrapper.GetShemaName() + "].[" + frmMainApp.GetSysConfig().customerTable + "] WHERE [" + frmMainApp.GetSysConfig().customerPrimaryKey + "]=@paramKey" + DatabaseWrapper.GetObsaviaString() + ";";
             try
             {
                 SqlCommand sqlCommand = sqlConnection.CreateCommand();
@@ -3386,7 +3386,7 @@ namespace NorvaLix.src.Database
             }
             selectStatement = selectStatement.Substring(0, selectStatement.Length - 1);
             selectStatement = selectStatement + " FROM [" + DatabaseWrapper.GetShemaName() + "].[" + frmMainApp.GetSysConfig().customerTable + "]"
-                            + " WHERE [" + frmMainApp.GetSysConfig().customerPrimaryKey + "] IN (" + dbWhere + ")" + DatabaseWrapper.GetBcomString() + ";";
+                            + " WHERE [" + frmMainApp.GetSysConfig().customerPrimaryKey + "] IN (" + dbWhere + ")" + DatabaseWrapper.GetObsaviaString() + ";";
 
             try
             {
@@ -3542,16 +3542,16 @@ namespace NorvaLix.src.Database
             }
             SQLIDs = SQLIDs.Remove(SQLIDs.Length - 1, 1);
 
-            string selectStatement = $"SELECT v.{CustomerTableReference.customerId},";
+            string selectStatement = $"SELECT v.{CustomerTableReference.CUSTOMER_TABLE_ID},";
             foreach (var field in fields)
             {
                 selectStatement += $"t.{field.systemFieldName},";
             }
             selectStatement = selectStatement.Substring(0, selectStatement.Length - 1);
-            selectStatement = $"{selectStatement} FROM (VALUES {SQLIDs}) as v({CustomerTableReference.customerId})" +
-                $" LEFT JOIN {databaseConfiguration.schema}{DB_Tables.CustomerTableReference} t ON" +
-                $" v.{CustomerTableReference.customerId} = t.{CustomerTableReference.customerId}" +
-                $" AND t.{CustomerTableReference.mappingID}={frmMainApp.GetSysConfig().activeTableID};";
+            selectStatement = $"{selectStatement} FROM (VALUES {SQLIDs}) as v({CustomerTableReference.CUSTOMER_TABLE_ID})" +
+                $" LEFT JOIN {databaseConfiguration.schema}{DB_Tables.CUSTOMER_DATA} t ON" +
+                $" v.{CustomerTableReference.CUSTOMER_TABLE_ID} = t.{CustomerTableReference.CUSTOMER_TABLE_ID}" +
+                $" AND t.{CustomerTableReference.CUSTOMER_MAPPING_ID}={frmMainApp.GetSysConfig().activeTableID};";
 
             List<List<object>> ret = this.Select(selectStatement);
 

@@ -346,7 +346,7 @@ namespace NorvaLix.src.Database
                 if (req.filterType == DataStructures.DbFilterElementType.DATETIME_BASIC)
                 {
                     whereCondition = "";
-                    if (req.condition == DataStructures.DbFilterCondition.IS)
+                    if (req.condition == DataStructures.DbFilterCondition.NULL)
                         whereCondition += $"{req.customerColumn.name} IS NULL";
                     else
                         whereCondition += $"{req.customerColumn.name} IS NOT NULL";
@@ -419,7 +419,7 @@ namespace NorvaLix.src.Database
                 if (req.filterType == DataStructures.DbFilterElementType.OTHER)
                 {
                     whereCondition = "";
-                    if (req.condition == DataStructures.DbFilterCondition.IS)
+                    if (req.condition == DataStructures.DbFilterCondition.NULL)
                     {
                         //   value null
                         whereCondition = "";

@@ -446,7 +446,7 @@ namespace NorvaLix.src.Database
         public static string GetObsaviaString()
         {
             string result = "";
-            if (frmMainApp.GetSysConfig().extraTableConfig.isObsavia)
+            if (frmMainApp.GetSysConfig().extraTableConfig.isBcom)
             {
                 result = " AND record_status ='A'";
             }
@@ -456,7 +456,7 @@ namespace NorvaLix.src.Database
         public static string GetObsaviaStatement()
         {
             string result = "";
-            if (frmMainApp.GetSysConfig().extraTableConfig.isObsavia)
+            if (frmMainApp.GetSysConfig().extraTableConfig.isBcom)
             {
                 result = "record_status ='A'";
             }
@@ -852,7 +852,7 @@ namespace NorvaLix.src.Database
             {
                 return databaseValue;
             }
-            if (ColumnConfig.AdvancedDropdownConfig.Mode == DropdownMode.NONE)
+            if (ColumnConfig.AdvancedDropdownConfig.Mode == DropdownMode.DISABLED)
             {
                 return databaseValue;
             }

@@ -27,104 +27,104 @@ namespace NorvaLix.src.Database
             // On SQL Server the schema is joined straight onto the table name, so it must carry
             // its own trailing separator (e.g. "dbo."). Access tables are never prefixed.
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(config.useCategory ? "1" : "0")}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.USE_DOC_CATEGORE}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(config.useCategory ? "1" : "0")}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.useCategory}';");
 
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(config.useDefaultCardtype ? "1" : "0")}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.USE_DEFAULT_CARDTYPE}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(config.useDefaultCardtype ? "1" : "0")}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.useDefaultCardtype}';");
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{config.defaultCardtypeId.ToString()}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.DEFAULT_CARDTYPE}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{config.defaultCardtypeId.ToString()}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.defaultCardtype}';");
 
 
             // A null or empty folder is stored as an empty string, never as NULL, and EscStr only
             // runs on non-empty text.
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(string.IsNullOrEmpty(config.codingSourceFolder) ? "" : EscStr(config.codingSourceFolder))}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.UNIC10_SOURCEFILE}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(string.IsNullOrEmpty(config.codingSourceFolder) ? "" : EscStr(config.codingSourceFolder))}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.codingSourceFolder}';");
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(string.IsNullOrEmpty(config.unic10Webservice) ? "" : EscStr(config.unic10Webservice))}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.UNIC10_WEBSERVICE_IP}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(string.IsNullOrEmpty(config.unic10Webservice) ? "" : EscStr(config.unic10Webservice))}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.codingSourceUniC10}';");
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(config.useUniC10Webservice ? "1" : "0")}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.USE_UNIC10_WEBSERVICE}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(config.useUniC10Webservice ? "1" : "0")}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.useUniC10Webservice}';");
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(string.IsNullOrEmpty(config.unic10User) ? "" : EscStr(config.unic10User))}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.UNIC10_USER}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(string.IsNullOrEmpty(config.unic10User) ? "" : EscStr(config.unic10User))}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.unic10User}';");
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(string.IsNullOrEmpty(config.unic10Password) ? "" : EscStr(config.unic10Password))}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.UNIC10_PASSWORD}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(string.IsNullOrEmpty(config.unic10Password) ? "" : EscStr(config.unic10Password))}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.uniC10Pw}';");
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(string.IsNullOrEmpty(config.imageDir) ? "" : EscStr(config.imageDir))}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.IMAGE_DIR}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(string.IsNullOrEmpty(config.imageDir) ? "" : EscStr(config.imageDir))}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.imageDir}';");
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(config.privacyActive ? "1" : "0")}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.PRIVACY_ACTIVE}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(config.privacyActive ? "1" : "0")}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.PRIVACY_ACTIVE}';");
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(string.IsNullOrEmpty(config.splashScreenFile) ? "" : EscStr(config.splashScreenFile))}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.SPLASHSCREEN_FILE}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(string.IsNullOrEmpty(config.splashScreenFile) ? "" : EscStr(config.splashScreenFile))}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.splashScreenImage}';");
 
             // The enum is stored as its integer value, so renumbering its members changes what
             // saved rows mean.
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{((int)config.autoNumTrigger).ToString()}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.AUTONUM_TRIG}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{((int)config.autoNumTrigger).ToString()}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.AUTONUM_TRIG}';");
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(config.globalAutoNum ? "1" : "0")}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.AUTONUM_GLOBAL}';");
-
-
-            list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{config.autoNumFrom.ToString()}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.AUTONUM_FROM}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(config.globalAutoNum ? "1" : "0")}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.globalAutoNumActive}';");
 
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{config.autoNumTo.ToString()}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.AUTONUM_TO}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{config.autoNumFrom.ToString()}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.globalAutoNumFrom}';");
+
+
+            list.Add(
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{config.autoNumTo.ToString()}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.globalAutoNumTo}';");
 
             // Unlike the text values above, this one goes to EscStr even when it is null or empty.
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{EscStr(config.autoNumCol)}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.AUTONUM_COL}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{EscStr(config.autoNumCol)}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.AUTONUM_COL}';");
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(config.allowDuplicates ? "1" : "0")}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.ALLOW_DUPLICATES}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(config.allowDuplicates ? "1" : "0")}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.ALLOW_DUPLICATES}';");
 
 
             list.Add(
-                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                $"{ConfigTable.CONFIG_VALUE}={N}'{(config.retryFails ? "1" : "0")}' " +
-                $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.ALLOW_RANDOM}';");
+                $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                $"{ConfigTable.VALUE}={N}'{(config.retryFails ? "1" : "0")}' " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.showRetryPopup}';");
 
             // save the pictureconfig outside the general save request
             try
@@ -140,9 +140,9 @@ namespace NorvaLix.src.Database
                 // Each block opens and closes its own connection. A failure in one is swallowed
                 // after closing, so the next blocks and the general updates still run.
                 database.Connect();
-                string sql = $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                             $"{ConfigTable.CONFIG_VALUE}={pcvar} " +
-                             $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.PICTURE_CONFIG}';";
+                string sql = $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                             $"{ConfigTable.VALUE}={pcvar} " +
+                             $"WHERE {ConfigTable.TAG}='{ConfigTag.useOnlinePictureConfig}';";
 
                 database.SaveWithStrParam(sql, pcValue, pcvar);
 
@@ -163,9 +163,9 @@ namespace NorvaLix.src.Database
                     adValue = JsonConvert.SerializeObject(config.activeDirectoryConfig);
                 }
                 database.Connect();
-                string sqlad = $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                             $"{ConfigTable.CONFIG_VALUE}={adVar} " +
-                             $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.ACTIVE_DIRECTORY_CONFIG}';";
+                string sqlad = $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                             $"{ConfigTable.VALUE}={adVar} " +
+                             $"WHERE {ConfigTable.TAG}='{ConfigTag.advCondingPort}';";
 
                 database.SaveWithStrParam(sqlad, adValue, adVar);
 
@@ -190,9 +190,9 @@ namespace NorvaLix.src.Database
                 advValue = EncryptHelper.Encrypt(advValue);
 
                 database.Connect();
-                string sqlad = $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                             $"{ConfigTable.CONFIG_VALUE}={advVar} " +
-                             $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.APP_SETTINGS}';";
+                string sqlad = $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                             $"{ConfigTable.VALUE}={advVar} " +
+                             $"WHERE {ConfigTable.TAG}='{ConfigTag.useAdvancedConfig}';";
 
                 database.SaveWithStrParam(sqlad, advValue, advVar);
                 database.Disconnect();
@@ -213,9 +213,9 @@ namespace NorvaLix.src.Database
                     autonumValue = JsonConvert.SerializeObject(config.extendedAutoNumSettings);
                 }
                 database.Connect();
-                string sqlad = $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.TBL_CONFIG} SET " +
-                             $"{ConfigTable.CONFIG_VALUE}={autonumVar} " +
-                             $"WHERE {ConfigTable.CONFIG_TAG_ID}='{ConfigTag.EXT_AUTONUM}';";
+                string sqlad = $"UPDATE {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : (dBConfiguration.schema ?? ""))}{DB_Tables.CONFIG} SET " +
+                             $"{ConfigTable.VALUE}={autonumVar} " +
+                             $"WHERE {ConfigTable.TAG}='{ConfigTag.useExtendedAutoNum}';";
 
                 database.SaveWithStrParam(sqlad, autonumValue, autonumVar);
                 database.Disconnect();
@@ -248,8 +248,8 @@ namespace NorvaLix.src.Database
 
 
                 // count first
-                string sqlCnt = $"SELECT {CustomerTableMapping.C_ID} FROM {dBConfiguration.schema}{DB_Tables.TBL_CUSTOMER_MAP} " +
-                                $"WHERE {CustomerTableMapping.CUSTOMER_TABLE}='{EscStr(config.customerTable)}';";
+                string sqlCnt = $"SELECT {CustomerTableMapping.CUST_MAP_ID} FROM {dBConfiguration.schema}{DB_Tables.CUST_MAP} " +
+                                $"WHERE {CustomerTableMapping.CUSTOMER_TABLE_NAME}='{EscStr(config.customerTable)}';";
 
                 // The lookup is keyed on the customer table name. Exactly one row means update;
                 // zero rows, or several, means a new row is inserted.
@@ -264,12 +264,12 @@ namespace NorvaLix.src.Database
                     int id = (int)res[0];
                     // The table name is rewritten with the same value it was matched on. The
                     // read-only flag is written as 1 for anything other than false.
-                    string sqlUpdate = $"UPDATE {dBConfiguration.schema}{DB_Tables.TBL_CUSTOMER_MAP} " +
-                                       $"SET {CustomerTableMapping.CUSTOMER_TABLE}={N}'{EscStr(config.customerTable)}'," +
-                                       $"{CustomerTableMapping.CUSTOMER_PRIMARY_KEY}={N}'{EscStr(config.customerPrimaryKey)}'," +
-                                       $"{CustomerTableMapping.WRITE_PROTECTED}={((config.customerTableReadOnly != false) ? 1 : 0)}," +
-                                       $"{CustomerTableMapping.CUSTOM_COLUMN_MAPPING}={N}'{EscStr(gbInfoGriOutputJson)}' " +
-                                      $"WHERE {CustomerTableMapping.C_ID}={id};";
+                    string sqlUpdate = $"UPDATE {dBConfiguration.schema}{DB_Tables.CUST_MAP} " +
+                                       $"SET {CustomerTableMapping.CUSTOMER_TABLE_NAME}={N}'{EscStr(config.customerTable)}'," +
+                                       $"{CustomerTableMapping.CUSTOMER_TABLE_PK}={N}'{EscStr(config.customerPrimaryKey)}'," +
+                                       $"{CustomerTableMapping.CUST_MAP_COPIED}={((config.customerTableReadOnly != false) ? 1 : 0)}," +
+                                       $"{CustomerTableMapping.IS_BCOM}={N}'{EscStr(gbInfoGriOutputJson)}' " +
+                                      $"WHERE {CustomerTableMapping.CUST_MAP_ID}={id};";
 
                     // Save
                     try
@@ -286,9 +286,9 @@ namespace NorvaLix.src.Database
                 else
                 {
 
-                    string sqlInsert = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.TBL_CUSTOMER_MAP} " +
-                                       $"({CustomerTableMapping.CUSTOMER_TABLE},{CustomerTableMapping.CUSTOMER_PRIMARY_KEY}," +
-                                       $"{CustomerTableMapping.WRITE_PROTECTED},{CustomerTableMapping.CUSTOM_COLUMN_MAPPING}) " +
+                    string sqlInsert = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.CUST_MAP} " +
+                                       $"({CustomerTableMapping.CUSTOMER_TABLE_NAME},{CustomerTableMapping.CUSTOMER_TABLE_PK}," +
+                                       $"{CustomerTableMapping.CUST_MAP_COPIED},{CustomerTableMapping.IS_BCOM}) " +
                                        $"VALUES ({N}'{EscStr(config.customerTable)}', {N}'{EscStr(config.customerPrimaryKey)}'," +
                                        $"{((config.customerTableReadOnly != false) ? 1 : 0)},{N}'{EscStr(gbInfoGriOutputJson)}');";
                     try
@@ -330,8 +330,8 @@ namespace NorvaLix.src.Database
                 database.Connect();
 
                 // count first
-                string sqlCnt = $"SELECT {CustomerTableMapping.C_ID} FROM {dBConfiguration.schema}{DB_Tables.TBL_CUSTOMER_MAP} " +
-                                $"WHERE {CustomerTableMapping.CUSTOMER_TABLE}='{EscStr(config.customerTable)}';";
+                string sqlCnt = $"SELECT {CustomerTableMapping.CUST_MAP_ID} FROM {dBConfiguration.schema}{DB_Tables.CUST_MAP} " +
+                                $"WHERE {CustomerTableMapping.CUSTOMER_TABLE_NAME}='{EscStr(config.customerTable)}';";
 
                 // One matching row means update; zero or several rows mean insert.
                 List<object> res = database.SingleSelect(sqlCnt);
@@ -341,12 +341,12 @@ namespace NorvaLix.src.Database
                 {
                     // The cast expects an int ID; anything else falls to the outer catch.
                     int id = (int)res[0];
-                    string sqlUpdate = $"UPDATE {dBConfiguration.schema}{DB_Tables.TBL_CUSTOMER_MAP} " +
-                                       $"SET {CustomerTableMapping.CUSTOMER_TABLE}={N}'{EscStr(config.customerTable)}'," +
-                                       $"{CustomerTableMapping.CUSTOMER_PRIMARY_KEY}={N}'{EscStr(config.customerPrimaryKey)}'," +
-                                       $"{CustomerTableMapping.WRITE_PROTECTED}={((config.customerTableReadOnly != false) ? 1 : 0)}," +
-                                       $"{CustomerTableMapping.CUSTOM_COLUMN_MAPPING}={N}'{EscStr(gbInfoGriOutputJson)}' " +
-                                      $"WHERE {CustomerTableMapping.C_ID}={id};";
+                    string sqlUpdate = $"UPDATE {dBConfiguration.schema}{DB_Tables.CUST_MAP} " +
+                                       $"SET {CustomerTableMapping.CUSTOMER_TABLE_NAME}={N}'{EscStr(config.customerTable)}'," +
+                                       $"{CustomerTableMapping.CUSTOMER_TABLE_PK}={N}'{EscStr(config.customerPrimaryKey)}'," +
+                                       $"{CustomerTableMapping.CUST_MAP_COPIED}={((config.customerTableReadOnly != false) ? 1 : 0)}," +
+                                       $"{CustomerTableMapping.IS_BCOM}={N}'{EscStr(gbInfoGriOutputJson)}' " +
+                                      $"WHERE {CustomerTableMapping.CUST_MAP_ID}={id};";
 
                     // Save
                     try
@@ -361,9 +361,9 @@ namespace NorvaLix.src.Database
                 }
                 else
                 {
-                    string sqlInsert = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.TBL_CUSTOMER_MAP} " +
-                                       $"({CustomerTableMapping.CUSTOMER_TABLE},{CustomerTableMapping.CUSTOMER_PRIMARY_KEY}," +
-                                       $"{CustomerTableMapping.WRITE_PROTECTED},{CustomerTableMapping.CUSTOM_COLUMN_MAPPING}) " +
+                    string sqlInsert = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.CUST_MAP} " +
+                                       $"({CustomerTableMapping.CUSTOMER_TABLE_NAME},{CustomerTableMapping.CUSTOMER_TABLE_PK}," +
+                                       $"{CustomerTableMapping.CUST_MAP_COPIED},{CustomerTableMapping.IS_BCOM}) " +
                                        $"VALUES ({N}'{EscStr(config.customerTable)}', {N}'{EscStr(config.customerPrimaryKey)}'," +
                                        $"{((config.customerTableReadOnly != false) ? 1 : 0)}, {N}'{EscStr(gbInfoGriOutputJson)}');";
                     try
@@ -436,7 +436,7 @@ namespace NorvaLix.src.Database
                     schema = configschema;
                 }
                 // the schema of the system tables is a different one => get the systemschema from the base config (this weird construct is done to avoid updatin the sys conf 
-                if (tableName.Equals(DB_Tables.TBL_SYSTEM_FIELD.ToString()))
+                if (tableName.Equals(DB_Tables.CUSTOMER_DATA.ToString()))
                 {
                     // System field columns live under the system database schema, so its dots are
                     // removed: "dbo." becomes "dbo". This overrides both earlier choices.
@@ -482,21 +482,21 @@ namespace NorvaLix.src.Database
             }
             switch (name)
             {
-                case "protocolId":
+                case "PROTOCOL_ID":
                     if (de) { ret = "ID"; }
                     else
                     {
                         ret = "ID";
                     }
                     break;
-                case "userAction":
+                case "ACTION_ID":
                     if (de) { ret = "Aktion"; }
                     else
                     {
                         ret = "Action";
                     }
                     break;
-                case "userId":
+                case "USER_ID":
                     if (de)
                     {
                         ret = "Benutzer";
@@ -506,26 +506,26 @@ namespace NorvaLix.src.Database
                         ret = "User";
                     }
                     break;
-                case "protocolDate":
+                case "ACTION_TIME":
                     if (de) { ret = "Datum"; }
                     else { ret = "Date"; }
                     break;
-                case "result":
+                case "SUCCESS":
                     if (de) { ret = "Ergebnis"; }
                     else
                     {
                         ret = "Result";
                     }
                     break;
-                case "description":
+                case "MESSAGE":
                     if (de) { ret = "Beschreibung"; }
                     else { ret = "Description"; }
                     break;
-                case "customerId":
+                case "REFERENCE":
                     if (de) { ret = "Kunden-ID"; }
                     else { ret = "Customer-ID"; }
                     break;
-                case "cardtypeName":
+                case "CARDTYPE_NAME":
                     if (de) { ret = "Ausweistyp"; }
                     else
                     {
@@ -533,22 +533,22 @@ namespace NorvaLix.src.Database
                         ret = "Cardtype";
                     }
                     break;
-                case "swVer":
+                case "CLIENT_NAME":
                     if (de) { ret = "SW"; }
                     else
                     {
                         ret = "SW";
                     }
                     break;
-                case "dbVer":
+                case "ENTRY_ID":
                     if (de) { ret = "DB"; }
                     else { ret = "DB"; }
                     break;
-                case "cardtypeId":
+                case "CARDTYPE_ID":
                     if (de) { ret = "Ausweistyp"; }
                     else { ret = "Cardtype"; }
                     break;
-                case "cardtypeVer":
+                case "CARDTYPE_VERSION":
                     if (de) { ret = "Version"; }
                     else { ret = "Version"; }
                     break;
@@ -605,8 +605,8 @@ namespace NorvaLix.src.Database
             // Only rows of the currently active table are removed, so the same column name under
             // another table stays.
             removeSQL = $"DELETE FROM {(database.GetDbType() == DB_TYPE.ACCESS ? "" : (dBConfiguration.schema ?? ""))}" +
-                        $"{DB_Tables.TBL_SYS_CUSTOMER_FLASH_OPTIONS} WHERE {TableColumnConfiguration.COLUMN_NAME}='{EscStr(columnName)}' AND " +
-                        $"{Col_Protocol.COLUMN_ACTIVE_TABLE}={frmMainApp.GetSysConfig().activeTableID};";
+                        $"{DB_Tables.COLUMN_CONFIG} WHERE {TableColumnConfiguration.COLUMN_NAME}='{EscStr(columnName)}' AND " +
+                        $"{Col_Protocol.MAPPING_ID}={frmMainApp.GetSysConfig().activeTableID};";
 
             database.Connect();
             database.ExecuteSQLQuery(removeSQL);
@@ -614,7 +614,7 @@ namespace NorvaLix.src.Database
 
             // set crosspoint to null
             string ssql = $"UPDATE {(database.GetDbType() == DB_TYPE.ACCESS ? "" : (dBConfiguration.schema ?? ""))}" +
-                                    $"{DB_Tables.TBL_CONFIG} SET {ConfigTable.CONFIG_VALUE}=NULL WHERE {ConfigTable.CONFIG_VALUE}='{ConfigTag.AUTONUM_COL}';";
+                                    $"{DB_Tables.CONFIG} SET {ConfigTable.VALUE}=NULL WHERE {ConfigTable.VALUE}='{ConfigTag.AUTONUM_COL}';";
 
                 // Second statement with its own connect and disconnect, run only if the delete did
                 // not throw.

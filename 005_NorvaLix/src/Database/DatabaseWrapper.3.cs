@@ -130,14 +130,14 @@ namespace NorvaLix.src.Database
                 //This is different for each user, so we have to update the relations
                 int roleId = frmMainApp.GetCurrentUser().userRole.roleId;
                 frmMainApp.GetCurrentUser().userRole.cardTypesList.Add(newCard);
-                string sqlString = String.Format("INSERT INTO {0}{1} ({2}, {3}) ", dBConfiguration.schema, DB_Tables.tblRoleCardList, DB_ColumnNames.role_card_roleId, DB_ColumnNames.CardLayout_id) +
+                string sqlString = String.Format("INSERT INTO {0}{1} ({2}, {3}) ", dBConfiguration.schema, DB_Tables.USERGROUP_CARDTYPE, DB_ColumnNames.USERGROUP_ID, DB_ColumnNames.CARDTYPE_ID) +
                                    String.Format("VALUES ({0},{1});", roleId, newCard.cardTypeId);
                 database.Connect();
                 database.ExecuteSQLQuery(sqlString);
                 database.Disconnect();
                 if (roleId != 1)
                 {
-                    sqlString = String.Format("INSERT INTO {0}{1} ({2}, {3}) ", dBConfiguration.schema, DB_Tables.tblRoleCardList, DB_ColumnNames.role_card_roleId, DB_ColumnNames.CardLayout_id) +
+                    sqlString = String.Format("INSERT INTO {0}{1} ({2}, {3}) ", dBConfiguration.schema, DB_Tables.USERGROUP_CARDTYPE, DB_ColumnNames.USERGROUP_ID, DB_ColumnNames.CARDTYPE_ID) +
                                        String.Format("VALUES (1,{0});", newCard.cardTypeId);
                     database.Connect();
                     database.ExecuteSQLQuery(sqlString);
@@ -188,7 +188,7 @@ namespace NorvaLix.src.Database
             //Delete rights
             string sqlString = "DELETE FROM {0}{1} WHERE {2}={3};";
             string sqlStr = string.Format(sqlString, database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "",
-                DB_Tables.tblCardLayout, DB_ColumnNames.CardLayout_id, id);
+                DB_Tables.CARDTYPE, DB_ColumnNames.CARDTYPE_ID, id);
             database.Connect();
             database.ExecuteSQLQuery(sqlStr);
             database.Disconnect();
@@ -196,7 +196,7 @@ namespace NorvaLix.src.Database
             //Delete in relations
             sqlString = "DELETE FROM {0}{1} WHERE {2}={3};";
             sqlStr = string.Format(sqlString, database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "",
-                DB_Tables.tblRoleCardList, DB_ColumnNames.CardLayout_id, id);
+                DB_Tables.USERGROUP_CARDTYPE, DB_ColumnNames.CARDTYPE_ID, id);
             database.Connect();
             database.ExecuteSQLQuery(sqlStr);
             database.Disconnect();
@@ -204,7 +204,7 @@ namespace NorvaLix.src.Database
             //Delete Protocol entries
             sqlString = "DELETE FROM {0}{1} WHERE {2}={3};";
             sqlStr = string.Format(sqlString, database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "",
-                DB_Tables.tblProtocol, DB_ColumnNames.CardLayout_id, id);
+                DB_Tables.PROTOCOL, DB_ColumnNames.CARDTYPE_ID, id);
             database.Connect();
             database.ExecuteSQLQuery(sqlStr);
             database.Disconnect();
@@ -220,8 +220,8 @@ namespace NorvaLix.src.Database
             //Remove RequiredFields
             sqlString = "UPDATE {0}{1} ";
             sqlStr = string.Format(sqlString, database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "",
-                DB_Tables.tblMapping);
-            sqlStr = sqlStr + string.Format("SET {0}=0 WHERE {1}={2};", RequiredCustomerFields.cardTypeField, RequiredCustomerFields.cardTypeField, id);
+                DB_Tables.CUSTOMER_DATA);
+            sqlStr = sqlStr + string.Format("SET {0}=0 WHERE {1}={2};", RequiredCustomerFields.CATEGORY_FIELD, RequiredCustomerFields.CATEGORY_FIELD, id);
             database.Connect();
             database.ExecuteSQLQuery(sqlStr);
             database.Disconnect();
@@ -229,13 +229,13 @@ namespace NorvaLix.src.Database
         public Dictionary<int, int> GetCustomerCounter(DRAROTIA.Core.Models.SystemConfiguration config)
         {
             Dictionary<int, int> counter = new Dictionary<int, int>();
-            string sqlString = String.Format("SELECT COUNT([{0}]),[{1}] ", RequiredCustomerFields.cardTypeField, RequiredCustomerFields.cardTypeField);
-            sqlString = sqlString + String.Format("FROM {0}[{1}] ", database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "", DB_Tables.tblMapping);
+            string sqlString = String.Format("SELECT COUNT([{0}]),[{1}] ", RequiredCustomerFields.CATEGORY_FIELD, RequiredCustomerFields.CATEGORY_FIELD);
+            sqlString = sqlString + String.Format("FROM {0}[{1}] ", database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "", DB_Tables.CUSTOMER_DATA);
             sqlString = sqlString + String.Format("WHERE ([{0}] IS NOT NULL AND {1}={2}) ",
-                RequiredCustomerFields.cardTypeField,
-                CustomerTableReference.mappingTableReference,
+                RequiredCustomerFields.CATEGORY_FIELD,
+                CustomerTableReference.CUSTOMER_MAPPING_ID,
                 config.activeTableID);
-            sqlString = sqlString + String.Format("GROUP BY [{0}];", RequiredCustomerFields.cardTypeField);
+            sqlString = sqlString + String.Format("GROUP BY [{0}];", RequiredCustomerFields.CATEGORY_FIELD);
             database.Connect();
             List<List<object>> rows = database.Select(sqlString);
             database.Disconnect();
@@ -258,8 +258,8 @@ namespace NorvaLix.src.Database
         public List<IDO360_CardCategory> GetCategories()
         {
             List<IDO360_CardCategory> cats = new List<IDO360_CardCategory>();
-            string sqlString = String.Format("SELECT {0}, {1}, {2} ", Col_CardCategory.id, Col_CardCategory.name, Col_CardCategory.description);
-            sqlString = sqlString + String.Format("FROM {0}{1};", database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "", DB_Tables.tblCategory);
+            string sqlString = String.Format("SELECT {0}, {1}, {2} ", Col_CardCategory.ID, Col_CardCategory.NAME, Col_CardCategory.DESCRIPTION);
+            sqlString = sqlString + String.Format("FROM {0}{1};", database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "", DB_Tables.CARD_CATEGORY);
             database.Connect();
             List<List<object>> rows = database.Select(sqlString);
             database.Disconnect();
@@ -278,8 +278,8 @@ namespace NorvaLix.src.Database
         }
         public void CreateNewCategory(IDO360_CardCategory cat)
         {
-            string sqlString = String.Format("INSERT INTO {0}{1} ", dBConfiguration.schema, DB_Tables.tblCategory) +
-                               String.Format("({0},{1}) ", Col_CardCategory.name, Col_CardCategory.description) +
+            string sqlString = String.Format("INSERT INTO {0}{1} ", dBConfiguration.schema, DB_Tables.CARD_CATEGORY) +
+                               String.Format("({0},{1}) ", Col_CardCategory.NAME, Col_CardCategory.DESCRIPTION) +
                                "VALUES ('" + EscStr(cat.name) + "','" + EscStr(cat.description ?? "") + "');";
             database.Connect();
             database.ExecuteSQLQuery(sqlString);
@@ -289,12 +289,12 @@ namespace NorvaLix.src.Database
         {
             string sqlString = string.Concat(new string[]
             {
-                String.Format("UPDATE {0}{1} ", database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "", DB_Tables.tblCategory),
+                String.Format("UPDATE {0}{1} ", database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "", DB_Tables.CARD_CATEGORY),
                 "SET ",
-                string.Format("{0}='{1}',", Col_CardCategory.name, EscStr(cat.name)),
-                string.Format("{0}='{1}' ",Col_CardCategory.description, EscStr(cat.description ?? "")),
+                string.Format("{0}='{1}',", Col_CardCategory.NAME, EscStr(cat.name)),
+                string.Format("{0}='{1}' ",Col_CardCategory.DESCRIPTION, EscStr(cat.description ?? "")),
                 "WHERE ",
-                String.Format("{0}={1};", Col_CardCategory.id, cat.id)
+                String.Format("{0}={1};", Col_CardCategory.ID, cat.id)
             });
 
             database.Connect();
@@ -304,13 +304,13 @@ namespace NorvaLix.src.Database
         public void DeleteCategory(int id)
         {
             string sqlString = String.Format("DELETE FROM {0}{1} ", database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "",
-                DB_Tables.tblCategory) + String.Format("WHERE {0}={1};", Col_CardCategory.id, id);
+                DB_Tables.CARD_CATEGORY) + String.Format("WHERE {0}={1};", Col_CardCategory.ID, id);
             database.Connect();
             database.ExecuteSQLQuery(sqlString);
             database.Disconnect();
             sqlString = String.Format("UPDATE {0}{1} ", database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "",
-                DB_Tables.tblCardLayout) + String.Format("SET {0}=0 ", DB_ColumnNames.CardLayout_CardCategory) +
-                String.Format("WHERE {0}={1};", DB_ColumnNames.CardLayout_CardCategory, id);
+                DB_Tables.CARDTYPE) + String.Format("SET {0}=0 ", DB_ColumnNames.CARD_CATEGORY_ID) +
+                String.Format("WHERE {0}={1};", DB_ColumnNames.CARD_CATEGORY_ID, id);
             database.Connect();
             database.ExecuteSQLQuery(sqlString);
             database.Disconnect();
@@ -577,10 +577,10 @@ namespace NorvaLix.src.Database
         public int GetCustomerCardtype(string customerID)
         {
             int cardtype = 0;
-            string sql = string.Format("SELECT {0} FROM ", RequiredCustomerFields.cardTypeField) +
-                         string.Format("{0}{1} WHERE ", dBConfiguration.schema,DB_Tables.tblMapping) +
-                         string.Format("{0}='{1}' AND {2}={3};", CustomerTableReference.customerTableReference, EscStr(customerID ?? ""), 
-                         CustomerTableReference.mappingTableReference, frmMainApp.GetSysConfig().activeTableID);
+            string sql = string.Format("SELECT {0} FROM ", RequiredCustomerFields.CATEGORY_FIELD) +
+                         string.Format("{0}{1} WHERE ", dBConfiguration.schema,DB_Tables.CUSTOMER_DATA) +
+                         string.Format("{0}='{1}' AND {2}={3};", CustomerTableReference.CUSTOMER_TABLE_ID, EscStr(customerID ?? ""), 
+                         CustomerTableReference.CUSTOMER_MAPPING_ID, frmMainApp.GetSysConfig().activeTableID);
             bool disconnect = false;
             if (!database.isConnected())
             {
@@ -688,8 +688,8 @@ namespace NorvaLix.src.Database
                 database.Connect();
                 disconnect = true;
             }
-            string sqlString = string.Format("SELECT [{0}] FROM {1}[{2}] ", CustomerTableReference.customerTableReference, database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "", DB_Tables.tblMapping) +
-                               string.Format("WHERE [{0}]={1} AND {2}={3};", systemColumn.systemFieldName, value_, CustomerTableReference.mappingTableReference, frmMainApp.GetSysConfig().activeTableID);
+            string sqlString = string.Format("SELECT [{0}] FROM {1}[{2}] ", CustomerTableReference.CUSTOMER_TABLE_ID, database.GetDbType() != DB_TYPE.oracle ? (dBConfiguration.schema ?? "") : "", DB_Tables.CUSTOMER_DATA) +
+                               string.Format("WHERE [{0}]={1} AND {2}={3};", systemColumn.systemFieldName, value_, CustomerTableReference.CUSTOMER_MAPPING_ID, frmMainApp.GetSysConfig().activeTableID);
             List<object> rows = database.SingleSelect(sqlString);
             if(disconnect)
             {
@@ -823,8 +823,8 @@ namespace NorvaLix.src.Database
                 sqlString = sqlString + "[" + field.systemFieldName + "],";
             }
             sqlString = sqlString.Substring(0, sqlString.Length -1);
-            sqlString = string.Format("{0} FROM {1}{2} ", sqlString, dBConfiguration.schema, DB_Tables.tblMapping) +
-                        string.Format("WHERE {0}={1};", CustomerTableReference.mappingTableReference, frmMainApp.GetSysConfig().activeTableID);
+            sqlString = string.Format("{0} FROM {1}{2} ", sqlString, dBConfiguration.schema, DB_Tables.CUSTOMER_DATA) +
+                        string.Format("WHERE {0}={1};", CustomerTableReference.CUSTOMER_MAPPING_ID, frmMainApp.GetSysConfig().activeTableID);
             database.Connect();
             List<List<object>> results =  database.Select(sqlString);
             database.Disconnect();

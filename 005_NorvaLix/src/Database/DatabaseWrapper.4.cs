@@ -725,7 +725,7 @@ namespace NorvaLix.src.Database
             database.Disconnect();
         }
 
-        public List<string> SelectValues(List<string> colums, string customerId, bool customerTable)
+        public List<string> SelectValues(List<string> colums, string customerId, bool customerTable = true)
         {
             List<string> result = new List<string>();
             try
@@ -847,7 +847,7 @@ namespace NorvaLix.src.Database
                 if (field.filterType == DbFilterElementType.CARDTYPE)
                 {
                     hasCardTypeFilter = true;
-                    if (field.condition != SearchCondition.EQUALS)
+                    if (field.condition != DbFilterCondition.VALUE)
                         break;
                     else
                     {
@@ -868,7 +868,7 @@ namespace NorvaLix.src.Database
                             {
                                 isCustomerTableFilter = true;
                                 hasCardTypeFilter = true;
-                                if (field2.condition != SearchCondition.EQUALS)
+                                if (field2.condition != DbFilterCondition.VALUE)
                                     break;
                                 else
                                 {

@@ -129,8 +129,8 @@ namespace NorvaLix.src.Database
                         {
                             bool useDbValues = value.Value<bool>();
                             newCnf.AdvancedDropdownConfig.Mode = useDbValues ? 
-                                DropdownMode.AUTOMATIC : 
-                                DropdownMode.STANDARD;
+                                DropdownMode.DBVALUES : 
+                                DropdownMode.DISABLED;
                         }
                         
                         if (obj.TryGetValue("dropDownValues", out JToken jToken) && jToken != null)
@@ -150,7 +150,7 @@ namespace NorvaLix.src.Database
                             // is still STANDARD. A stored useDbValuesAsDropdown of true has
                             // already set AUTOMATIC, and that takes precedence over the value
                             // list.
-                            if (dropdownList.Count > 0 && newCnf.AdvancedDropdownConfig.Mode == DropdownMode.STANDARD)
+                            if (dropdownList.Count > 0 && newCnf.AdvancedDropdownConfig.Mode == DropdownMode.DISABLED)
                             {
                                 newCnf.AdvancedDropdownConfig.Mode = DropdownMode.CUSTOM;
                             }
@@ -407,14 +407,14 @@ namespace NorvaLix.src.Database
                         + "(" + UserSettingsColumns.UserId + "," + UserSettingsColumns.SettingsData + ", "
                         + UserSettingsColumns.SettingsType + ") " + "VALUES "
                         + "(" + userId + ",@exportSettings,'" + UserConfigType.FILE_EXPORT + "');";
-                    database.SaveWithStrParam(s, serializedSettings, strParam: "@exportSettings");
+                    database.SaveWithStrParam(s, serializedSettings, paramName: "@exportSettings");
                 }
                 else
                 {
                     s = "UPDATE " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
                         + "SET " + UserSettingsColumns.SettingsData + "=@exportSettings "
                         + "WHERE " + UserSettingsColumns.Id + "=" + id + ";";
-                    database.SaveWithStrParam(s, serializedSettings, strParam: "@exportSettings");
+                    database.SaveWithStrParam(s, serializedSettings, paramName: "@exportSettings");
                 }
                 
             }
@@ -474,14 +474,14 @@ namespace NorvaLix.src.Database
                         + "(" + UserSettingsColumns.UserId + "," + UserSettingsColumns.SettingsData + ", "
                         + UserSettingsColumns.SettingsType + ") " + "VALUES "
                         + "(" + settings.userId + ",@colOrder,'" + UserConfigType.COLUMNS + "');";
-                    database.SaveWithStrParam(s, columnsOrder, strParam: "@colOrder");
+                    database.SaveWithStrParam(s, columnsOrder, paramName: "@colOrder");
                 }
                 else
                 {
                     s = "UPDATE " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
                         + "SET " + UserSettingsColumns.SettingsData + "=@colOrder "
                         + "WHERE " + UserSettingsColumns.Id + "=" + id + ";";
-                    database.SaveWithStrParam(s, columnsOrder, strParam: "@colOrder");
+                    database.SaveWithStrParam(s, columnsOrder, paramName: "@colOrder");
                 }
                 
             }
@@ -671,14 +671,14 @@ namespace NorvaLix.src.Database
                         + "(" + UserSettingsColumns.UserId + "," + UserSettingsColumns.SettingsData + ", "
                         + UserSettingsColumns.SettingsType + ") " + "VALUES "
                         + "(" + userId + ",@importSettings,'" + UserConfigType.FILE_IMPORT + "');";
-                    database.SaveWithStrParam(s, serializedSettings, strParam: "@importSettings");
+                    database.SaveWithStrParam(s, serializedSettings, paramName: "@importSettings");
                 }
                 else
                 {
                     s = "UPDATE " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
                         + "SET " + UserSettingsColumns.SettingsData + "=@importSettings "
                         + "WHERE " + UserSettingsColumns.Id + "=" + id + ";";
-                    database.SaveWithStrParam(s, serializedSettings, strParam: "@importSettings");
+                    database.SaveWithStrParam(s, serializedSettings, paramName: "@importSettings");
                 }
 
             }

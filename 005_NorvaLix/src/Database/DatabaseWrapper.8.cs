@@ -119,7 +119,7 @@ namespace NorvaLix.src.Database
             Dictionary<int, string> actions = new Dictionary<int, string>();
             foreach (UserAction ua in Enum.GetValues(typeof(UserAction)))
             {
-                if (ua != UserAction.None)
+                if (ua != UserAction.UNKNOWN)
                     actions.Add(((int)ua), UserActionWrapper.GetDisplayValue(ua));
             }
             return actions;

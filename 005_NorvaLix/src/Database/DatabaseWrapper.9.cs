@@ -527,7 +527,7 @@ namespace NorvaLix.src.Database
             return output;
         }
 
-        private string EscStr(string text)
+        private static string EscStr(string text)
         {
             return text.Replace("'", "''");
         }

@@ -248,10 +248,10 @@ namespace NorvaLix.src.Database
             // containing a quote does not end the literal early. Access gets no schema prefix; for
             // the other types the schema string is put directly before the table name, so it has
             // to carry its own separator.
-            string mySelectQuery = $"SELECT {CustomerTableMapping.ID},{CustomerTableMapping.TABLENAME}," +
-                $"{CustomerTableMapping.CUSTOMER_PRIMARY_KEY},{CustomerTableMapping.CUSTOMER_READONLY} " +
-                $"FROM {(database.GetDbType() != DB_TYPE.MDB ? dBConfiguration.schema ?? "" : "") }{DB_Tables.ID_CUSTOMER_MAPPING} " +
-                $"WHERE {CustomerTableMapping.TABLENAME}='{EscStr(tablename)}';";
+            string mySelectQuery = $"SELECT {CustomerTableMapping.CUST_MAP_ID},{CustomerTableMapping.CUSTOMER_TABLE_NAME}," +
+                $"{CustomerTableMapping.CUSTOMER_TABLE_PK},{CustomerTableMapping.CUST_MAP_COPIED} " +
+                $"FROM {(database.GetDbType() != DB_TYPE.MDB ? dBConfiguration.schema ?? "" : "") }{DB_Tables.CUST_MAP} " +
+                $"WHERE {CustomerTableMapping.CUSTOMER_TABLE_NAME}='{EscStr(tablename)}';";
 
 
             try
@@ -298,9 +298,9 @@ namespace NorvaLix.src.Database
             {
                 // The extra table config is read in a separate query with its own try, so a
                 // failure here does not lose the mapping that was already read above.
-                string mySelectQuery3 = $"SELECT {CustomerTableMapping.EXTRA_TABLE_CONFIG} " +
-            $"FROM {(database.GetDbType() != DB_TYPE.MDB ? dBConfiguration.schema ?? "" : "")}{DB_Tables.ID_CUSTOMER_MAPPING} " +
-            $"WHERE {CustomerTableMapping.TABLENAME}='{EscStr(tablename)}';";
+                string mySelectQuery3 = $"SELECT {CustomerTableMapping.IS_BCOM} " +
+            $"FROM {(database.GetDbType() != DB_TYPE.MDB ? dBConfiguration.schema ?? "" : "")}{DB_Tables.CUST_MAP} " +
+            $"WHERE {CustomerTableMapping.CUSTOMER_TABLE_NAME}='{EscStr(tablename)}';";
 
             
 
@@ -361,8 +361,8 @@ namespace NorvaLix.src.Database
             try
             {
                 string mySelectQuery = $"SELECT {ConfigTable.VALUE} " + 
-                $"FROM {(database.GetDbType() != DB_TYPE.MDB ? dBConfiguration.schema ?? "" : "") }{DB_Tables.ID_CONFIG} " +
-                $"WHERE {ConfigTable.TAG}='{ConfigTag.SCRIPT_BUTTONS.ToString()}';";
+                $"FROM {(database.GetDbType() != DB_TYPE.MDB ? dBConfiguration.schema ?? "" : "") }{DB_Tables.CONFIG} " +
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.userScript1.ToString()}';";
 
                 database.Connect();
                 List<object> res = database.SingleSelect(mySelectQuery);
@@ -419,9 +419,9 @@ namespace NorvaLix.src.Database
                 // This is an UPDATE only: if no SCRIPT_BUTTONS row exists, nothing is written and
                 // no error is raised.
                 string addBadBitmapEntryToConfigQuery = $"UPDATE " +
-                     $"{(database.GetDbType() != DB_TYPE.MDB ? dBConfiguration.schema ?? "" : "")}{DB_Tables.ID_CONFIG} " +
+                     $"{(database.GetDbType() != DB_TYPE.MDB ? dBConfiguration.schema ?? "" : "")}{DB_Tables.CONFIG} " +
                 $"SET {ConfigTable.VALUE}={buttonParamName} " +
-                $"WHERE {ConfigTable.TAG}='{ConfigTag.SCRIPT_BUTTONS.ToString()}';";
+                $"WHERE {ConfigTable.TAG}='{ConfigTag.userScript1.ToString()}';";
 
                  database.SaveWithStrParam(addBadBitmapEntryToConfigQuery, jsonString, buttonParamName);
 
@@ -442,7 +442,7 @@ namespace NorvaLix.src.Database
             SystemConfiguration conf = new SystemConfiguration();
 
             string mySelectQuery = $"SELECT {ConfigTable.TAG},{ConfigTable.VALUE} " +
-                $"FROM {(database.GetDbType() != DB_TYPE.MDB ? dBConfiguration.schema ?? "" : "") }{DB_Tables.ID_CONFIG};";
+                $"FROM {(database.GetDbType() != DB_TYPE.MDB ? dBConfiguration.schema ?? "" : "") }{DB_Tables.CONFIG};";
 
             try
             {
@@ -467,50 +467,50 @@ namespace NorvaLix.src.Database
                     // other text, including "true", is read as false.
                     string value = row[1]==null?"" :row[1] as string;
                     
-                    if (tag.Equals(ConfigTag.USE_CATEGORY.ToString()))
+                    if (tag.Equals(ConfigTag.useCategory.ToString()))
                     {
                         if(value.Equals("1"))
                             conf.useCategory = true;
                         else
                             conf.useCategory = false;
                     }
-                    else if (tag.Equals(ConfigTag.USE_DEFAULT_CARDTYPE.ToString()))
+                    else if (tag.Equals(ConfigTag.useDefaultCardtype.ToString()))
                     {
                         if (value.Equals("1"))
                             conf.useDefaultCardtype = true;
                         else
                             conf.useDefaultCardtype = false;
                     }
-                    else if (tag.Equals(ConfigTag.DEFAULT_CARD_TYPE.ToString()))
+                    else if (tag.Equals(ConfigTag.defaultCardtype.ToString()))
                     {
                         // An empty value maps to 0. Non-numeric text throws and stops the whole
                         // loop through the outer catch.
                         conf.defaultCardtypeId = string.IsNullOrEmpty(value) ? 0 : Convert.ToInt32(value);
                     }
-                    else if (tag.Equals(ConfigTag.USE_UNIC10_WEBSERVICE.ToString()))
+                    else if (tag.Equals(ConfigTag.useUniC10Webservice.ToString()))
                     {
                         if (value.Equals("1"))
                             conf.useUniC10Webservice = true;
                         else
                             conf.useUniC10Webservice = false;
                     }
-                    else if (tag.Equals(ConfigTag.UNIC10_WEBSERVICE.ToString()))
+                    else if (tag.Equals(ConfigTag.codingSourceUniC10.ToString()))
                     {
                         conf.unic10Webservice = string.IsNullOrEmpty(value) ? "" : value;
                     }
-                    else if (tag.Equals(ConfigTag.UNIC10_USER.ToString()))
+                    else if (tag.Equals(ConfigTag.unic10User.ToString()))
                     {
                         conf.unic10User = string.IsNullOrEmpty(value) ? "" : value;
                     }
-                    else if (tag.Equals(ConfigTag.UNIC10_PASSWORD.ToString()))
+                    else if (tag.Equals(ConfigTag.uniC10Pw.ToString()))
                     {
                         conf.unic10Password = string.IsNullOrEmpty(value) ? "" : value;
                     }
-                    else if (tag.Equals(ConfigTag.CODING_SOURCE_FOLDER.ToString()))
+                    else if (tag.Equals(ConfigTag.codingSourceFolder.ToString()))
                     {
                         conf.codingSourceFolder = string.IsNullOrEmpty(value) ? "" : value;
                     }
-                    else if (tag.Equals(ConfigTag.DOTNETDB_BITMAP_DIR.ToString()))
+                    else if (tag.Equals(ConfigTag.imageDir.ToString()))
                     {
                         conf.imageDir = string.IsNullOrEmpty(value) ? "" : value;
                     }
@@ -521,18 +521,18 @@ namespace NorvaLix.src.Database
                         else
                             conf.privacyActive = false;
                     }
-                    else if (tag.Equals(ConfigTag.SPLASH_SCREEN_FILE.ToString()))
+                    else if (tag.Equals(ConfigTag.splashScreenImage.ToString()))
                     {
                         conf.splashScreenFile = string.IsNullOrEmpty(value) ? "" : value;
                     }
-                    else if (tag.Equals(ConfigTag.AUTO_NUM_BASIC_ACTIVE.ToString()))
+                    else if (tag.Equals(ConfigTag.globalAutoNumActive.ToString()))
                     {
                         if (value.Equals("1"))
                             conf.globalAutoNum = true;
                         else
                             conf.globalAutoNum = false;
                     }
-                    else if (tag.Equals(ConfigTag.AUTO_NUM_TRIGGER.ToString()))
+                    else if (tag.Equals(ConfigTag.AUTONUM_TRIG.ToString()))
                     {
                         // There is no empty check here, unlike other tags. Convert.ToInt32("")
                         // throws a FormatException and stops the remaining rows from being read.
@@ -540,18 +540,18 @@ namespace NorvaLix.src.Database
                         // null at this point.
                         conf.autoNumTrigger = (AutoNumTrigger)Convert.ToInt32(value);
                     }
-                    else if (tag.Equals(ConfigTag.AUTO_NUM_FROM.ToString()))
+                    else if (tag.Equals(ConfigTag.globalAutoNumFrom.ToString()))
                     {
                         // BigInteger.Parse throws on an empty value, which ends the loop in the
                         // same way. BigInteger is used so the range limits are not bound by the
                         // size of long.
                         conf.autoNumFrom = BigInteger.Parse(value);
                     }
-                    else if (tag.Equals(ConfigTag.AUTO_NUM_TO.ToString()))
+                    else if (tag.Equals(ConfigTag.globalAutoNumTo.ToString()))
                     {
                         conf.autoNumTo = BigInteger.Parse(value);
                     }
-                    else if (tag.Equals(ConfigTag.AUTO_NUM_COL.ToString()))
+                    else if (tag.Equals(ConfigTag.AUTONUM_COL.ToString()))
                     {
                         conf.autoNumCol = value;
                     }
@@ -562,14 +562,14 @@ namespace NorvaLix.src.Database
                         else
                             conf.allowDuplicates = false;
                     }
-                    else if (tag.Equals(ConfigTag.RETRY_FAILS.ToString()))
+                    else if (tag.Equals(ConfigTag.showRetryPopup.ToString()))
                     {
                         if (value.Equals("1"))
                             conf.retryFails = true;
                         else
                             conf.retryFails = false;
                     }
-                    else if (tag.Equals(ConfigTag.PICTURE_CONFIG.ToString()))
+                    else if (tag.Equals(ConfigTag.useOnlinePictureConfig.ToString()))
                     {
                         if (string.IsNullOrEmpty(value))
                         {
@@ -589,7 +589,7 @@ namespace NorvaLix.src.Database
 
                         }
                     }
-                    else if (tag.Equals(ConfigTag.SIGN_PAD_CONFIG.ToString()))
+                    else if (tag.Equals(ConfigTag.USE_SIGNPAD_PREVIEWIMAGE.ToString()))
                     {
                         
                         // The stored value is ignored. The sign pad settings come from the local
@@ -601,7 +601,7 @@ namespace NorvaLix.src.Database
 
                         
                     }
-                    else if (tag.Equals(ConfigTag.AD_CONFIG.ToString()))
+                    else if (tag.Equals(ConfigTag.advCondingPort.ToString()))
                     {
 
                         if (string.IsNullOrEmpty(value))
@@ -624,7 +624,7 @@ namespace NorvaLix.src.Database
                         }
 
                     }
-                    else if (tag.Equals(ConfigTag.ADVANCED_SETTINGS_JSON.ToString()))
+                    else if (tag.Equals(ConfigTag.useAdvancedConfig.ToString()))
                     {
 
                         if (string.IsNullOrEmpty(value))
@@ -650,7 +650,7 @@ namespace NorvaLix.src.Database
 
                         }
                     }
-                    else if (tag.Equals(ConfigTag.EXTENDED_AUTONUM_SETTINGS_JSON.ToString()))
+                    else if (tag.Equals(ConfigTag.useExtendedAutoNum.ToString()))
                     {
                         if (string.IsNullOrEmpty(value))
                         {
