@@ -769,7 +769,7 @@ namespace NorvaLix.src.CustomerData
                                     // card number does not count as a duplicate. Read-only or
                                     // global settings come from the main form here, not from
                                     // sysConfig.
-                                    if (wrapperSys.CardIdExists(cardIdFile.ToString(), nameof(DB_Tables.ID360_CUSTOMERDATA), nameof(RequiredCustomerFields.CardID), nameof(CustomerTableReference.PrimaryKey), newData.primaryKeyValue.ToString()))
+                                    if (wrapperSys.CardIdExists(cardIdFile.ToString(), nameof(DB_Tables.CUSTOMER_DATA), nameof(RequiredCustomerFields.CARD_ID), nameof(CustomerTableReference.CUSTOMER_TABLE_ID), newData.primaryKeyValue.ToString()))
                                     {
                                         string[] errors = new List<string>() { "FAIL@" + (hasHeader ? i + 1 : i) + " " + "(" + LocaleWrapper.GetMsg(localeComponent.DuplicateCardId) + ")", (LocaleWrapper.GetMsg(localeComponent.Txt_Error)), foundLines[i] }.ToArray();
                                         context.Send(callback, errors);
@@ -925,7 +925,7 @@ namespace NorvaLix.src.CustomerData
                             {
                                 // Empty key arguments mean the whole table is searched, because a
                                 // new row has no record of its own to exclude.
-                                if (wrapperSys.CardIdExists(cardId.ToString(), nameof(DB_Tables.ID360_CUSTOMERDATA), nameof(RequiredCustomerFields.CardID), "", ""))
+                                if (wrapperSys.CardIdExists(cardId.ToString(), nameof(DB_Tables.CUSTOMER_DATA), nameof(RequiredCustomerFields.CARD_ID), "", ""))
                                 {
                                     string[] errors = new List<string>() { "FAIL@" + (hasHeader ? i + 1 : i) + " " + "(" + LocaleWrapper.GetMsg(localeComponent.DuplicateCardId) + ")", (LocaleWrapper.GetMsg(localeComponent.Txt_Error)), foundLines[i] }.ToArray();
                                     context.Send(callback, errors);

@@ -326,7 +326,7 @@ namespace NorvaLix.src.CustomerData
                             custField.type == DB_DataType.Bool || custField.type == DB_DataType.DateTime ||
                             custField.type == DB_DataType.ID)
                         {
-                            if (custField.configuration.AdvancedDropdownConfig.Mode != AdvancedDropdownMode.NoCombobox)
+                            if (custField.configuration.AdvancedDropdownConfig.Mode != DropdownMode.DISABLED)
                             {
                                 ucCombobox newUcCombobox = new ucCombobox();
                                 newUcCombobox.SetHint(String.IsNullOrEmpty(custField.configuration.nameAlias) ? custField.name : custField.configuration.nameAlias, DatabaseWrapper.CheckColumnRequired(GetSelectedLayoutID(), custField.configuration));
@@ -489,7 +489,7 @@ namespace NorvaLix.src.CustomerData
                             custField.type == DB_DataType.Bool || custField.type == DB_DataType.DateTime ||
                             custField.type == DB_DataType.ID)
                         {
-                            if (custField.configuration.AdvancedDropdownConfig.Mode != AdvancedDropdownMode.NoCombobox)
+                            if (custField.configuration.AdvancedDropdownConfig.Mode != DropdownMode.DISABLED)
                             {
                                 ucCombobox newUcCombobox = new ucCombobox();
                                 newUcCombobox.SetHint(String.IsNullOrEmpty(custField.configuration.nameAlias) ? custField.name : custField.configuration.nameAlias, DatabaseWrapper.CheckColumnRequired(GetSelectedLayoutID(), custField.configuration));

@@ -212,7 +212,7 @@ namespace NorvaLix.src.CustomerData
 									// The empty exclusion arguments mean every existing record
 									// counts as a duplicate, which fits here because the new
 									// record is not stored yet.
-									if(!sysConfig.allowDuplicates && systemDB.CardIdExists(GetCardId(), DB_Tables.COSTUMER_SYSTEM_DATA.ToString(), RequiredCustomerFields.CARDID.ToString(), "",""))
+									if(!sysConfig.allowDuplicates && systemDB.CardIdExists(GetCardId(), DB_Tables.CUSTOMER_DATA.ToString(), RequiredCustomerFields.CARD_ID.ToString(), "",""))
 									{
 										Cursor.Show();
 										MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.DuplicateCardId));
@@ -244,7 +244,7 @@ namespace NorvaLix.src.CustomerData
 										}
 									}
 
-									if (!sysConfig.allowDuplicates && systemDB.CardIdExists(GetCardId(), DB_Tables.COSTUMER_SYSTEM_DATA.ToString(), RequiredCustomerFields.CARDID.ToString(), "", ""))
+									if (!sysConfig.allowDuplicates && systemDB.CardIdExists(GetCardId(), DB_Tables.CUSTOMER_DATA.ToString(), RequiredCustomerFields.CARD_ID.ToString(), "", ""))
 									{
 										Cursor.Show();
 										MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.DuplicateCardId));
@@ -479,7 +479,7 @@ namespace NorvaLix.src.CustomerData
                             // keeping its own card id is not a duplicate. Here the range check
                             // runs on every non-empty card id, whatever the auto number settings
                             // are.
-                            if(!frmMainApp.GetSysConfig().allowDuplicates && systemDB.CardIdExists(GetCardId(), DB_Tables.COSTUMER_SYSTEM_DATA.ToString(), RequiredCustomerFields.CARDID.ToString(), CustomerTableReference.customer.ToString(), cData.primaryKeyValue.ToString()))
+                            if(!frmMainApp.GetSysConfig().allowDuplicates && systemDB.CardIdExists(GetCardId(), DB_Tables.CUSTOMER_DATA.ToString(), RequiredCustomerFields.CARD_ID.ToString(), CustomerTableReference.CUSTOMER_TABLE_ID.ToString(), cData.primaryKeyValue.ToString()))
 							{
 								Cursor.Show();
 								MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.DuplicateCardId));

@@ -10,6 +10,7 @@ namespace NorvaLix.src.CustomerData
         /// </summary>
         private global::System.ComponentModel.IContainer components = null;
 
+#if false
         /// <summary> 
         /// Verwendete Ressourcen bereinigen.
         /// </summary>
@@ -22,6 +23,7 @@ namespace NorvaLix.src.CustomerData
             }
             base.Dispose(disposing);
         }
+#endif
 
         #region Vom Komponenten-Designer generierter Code
 

@@ -208,13 +208,13 @@ namespace NorvaLix.src.CustomerData
                 {
                     // Any Tag that is not a CustomerField is assumed to be a SystemField. Another
                     // type or a null Tag throws here.
-                    SystemField column = (SystemField)c.Tag;
+                    SystemField sysColumn = (SystemField)c.Tag;
                     bool foundCol = false;
                     SystemDBData systemDBData = new SystemDBData();
 
                     foreach (object data in customerData)
                     {
-                        if (data is SystemDBData tempData && tempData.column.systemFieldName.Equals(column.systemFieldName))
+                        if (data is SystemDBData tempData && tempData.column.systemFieldName.Equals(sysColumn.systemFieldName))
                         {
                             foundCol = true;
                             systemDBData = tempData;

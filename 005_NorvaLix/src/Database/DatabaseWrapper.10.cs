@@ -280,7 +280,7 @@ namespace NorvaLix.src.Database
             bool result;
             try
             {
-                string query = string.Format("DELETE FROM {0}{1};", (this.database.GetDbType() == DB_TYPE.DB_TYPE_ACCESS) ? "" : ("[" + DatabaseWrapper.GetShemaName() + "]."), DB_Tables.TABLE_PROTOCOL);
+                string query = string.Format("DELETE FROM {0}{1};", this.GetSchemaName(), DB_Tables.PROTOCOL);
                 this.database.Connect();
                 this.database.ExecuteSQLQuery(query);
                 this.database.Disconnect();
@@ -478,7 +478,7 @@ namespace NorvaLix.src.Database
             string text = "";
             foreach (string text2 in IDs)
             {
-                text = string.Format("insert into {0} ({1}, {2}) ", DB_Tables.TABLE_CARD_INFO, CustomerTableReference.COL_CARDINFO_TABLE_ID, CustomerTableReference.COL_CARDINFO_CUSTOMER_ID) + string.Format("values ({0},'{1}');", activeTableID, DatabaseWrapper.EscStr(text2 ?? ""));
+                text = string.Format("insert into {0} ({1}, {2}) ", DB_Tables.CUSTOMER_DATA, CustomerTableReference.CUSTOMER_MAPPING_ID, CustomerTableReference.CUSTOMER_TABLE_ID) + string.Format("values ({0},'{1}');", activeTableID, DatabaseWrapper.EscStr(text2 ?? ""));
                 this.database.ExecuteSQLQuery(text);
             }
         }
@@ -486,7 +486,7 @@ namespace NorvaLix.src.Database
         private bool ReportExists(string name)
         {
             bool result = false;
-            string text = string.Format("SELECT {0} FROM {1} ", TableReport.REPORT_ID, DB_Tables.TABLE_REPORT) + string.Format("WHERE {0}='{1}';", TableReport.REPORT_NAME, DatabaseWrapper.EscStr(name));
+            string text = string.Format("SELECT {0} FROM {1} ", TableReport.REPORT_ID, DB_Tables.REPORT) + string.Format("WHERE {0}='{1}';", TableReport.REPORT_NAME, DatabaseWrapper.EscStr(name));
             this.database.Connect();
             List<object> list = this.database.SingleSelect(text);
             this.database.Disconnect();
@@ -524,7 +524,7 @@ namespace NorvaLix.src.Database
         public string GetReportFile(int id)
         {
             string result = "";
-            string text = string.Format("SELECT {0} FROM {1} ", TableReport.REPORT_DATA, DB_Tables.TABLE_REPORT) + string.Format("WHERE {0}={1};", TableReport.REPORT_ID, id);
+            string text = string.Format("SELECT {0} FROM {1} ", TableReport.REPORT_CONTENT, DB_Tables.REPORT) + string.Format("WHERE {0}={1};", TableReport.REPORT_ID, id);
             this.database.Connect();
             List<object> list = this.database.SingleSelect(text);
             if (list.Count == 1)
@@ -544,9 +544,9 @@ namespace NorvaLix.src.Database
             PrintReport printReport = new PrintReport();
             string text = string.Format("SELECT {0},{1} FROM {2} WHERE {3}={4};", new object[]
             {
-                TableReport.REPORT_DATA,
-                TableReport.REPORT_OPTIONS,
-                DB_Tables.TABLE_REPORT,
+                TableReport.REPORT_CONTENT,
+                TableReport.REPORT_EXTRA_CONFIG,
+                DB_Tables.REPORT,
                 TableReport.REPORT_ID,
                 id
             });
@@ -573,8 +573,8 @@ namespace NorvaLix.src.Database
             {
                 TableReport.REPORT_ID,
                 TableReport.REPORT_NAME,
-                TableReport.REPORT_OPTIONS,
-                DB_Tables.TABLE_REPORT
+                TableReport.REPORT_EXTRA_CONFIG,
+                DB_Tables.REPORT
             });
             this.database.Connect();
             List<List<object>> list2 = this.database.Select(text);
@@ -607,7 +607,7 @@ namespace NorvaLix.src.Database
 
         public void DeletePrintReport(int id)
         {
-            string query = string.Format("DELETE FROM {0} WHERE {1}={2};", DB_Tables.TABLE_REPORT, TableReport.REPORT_ID, id);
+            string query = string.Format("DELETE FROM {0} WHERE {1}={2};", DB_Tables.REPORT, TableReport.REPORT_ID, id);
             this.database.Connect();
             this.database.ExecuteSQLQuery(query);
             this.database.Disconnect();
@@ -620,7 +620,7 @@ namespace NorvaLix.src.Database
         public bool HasPrintedDate(string id)
         {
             bool result = false;
-            string text = string.Format("SELECT {0} ", RequiredCustomerFields.COL_PRINT_DATE) + string.Format("FROM {0} WHERE ", DB_Tables.TABLE_CARD_INFO) + string.Format("({0}={1} ", CustomerTableReference.COL_CARDINFO_TABLE_ID, frmMainApp.GetSysConfig().activeTableID) + string.Format("AND {0}='{1}');", CustomerTableReference.COL_CARDINFO_CUSTOMER_ID, DatabaseWrapper.EscStr(id ?? ""));
+            string text = string.Format("SELECT {0} ", RequiredCustomerFields.PRINTED_TIME) + string.Format("FROM {0} WHERE ", DB_Tables.CUSTOMER_DATA) + string.Format("({0}={1} ", CustomerTableReference.CUSTOMER_MAPPING_ID, frmMainApp.GetSysConfig().activeTableID) + string.Format("AND {0}='{1}');", CustomerTableReference.CUSTOMER_TABLE_ID, DatabaseWrapper.EscStr(id ?? ""));
             List<object> list = this.database.SingleSelect(text);
             if (list.Count == 1 && list[0] != null)
             {

@@ -112,8 +112,8 @@ namespace NorvaLix.src.Database
             statement = statement.Substring(0, statement.Length - 1);
             // Only the primary key is quoted, with single quotes doubled. The mappingID and the
             // column names from systemDataList go into the statement as they are.
-            statement =  string.Format("{0} FROM {1}{2} WHERE ", statement, dBConfiguration.schema, DB_Tables.System) +
-            string.Format("({0}={1} AND {2}='{3}');", CustomerTableReference.TABLEID, customerData.mappingID, CustomerTableReference.RELATION, (customerData.primaryKeyValue + "").Replace("'", "''"));
+            statement =  string.Format("{0} FROM {1}{2} WHERE ", statement, dBConfiguration.schema, DB_Tables.CUSTOMER_DATA) +
+            string.Format("({0}={1} AND {2}='{3}');", CustomerTableReference.CUSTOMER_MAPPING_ID, customerData.mappingID, CustomerTableReference.CUSTOMER_TABLE_ID, (customerData.primaryKeyValue + "").Replace("'", "''"));
 
 
             // The connection is only closed here if this method opened it, so a caller that
@@ -165,7 +165,7 @@ namespace NorvaLix.src.Database
                                 customerData.cardtype = (int)systemData.value;
                                 // The card type name is looked up on the same connection before
                                 // the disconnect further down.
-                                string statement_cardtype = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.CARDTYPE_DISPLAY_NAME, dBConfiguration.schema, DB_Tables.CARDTYPE, DB_ColumnNames.CARDTYPE__ID, (int)systemData.value);
+                                string statement_cardtype = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.NAME, dBConfiguration.schema, DB_Tables.CARDTYPE, DB_ColumnNames.CARDTYPE_ID, (int)systemData.value);
                                 List<object> cardtypeRes = database.SingleSelect(statement_cardtype);
                                 if (cardtypeRes.Count == 1 && cardtypeRes[0] != null)
                                 {
@@ -407,8 +407,8 @@ namespace NorvaLix.src.Database
             }
 
             statement = statement.Substring(0, statement.Length - 1);
-            statement = string.Format("{0} FROM {1}{2} WHERE ", statement, dBConfiguration.schema, DB_Tables.System) +
-            string.Format("({0}={1} AND {2}='{3}');", CustomerTableReference.TABLEID, customerData.mappingID, CustomerTableReference.RELATION, (customerData.primaryKeyValue + "").Replace("'", "''"));
+            statement = string.Format("{0} FROM {1}{2} WHERE ", statement, dBConfiguration.schema, DB_Tables.CUSTOMER_DATA) +
+            string.Format("({0}={1} AND {2}='{3}');", CustomerTableReference.CUSTOMER_MAPPING_ID, customerData.mappingID, CustomerTableReference.CUSTOMER_TABLE_ID, (customerData.primaryKeyValue + "").Replace("'", "''"));
 
 
             bool disconnect = false;
@@ -466,7 +466,7 @@ namespace NorvaLix.src.Database
                             else
                             {
                                 customerData.cardtype = (int)systemData.value;
-                                string statement_cardtype = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.CARDTYPE_DISPLAY_NAME, dBConfiguration.schema, DB_Tables.CARDTYPE, DB_ColumnNames.CARDTYPE__ID, (int)systemData.value);
+                                string statement_cardtype = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.NAME, dBConfiguration.schema, DB_Tables.CARDTYPE, DB_ColumnNames.CARDTYPE_ID, (int)systemData.value);
                                 List<object> cardtypeRes = database.SingleSelect(statement_cardtype);
                                 if (cardtypeRes.Count == 1 && cardtypeRes[0] != null)
                                 {
@@ -766,8 +766,8 @@ namespace NorvaLix.src.Database
 
             // The customer id has its single quotes doubled; a null id goes into the statement as
             // empty text.
-            string statement = string.Format("SELECT {0} FROM {1}{2} ", RequiredCustomerFields.CARDTYPE, dBConfiguration.schema, DB_Tables.System) +
-            string.Format("WHERE {0}='{1}' AND {2}={3};", CustomerTableReference.RELATION, customerID?.Replace("'", "''"), CustomerTableReference.TABLEID, frmMainApp.GetSysConfig().activeTableID);
+            string statement = string.Format("SELECT {0} FROM {1}{2} ", RequiredCustomerFields.CATEGORY_FIELD, dBConfiguration.schema, DB_Tables.CUSTOMER_DATA) +
+            string.Format("WHERE {0}='{1}' AND {2}={3};", CustomerTableReference.CUSTOMER_TABLE_ID, customerID?.Replace("'", "''"), CustomerTableReference.CUSTOMER_MAPPING_ID, frmMainApp.GetSysConfig().activeTableID);
 
             // No connection is opened here, so the caller has to be connected already.
             List<object> res = database.SingleSelect(statement);

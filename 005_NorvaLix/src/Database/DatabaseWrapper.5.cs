@@ -42,7 +42,7 @@ namespace NorvaLix.src.Database
                         case ESystemField.CARDHOLDERNAME:
                         case ESystemField.CARDHOLDERSURNAME:
                         case ESystemField.CARDHOLDERID:
-                            text = text + string.Format("[{0}].[{1}] LIKE '%{2}%' OR ", DB_Tables.CUSTOMERS, systemField.systemFieldName, EscStr(searchData.searchTerm));
+                            text = text + string.Format("[{0}].[{1}] LIKE '%{2}%' OR ", DB_Tables.CUSTOMER_DATA, systemField.systemFieldName, EscStr(searchData.searchTerm));
                             break;
                         }
                     }
@@ -58,7 +58,7 @@ namespace NorvaLix.src.Database
             }
             if (!string.IsNullOrEmpty(text))
             {
-                string sQLSelectStatement = string.Format("SELECT [{0}].[{1}] ", DB_Tables.CUSTOMERS, CustomerTableReference.CUSTOMERID) + $"FROM {dBConfiguration.schema}{DB_Tables.CUSTOMERS} " + "WHERE " + text + ";";
+                string sQLSelectStatement = string.Format("SELECT [{0}].[{1}] ", DB_Tables.CUSTOMER_DATA, CustomerTableReference.CUSTOMER_TABLE_ID) + $"FROM {dBConfiguration.schema}{DB_Tables.CUSTOMER_DATA} " + "WHERE " + text + ";";
                 try
                 {
                     List<List<object>> list2 = database.Select(sQLSelectStatement);
@@ -108,21 +108,21 @@ namespace NorvaLix.src.Database
                 }
                 if (flag)
                 {
-                    text = $"ORDER BY [{DB_Tables.CUSTOMERS}].[{orderBy}] {((!asc) ? "DESC" : "ASC")}";
+                    text = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{orderBy}] {((!asc) ? "DESC" : "ASC")}";
                 }
                 else
                 {
-                    CustomerTableReference customerTableReference = CustomerTableReference.CUSTOMERID;
-                    text = $"ORDER BY [{DB_Tables.CUSTOMERS}].[{customerTableReference}] ASC";
+                    CustomerTableReference customerTableReference = CustomerTableReference.CUSTOMER_TABLE_ID;
+                    text = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{customerTableReference}] ASC";
                 }
             }
             else
             {
-                CustomerTableReference customerTableReference = CustomerTableReference.CUSTOMERID;
-                text = $"ORDER BY [{DB_Tables.CUSTOMERS}].[{customerTableReference}] ASC";
+                CustomerTableReference customerTableReference = CustomerTableReference.CUSTOMER_TABLE_ID;
+                text = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{customerTableReference}] ASC";
             }
-            string text2 = $"SELECT [{DB_Tables.CUSTOMERS}].[{CustomerTableReference.CUSTOMERID}] " + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMERS}]";
-            string text3 = $"([{DB_Tables.CUSTOMERS}].[{CustomerTableReference.CUSTOMERREFTABLE}]={sysConfig.activeTableID}) AND (";
+            string text2 = $"SELECT [{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_TABLE_ID}] " + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMER_DATA}]";
+            string text3 = $"([{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_MAPPING_ID}]={sysConfig.activeTableID}) AND (";
             if (text3.EndsWith(" OR "))
             {
                 text3 = text3.Substring(0, text3.Length - 4);
@@ -154,12 +154,12 @@ namespace NorvaLix.src.Database
                     switch (filterRequest.condition)
                     {
                     case DbFilterCondition.NULL:
-                        text9 = $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
+                        text9 = $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
                         text5 = text5 + "(" + text9 + ") AND ";
                         break;
                     case DbFilterCondition.NOT_NULL:
                     {
-                        text9 += $"[{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}] IN (";
+                        text9 += $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IN (";
                         if (frmMainApp.GetCurrentUser().userRole.cardTypesList.Count <= 0)
                         {
                             break;
@@ -178,7 +178,7 @@ namespace NorvaLix.src.Database
                     }
                     case DbFilterCondition.VALUE:
                     {
-                        text9 += $"[{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}] IN (";
+                        text9 += $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IN (";
                         foreach (int cardTypeId in filterRequest.cardTypeIds)
                         {
                             text9 += $"{cardTypeId},";
@@ -199,11 +199,11 @@ namespace NorvaLix.src.Database
                     string text7 = "";
                     if (filterRequest.condition == DbFilterCondition.NULL)
                     {
-                        text7 += $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
+                        text7 += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
                     }
                     else
                     {
-                        text7 += $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] IS NOT NULL";
+                        text7 += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NOT NULL";
                     }
                     text5 = text5 + "(" + text7 + ") AND ";
                     break;
@@ -211,28 +211,28 @@ namespace NorvaLix.src.Database
                 case DbFilterElementType.DATETIME_SPECIFIC:
                 {
                     string text6 = "";
-                    text6 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.specificDate.ToString("yyyy-MM-dd") + "T00:00:00' AND " + $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.specificDate.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
+                    text6 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.specificDate.ToString("yyyy-MM-dd") + "T00:00:00' AND " + $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.specificDate.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
                     text5 = text5 + "(" + text6 + ") AND ";
                     break;
                 }
                 case DbFilterElementType.DATETIME_FROM:
                 {
                     string text12 = "";
-                    text12 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] >=#{filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 00:00:00#");
+                    text12 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] >=#{filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 00:00:00#");
                     text5 = text5 + "(" + text12 + ") AND ";
                     break;
                 }
                 case DbFilterElementType.DATETIME_TO:
                 {
                     string text13 = "";
-                    text13 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] < ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] <=#{filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 23:59:59#");
+                    text13 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] < ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] <=#{filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 23:59:59#");
                     text5 = text5 + "(" + text13 + ") AND ";
                     break;
                 }
                 case DbFilterElementType.DATETIME_FROM_TO:
                 {
                     string text8 = "";
-                    text8 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00' " + $"AND [{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMERS, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
+                    text8 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00' " + $"AND [{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
                     text5 = text5 + "(" + text8 + ") AND ";
                     break;
                 }
@@ -241,15 +241,15 @@ namespace NorvaLix.src.Database
                     string text14 = "";
                     if (filterRequest.condition == DbFilterCondition.NULL)
                     {
-                        text14 += $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
+                        text14 += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
                     }
                     else if (string.IsNullOrEmpty(filterRequest.notNullValue))
                     {
-                        text14 += $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}] IS NOT NULL";
+                        text14 += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NOT NULL";
                     }
                     else
                     {
-                        text14 += $"[{DB_Tables.CUSTOMERS}].[{filterRequest.systemColumn.systemFieldName}]='{EscStr(filterRequest.notNullValue)}'";
+                        text14 += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}]='{EscStr(filterRequest.notNullValue)}'";
                     }
                     text5 = text5 + "(" + text14 + ") AND ";
                     break;
@@ -258,10 +258,10 @@ namespace NorvaLix.src.Database
             }
             if (!flag2)
             {
-                string text10 = $"[{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}] IN (";
+                string text10 = $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IN (";
                 if (frmMainApp.GetCurrentUser().userRole.cardTypesList.Count == 0)
                 {
-                    text10 = $"[{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}] IS NULL OR [{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}]=0";
+                    text10 = $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IS NULL OR [{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}]=0";
                     text5 = text5 + "(" + text10 + ") AND ";
                 }
                 else
@@ -275,7 +275,7 @@ namespace NorvaLix.src.Database
                         text10 = text10.Substring(0, text10.Length - 1);
                         text10 += ")";
                     }
-                    text5 += $"({text10} OR [{RequiredCustomerFields.CARDTYPE}] IS NULL OR [{DB_Tables.CUSTOMERS}].[{RequiredCustomerFields.CARDTYPE}]=0) AND ";
+                    text5 += $"({text10} OR [{RequiredCustomerFields.CATEGORY_FIELD}] IS NULL OR [{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}]=0) AND ";
                 }
             }
             if (text5.EndsWith(" AND "))
@@ -321,7 +321,7 @@ namespace NorvaLix.src.Database
         public List<string> GetAllSystemIDs(SystemConfiguration sysConfig)
         {
             List<string> list = new List<string>();
-            string sQLSelectStatement = string.Format("SELECT [{0}].[{1}] ", DB_Tables.CUSTOMERS, CustomerTableReference.CUSTOMERID) + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMERS}] " + string.Format("WHERE [{0}].[{1}]={2};", DB_Tables.CUSTOMERS, CustomerTableReference.CUSTOMERREFTABLE, sysConfig.activeTableID);
+            string sQLSelectStatement = string.Format("SELECT [{0}].[{1}] ", DB_Tables.CUSTOMER_DATA, CustomerTableReference.CUSTOMER_TABLE_ID) + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMER_DATA}] " + string.Format("WHERE [{0}].[{1}]={2};", DB_Tables.CUSTOMER_DATA, CustomerTableReference.CUSTOMER_MAPPING_ID, sysConfig.activeTableID);
             try
             {
                 List<List<object>> list2 = database.Select(sQLSelectStatement);
@@ -383,7 +383,7 @@ namespace NorvaLix.src.Database
 
         public bool DeleteSystemReference(CCustomerData entry)
         {
-            string sQLQuery = string.Format("DELETE FROM {0}{1} ", dBConfiguration.schema, DB_Tables.CUSTOMERS) + string.Format("WHERE ({0}='{1}' AND {2}={3});", CustomerTableReference.CUSTOMERID, EscStr(Convert.ToString(entry.primaryKeyValue)), CustomerTableReference.CUSTOMERREFTABLE, entry.mappingID);
+            string sQLQuery = string.Format("DELETE FROM {0}{1} ", dBConfiguration.schema, DB_Tables.CUSTOMER_DATA) + string.Format("WHERE ({0}='{1}' AND {2}={3});", CustomerTableReference.CUSTOMER_TABLE_ID, EscStr(Convert.ToString(entry.primaryKeyValue)), CustomerTableReference.CUSTOMER_MAPPING_ID, entry.mappingID);
             try
             {
                 database.ExecuteSQLQuery(sQLQuery);
@@ -397,7 +397,7 @@ namespace NorvaLix.src.Database
 
         public bool DeleteSystemReference(string id)
         {
-            string sQLQuery = string.Format("DELETE FROM {0}{1} ", dBConfiguration.schema, DB_Tables.CUSTOMERS) + string.Format("WHERE ({0}='{1}' AND {2}={3});", CustomerTableReference.CUSTOMERID, EscStr(id), CustomerTableReference.CUSTOMERREFTABLE, frmMainApp.GetSysConfig().activeTableID);
+            string sQLQuery = string.Format("DELETE FROM {0}{1} ", dBConfiguration.schema, DB_Tables.CUSTOMER_DATA) + string.Format("WHERE ({0}='{1}' AND {2}={3});", CustomerTableReference.CUSTOMER_TABLE_ID, EscStr(id), CustomerTableReference.CUSTOMER_MAPPING_ID, frmMainApp.GetSysConfig().activeTableID);
             try
             {
                 database.ExecuteSQLQuery(sQLQuery);
@@ -425,10 +425,10 @@ namespace NorvaLix.src.Database
             {
                 return false;
             }
-            string text = "SELECT [" + customerTable + "].[" + cardIdCol + "] FROM " + ((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "") + "[" + customerTable + "] WHERE [" + customerTable + "].[" + cardIdCol + "]=" + cardId + " " + string.Format("AND [{0}].[{1}]={2};", customerTable, CustomerTableReference.CUSTOMERREFTABLE, frmMainApp.GetSysConfig().activeTableID);
+            string text = "SELECT [" + customerTable + "].[" + cardIdCol + "] FROM " + ((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "") + "[" + customerTable + "] WHERE [" + customerTable + "].[" + cardIdCol + "]=" + cardId + " " + string.Format("AND [{0}].[{1}]={2};", customerTable, CustomerTableReference.CUSTOMER_MAPPING_ID, frmMainApp.GetSysConfig().activeTableID);
             if (!string.IsNullOrEmpty(pkCol))
             {
-                text = "SELECT [" + customerTable + "].[" + cardIdCol + "],[" + customerTable + "].[" + pkCol + "] FROM " + ((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "") + "[" + customerTable + "] WHERE [" + customerTable + "].[" + cardIdCol + "]=" + cardId + " " + string.Format("AND [{0}].[{1}]={2};", customerTable, CustomerTableReference.CUSTOMERREFTABLE, frmMainApp.GetSysConfig().activeTableID);
+                text = "SELECT [" + customerTable + "].[" + cardIdCol + "],[" + customerTable + "].[" + pkCol + "] FROM " + ((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "") + "[" + customerTable + "] WHERE [" + customerTable + "].[" + cardIdCol + "]=" + cardId + " " + string.Format("AND [{0}].[{1}]={2};", customerTable, CustomerTableReference.CUSTOMER_MAPPING_ID, frmMainApp.GetSysConfig().activeTableID);
                 bool flag = false;
                 if (!database.isConnected())
                 {
@@ -504,7 +504,7 @@ namespace NorvaLix.src.Database
 
         public BigInteger GetMaxCardnumber(int cardtypeId)
         {
-            string text = string.Format("SELECT MAX([{0}]) ", RequiredCustomerFields.CARDID) + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMERS}] " + "WHERE " + string.Format("[{0}]={1} AND [{2}]={3};", RequiredCustomerFields.CARDTYPE, cardtypeId, CustomerTableReference.CUSTOMERREFTABLE, frmMainApp.GetSysConfig().activeTableID);
+            string text = string.Format("SELECT MAX([{0}]) ", RequiredCustomerFields.CARD_ID) + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMER_DATA}] " + "WHERE " + string.Format("[{0}]={1} AND [{2}]={3};", RequiredCustomerFields.CATEGORY_FIELD, cardtypeId, CustomerTableReference.CUSTOMER_MAPPING_ID, frmMainApp.GetSysConfig().activeTableID);
             if (database.GetDbType() == DB_TYPE.MS_ACCESS)
             {
                 text = text.Replace("[", "");
@@ -534,7 +534,7 @@ namespace NorvaLix.src.Database
         public BigInteger GetMaxGlobalCardId(List<IDO360_CardType> cardtypes)
         {
             BigInteger bigInteger = BigInteger.Zero;
-            string text = string.Format("SELECT MAX([{0}]),[{1}] ", RequiredCustomerFields.CARDID, RequiredCustomerFields.CARDTYPE) + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMERS}] " + string.Format("WHERE [{0}]={1} ", CustomerTableReference.CUSTOMERREFTABLE, frmMainApp.GetSysConfig().activeTableID) + $"GROUP BY [{RequiredCustomerFields.CARDTYPE}];";
+            string text = string.Format("SELECT MAX([{0}]),[{1}] ", RequiredCustomerFields.CARD_ID, RequiredCustomerFields.CATEGORY_FIELD) + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMER_DATA}] " + string.Format("WHERE [{0}]={1} ", CustomerTableReference.CUSTOMER_MAPPING_ID, frmMainApp.GetSysConfig().activeTableID) + $"GROUP BY [{RequiredCustomerFields.CATEGORY_FIELD}];";
             if (database.GetDbType() == DB_TYPE.MS_ACCESS)
             {
                 text = text.Replace("[", "");
@@ -584,7 +584,7 @@ namespace NorvaLix.src.Database
         public UniC10CodingInformation GetUniC10CodingInformation(int cardtypeId)
         {
             UniC10CodingInformation result = null;
-            string text = $"SELECT {ECardtypeSettings.COL_3} " + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}{DB_Tables.CARDTYPE} WHERE {Col_CardtypeUniC10Commission.COMMISSIONINFO}={cardtypeId};";
+            string text = $"SELECT {ECardtypeSettings.CARD_JSON} " + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}{DB_Tables.CARDTYPE} WHERE {Col_CardtypeUniC10Commission.CARDTYPE_ID}={cardtypeId};";
             bool flag = false;
             if (!database.isConnected())
             {

@@ -26,9 +26,9 @@ namespace NorvaLix.src.Database
             IDO360_UserGroup user = new IDO360_UserGroup();
 
             string sql = "SELECT " +
-                $"{DB_ColumnNames.RoleID},{Col_UserGroup.RoleName},{Col_UserGroup.NextCardFilterJSON} " +
-                "FROM " + $"{dBConfiguration.schema}{DB_Tables.UserGroups} " +
-                $"WHERE {DB_ColumnNames.RoleID}={id};";
+                $"{DB_ColumnNames.USERGROUP_ID},{Col_UserGroup.NAME},{Col_UserGroup.JSON} " +
+                "FROM " + $"{dBConfiguration.schema}{DB_Tables.USER_GROUP} " +
+                $"WHERE {DB_ColumnNames.USERGROUP_ID}={id};";
 
             bool needDisconnect = false;
             if (!database.isConnected())
@@ -55,7 +55,7 @@ namespace NorvaLix.src.Database
                 }
             }
 
-            sql = $"SELECT {DB_ColumnNames.CardTypeId} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.CardTypeToUserGroup} WHERE {DB_ColumnNames.RoleID}={user.roleId};";
+            sql = $"SELECT {DB_ColumnNames.CARDTYPE_ID} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.USERGROUP_CARDTYPE} WHERE {DB_ColumnNames.USERGROUP_ID}={user.roleId};";
 
             if (needDisconnect) { database.Connect(); }
             queryResult = database.Select(sql);
@@ -80,8 +80,8 @@ namespace NorvaLix.src.Database
             List<IDO360_UserGroup> groups = new List<IDO360_UserGroup>();
 
             string sql = "SELECT " +
-                            $"{DB_ColumnNames.RoleID},{Col_UserGroup.RoleName},{Col_UserGroup.NextCardFilterJSON} " +
-                        "FROM " + $"{dBConfiguration.schema}{DB_Tables.UserGroups};";
+                            $"{DB_ColumnNames.USERGROUP_ID},{Col_UserGroup.NAME},{Col_UserGroup.JSON} " +
+                        "FROM " + $"{dBConfiguration.schema}{DB_Tables.USER_GROUP};";
             database.Connect();
             List<List<object>> queryResult = database.Select(sql);
             database.Disconnect();
@@ -102,7 +102,7 @@ namespace NorvaLix.src.Database
 
             foreach (IDO360_UserGroup group in groups)
             {
-                sql = $"SELECT {DB_ColumnNames.CardTypeId} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.CardTypeToUserGroup} WHERE {DB_ColumnNames.RoleID}={group.roleId};";
+                sql = $"SELECT {DB_ColumnNames.CARDTYPE_ID} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.USERGROUP_CARDTYPE} WHERE {DB_ColumnNames.USERGROUP_ID}={group.roleId};";
 
                 database.Connect();
                 queryResult = database.Select(sql);
@@ -116,7 +116,7 @@ namespace NorvaLix.src.Database
 
                         cardType.cardTypeId = (int)result[0];
 
-                        sql = $"SELECT {DB_ColumnNames.Name} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.CardTypes} WHERE {DB_ColumnNames.CardTypeId}={cardType.cardTypeId};";
+                        sql = $"SELECT {DB_ColumnNames.NAME} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.CARDTYPE} WHERE {DB_ColumnNames.CARDTYPE_ID}={cardType.cardTypeId};";
                         database.Connect();
                         queryResult = database.Select(sql);
                         database.Disconnect();
@@ -140,9 +140,9 @@ namespace NorvaLix.src.Database
             bool exists = false;
 
             string sql = "SELECT " +
-                $"{DB_ColumnNames.RoleID},{Col_UserGroup.RoleName} " +
-                "FROM " + $"{((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.UserGroups} " +
-                $"WHERE {Col_UserGroup.RoleName}='{EscStr(name)}';";
+                $"{DB_ColumnNames.USERGROUP_ID},{Col_UserGroup.NAME} " +
+                "FROM " + $"{((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.USER_GROUP} " +
+                $"WHERE {Col_UserGroup.NAME}='{EscStr(name)}';";
 
             database.Connect();
             List<List<object>> queryResult = database.Select(sql);
@@ -181,10 +181,10 @@ namespace NorvaLix.src.Database
         {
             string n = (database.GetDbType() == DB_TYPE.MSSQL) ? "N" : "";
 
-            string sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.UserGroups} " +
+            string sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.USER_GROUP} " +
                 "(" +
-                $"{Col_UserGroup.RoleName},"+
-                $"{Col_UserGroup.NextCardFilterJSON}" +
+                $"{Col_UserGroup.NAME},"+
+                $"{Col_UserGroup.JSON}" +
                 ") VALUES ('" +
                 EscStr(group.roleName) + "'," +
                 n + "'" + EscStr(JsonConvert.SerializeObject(group)) + "')";
@@ -193,7 +193,7 @@ namespace NorvaLix.src.Database
             database.InsertIntoTable(sql);
             database.Disconnect();
 
-            sql = $"SELECT {DB_ColumnNames.RoleID} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.UserGroups} WHERE {Col_UserGroup.RoleName}='{EscStr(group.roleName)}';";
+            sql = $"SELECT {DB_ColumnNames.USERGROUP_ID} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.USER_GROUP} WHERE {Col_UserGroup.NAME}='{EscStr(group.roleName)}';";
 
             database.Connect();
             List<List<object>> queryResult = database.Select(sql);
@@ -206,7 +206,7 @@ namespace NorvaLix.src.Database
 
             foreach (IDO360_CardType cardType in group.cardTypesList)
             {
-                sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.CardTypeToUserGroup} ({DB_ColumnNames.RoleID},{DB_ColumnNames.CardTypeId}) " +
+                sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.USERGROUP_CARDTYPE} ({DB_ColumnNames.USERGROUP_ID},{DB_ColumnNames.CARDTYPE_ID}) " +
                     $"VALUES ({group.roleId},{cardType.cardTypeId});";
 
                 database.Connect();
@@ -220,11 +220,11 @@ namespace NorvaLix.src.Database
             string n = (database.GetDbType() == DB_TYPE.MSSQL) ? "N" : "";
 
             string sql = "UPDATE " +
-                $"{((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.UserGroups} " +
+                $"{((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.USER_GROUP} " +
                 "SET " +
-                $"{Col_UserGroup.RoleName}='{EscStr(group.roleName)}'," +
-                $"{Col_UserGroup.NextCardFilterJSON}={n}'{EscStr(JsonConvert.SerializeObject(group))}' " +
-                $"WHERE {DB_ColumnNames.RoleID}={group.roleId};";
+                $"{Col_UserGroup.NAME}='{EscStr(group.roleName)}'," +
+                $"{Col_UserGroup.JSON}={n}'{EscStr(JsonConvert.SerializeObject(group))}' " +
+                $"WHERE {DB_ColumnNames.USERGROUP_ID}={group.roleId};";
 
             database.Connect();
             database.ExecuteSQLQuery(sql);
@@ -234,8 +234,8 @@ namespace NorvaLix.src.Database
             List<int> toBeDeleted = new List<int>();
 
             //Get all accepted cardtypes from database
-            sql = $"SELECT {DB_ColumnNames.CardTypeId} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.CardTypeToUserGroup} " +
-                $"WHERE {DB_ColumnNames.RoleID}={group.roleId};";
+            sql = $"SELECT {DB_ColumnNames.CARDTYPE_ID} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.USERGROUP_CARDTYPE} " +
+                $"WHERE {DB_ColumnNames.USERGROUP_ID}={group.roleId};";
             database.Connect();
             List<List<object>> queryResult = database.Select(sql);
             database.Disconnect();
@@ -268,8 +268,8 @@ namespace NorvaLix.src.Database
             //Delete
             foreach (int cTypeId in toBeDeleted)
             {
-                sql = $"DELETE FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.CardTypeToUserGroup} " +
-                    $"WHERE {DB_ColumnNames.RoleID}={group.roleId} AND {DB_ColumnNames.CardTypeId}={cTypeId};";
+                sql = $"DELETE FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.USERGROUP_CARDTYPE} " +
+                    $"WHERE {DB_ColumnNames.USERGROUP_ID}={group.roleId} AND {DB_ColumnNames.CARDTYPE_ID}={cTypeId};";
 
                 database.Connect();
                 database.ExecuteSQLQuery(sql);
@@ -291,7 +291,7 @@ namespace NorvaLix.src.Database
 
                 if (insert)
                 {
-                    sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.CardTypeToUserGroup} ({DB_ColumnNames.RoleID},{DB_ColumnNames.CardTypeId}) " +
+                    sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.USERGROUP_CARDTYPE} ({DB_ColumnNames.USERGROUP_ID},{DB_ColumnNames.CARDTYPE_ID}) " +
                         $"VALUES ({group.roleId},{cardType.cardTypeId});";
 
                     database.Connect();
@@ -303,10 +303,10 @@ namespace NorvaLix.src.Database
 
         public void AddCardtypeToGroup(int cardtypeId, int groupId)
         {
-            string sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.CardTypeToUserGroup} " +
+            string sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.USERGROUP_CARDTYPE} " +
                 "(" +
-                $"{DB_ColumnNames.RoleID}," +
-                $"{DB_ColumnNames.CardTypeId}" +
+                $"{DB_ColumnNames.USERGROUP_ID}," +
+                $"{DB_ColumnNames.CARDTYPE_ID}" +
                 ")VALUES (" +
                 $"{groupId}," +
                 $"{cardtypeId});";
@@ -316,10 +316,10 @@ namespace NorvaLix.src.Database
 
             if (groupId != 1)
             {
-                sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.CardTypeToUserGroup} " +
+                sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.USERGROUP_CARDTYPE} " +
                 "(" +
-                $"{DB_ColumnNames.RoleID}," +
-                $"{DB_ColumnNames.CardTypeId}" +
+                $"{DB_ColumnNames.USERGROUP_ID}," +
+                $"{DB_ColumnNames.CARDTYPE_ID}" +
                 ")VALUES (" +
                 $"{1}," +
                 $"{cardtypeId});";
@@ -334,8 +334,8 @@ namespace NorvaLix.src.Database
         {
             bool result = false;
 
-            string sql = $"SELECT {DB_ColumnNames.UserName} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.Users} " +
-                $"WHERE {DB_ColumnNames.RoleID}={groupId};";
+            string sql = $"SELECT {DB_ColumnNames.USERNAME} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.SYSTEM_USER} " +
+                $"WHERE {DB_ColumnNames.USERGROUP_ID}={groupId};";
 
             database.Connect();
             List<List<object>> queryResult = database.Select(sql);
@@ -359,15 +359,15 @@ namespace NorvaLix.src.Database
 
         public void DeleteUserGroup(int id)
         {
-            string sql = $"DELETE FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.UserGroups} " +
-                $"WHERE {DB_ColumnNames.RoleID}={id};";
+            string sql = $"DELETE FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.USER_GROUP} " +
+                $"WHERE {DB_ColumnNames.USERGROUP_ID}={id};";
 
             database.Connect();
             database.ExecuteSQLQuery(sql);
             database.Disconnect();
 
-            sql = $"DELETE FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.CardTypeToUserGroup} " +
-                $"WHERE {DB_ColumnNames.RoleID}={id};";
+            sql = $"DELETE FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.USERGROUP_CARDTYPE} " +
+                $"WHERE {DB_ColumnNames.USERGROUP_ID}={id};";
 
             database.Connect();
             database.ExecuteSQLQuery(sql);
@@ -385,16 +385,16 @@ namespace NorvaLix.src.Database
             List<IDO360_User> users = new List<IDO360_User>();
 
             string sql = "SELECT " +
-                $"{DB_ColumnNames.UserId}," +
-                $"{DB_ColumnNames.UserName}," +
-                $"{DB_ColumnNames.Password}," +
-                $"{DB_ColumnNames.RoleID}," +
-                $"{DB_ColumnNames.Blocked}," +
-                $"{DB_ColumnNames.UIDLogInActive}," +
-                $"{DB_ColumnNames.UIDLoginValue}," +
-                $"{DB_ColumnNames.Name}," +
-                $"{DB_ColumnNames.Active} " +
-                "FROM " + $"{dBConfiguration.schema}{DB_Tables.Users}";
+                $"{DB_ColumnNames.USER_ID}," +
+                $"{DB_ColumnNames.USERNAME}," +
+                $"{DB_ColumnNames.ENCRYPTED_PW}," +
+                $"{DB_ColumnNames.USERGROUP_ID}," +
+                $"{DB_ColumnNames.FORCE_RUN_AS}," +
+                $"{DB_ColumnNames.TRACED}," +
+                $"{DB_ColumnNames.DOMAIN}," +
+                $"{DB_ColumnNames.NAME}," +
+                $"{DB_ColumnNames.SERVICE_ACCOUNT} " +
+                "FROM " + $"{dBConfiguration.schema}{DB_Tables.SYSTEM_USER}";
 
             bool needDisconnect = false;
             if (!database.isConnected())
@@ -439,9 +439,9 @@ namespace NorvaLix.src.Database
             bool exists = false;
 
             string sql = "SELECT " +
-                $"{DB_ColumnNames.UserId},{DB_ColumnNames.UserName} " +
-                "FROM " + $"{((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.Users} " +
-                $"WHERE {DB_ColumnNames.UserName}='{EscStr(name)}' AND {DB_ColumnNames.Active}=1;";
+                $"{DB_ColumnNames.USER_ID},{DB_ColumnNames.USERNAME} " +
+                "FROM " + $"{((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.SYSTEM_USER} " +
+                $"WHERE {DB_ColumnNames.USERNAME}='{EscStr(name)}' AND {DB_ColumnNames.SERVICE_ACCOUNT}=1;";
 
             database.Connect();
             List<List<object>> queryResult = database.Select(sql);
@@ -486,16 +486,16 @@ namespace NorvaLix.src.Database
             }
 
             string sql = "SELECT " +
-                $"{DB_ColumnNames.UserId}," +
-                $"{DB_ColumnNames.UserName}," +
-                $"{DB_ColumnNames.Password}," +
-                $"{DB_ColumnNames.RoleID}," +
-                $"{DB_ColumnNames.Blocked}," +
-                $"{DB_ColumnNames.UIDLogInActive}," +
-                $"{DB_ColumnNames.UIDLoginValue}," +
-                $"{DB_ColumnNames.Name} "+
-                "FROM " + $"{dBConfiguration.schema}{DB_Tables.Users} " +
-                "WHERE " + $"{DB_ColumnNames.UserName}='{EscStr(name)}' AND {DB_ColumnNames.Active}=1;";
+                $"{DB_ColumnNames.USER_ID}," +
+                $"{DB_ColumnNames.USERNAME}," +
+                $"{DB_ColumnNames.ENCRYPTED_PW}," +
+                $"{DB_ColumnNames.USERGROUP_ID}," +
+                $"{DB_ColumnNames.FORCE_RUN_AS}," +
+                $"{DB_ColumnNames.TRACED}," +
+                $"{DB_ColumnNames.DOMAIN}," +
+                $"{DB_ColumnNames.NAME} "+
+                "FROM " + $"{dBConfiguration.schema}{DB_Tables.SYSTEM_USER} " +
+                "WHERE " + $"{DB_ColumnNames.USERNAME}='{EscStr(name)}' AND {DB_ColumnNames.SERVICE_ACCOUNT}=1;";
 
             database.Connect();
             List<List<object>> queryResult = database.Select(sql);
@@ -542,9 +542,9 @@ namespace NorvaLix.src.Database
             string username = "";
 
             string sql = "SELECT " +
-                $"{DB_ColumnNames.UserName},{DB_ColumnNames.Active} " +
-                "FROM " + $"{dBConfiguration.schema}{DB_Tables.Users} " +
-                "WHERE " + $"{DB_ColumnNames.UserId}={id};";
+                $"{DB_ColumnNames.USERNAME},{DB_ColumnNames.SERVICE_ACCOUNT} " +
+                "FROM " + $"{dBConfiguration.schema}{DB_Tables.SYSTEM_USER} " +
+                "WHERE " + $"{DB_ColumnNames.USER_ID}={id};";
 
             bool needDisconnect = false;
             if (!database.isConnected())
@@ -579,16 +579,16 @@ namespace NorvaLix.src.Database
         /// <param name="user">New user</param>
         public void InsertNewUser(ref IDO360_User user)
         {
-            string sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.Users} " +
+            string sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.SYSTEM_USER} " +
                 "(" +
-                $"{DB_ColumnNames.UserName}," +
-                $"{DB_ColumnNames.Name}," +
-                $"{DB_ColumnNames.Password}," +
-                $"{DB_ColumnNames.RoleID}," +
-                $"{DB_ColumnNames.Active}," +
-                $"{DB_ColumnNames.Blocked}," +
-                $"{DB_ColumnNames.UIDLogInActive}," +
-                $"{DB_ColumnNames.UIDLoginValue}" +
+                $"{DB_ColumnNames.USERNAME}," +
+                $"{DB_ColumnNames.NAME}," +
+                $"{DB_ColumnNames.ENCRYPTED_PW}," +
+                $"{DB_ColumnNames.USERGROUP_ID}," +
+                $"{DB_ColumnNames.SERVICE_ACCOUNT}," +
+                $"{DB_ColumnNames.FORCE_RUN_AS}," +
+                $"{DB_ColumnNames.TRACED}," +
+                $"{DB_ColumnNames.DOMAIN}" +
                 ") VALUES ('" +
                 EscStr(user.userName) + "','" +
                 EscStr(user.displayedName) + "','" +
@@ -602,7 +602,7 @@ namespace NorvaLix.src.Database
             database.Connect();
             database.InsertIntoTable(sql);
             database.Disconnect();
-            sql = $"SELECT {DB_ColumnNames.UserId} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.Users} WHERE {DB_ColumnNames.UserName}='{EscStr(user.userName)}' AND {DB_ColumnNames.Active}=1;";
+            sql = $"SELECT {DB_ColumnNames.USER_ID} FROM {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.SYSTEM_USER} WHERE {DB_ColumnNames.USERNAME}='{EscStr(user.userName)}' AND {DB_ColumnNames.SERVICE_ACCOUNT}=1;";
 
             database.Connect();
             List<List<object>> queryResult = database.Select(sql);
@@ -619,17 +619,17 @@ namespace NorvaLix.src.Database
         public void UpdateUser(IDO360_User user)
         {
             string sql = "UPDATE " +
-                $"{((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.Users} " +
+                $"{((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.SYSTEM_USER} " +
                 "SET " +
-                $"{DB_ColumnNames.UserName}='{EscStr(user.userName)}'," +
-                $"{DB_ColumnNames.Name}='{EscStr(user.displayedName)}'," +
-                $"{DB_ColumnNames.Password}='{EncryptHelper.Encrypt(user.pw)}'," +
-                $"{DB_ColumnNames.RoleID}={user.roleId}," +
-                $"{DB_ColumnNames.Blocked}={((user.blocked) ? 1 : 0)}," +
-                $"{DB_ColumnNames.Active}=1," +
-                $"{DB_ColumnNames.UIDLogInActive}={((user.uidLoginActive) ? 1 : 0)}," +
-                $"{DB_ColumnNames.UIDLoginValue}='{EscStr(user.uidLoginVal)}' " +
-                $"WHERE {DB_ColumnNames.UserId}={user.userId};";
+                $"{DB_ColumnNames.USERNAME}='{EscStr(user.userName)}'," +
+                $"{DB_ColumnNames.NAME}='{EscStr(user.displayedName)}'," +
+                $"{DB_ColumnNames.ENCRYPTED_PW}='{EncryptHelper.Encrypt(user.pw)}'," +
+                $"{DB_ColumnNames.USERGROUP_ID}={user.roleId}," +
+                $"{DB_ColumnNames.FORCE_RUN_AS}={((user.blocked) ? 1 : 0)}," +
+                $"{DB_ColumnNames.SERVICE_ACCOUNT}=1," +
+                $"{DB_ColumnNames.TRACED}={((user.uidLoginActive) ? 1 : 0)}," +
+                $"{DB_ColumnNames.DOMAIN}='{EscStr(user.uidLoginVal)}' " +
+                $"WHERE {DB_ColumnNames.USER_ID}={user.userId};";
 
             database.Connect();
             database.ExecuteSQLQuery(sql);
@@ -640,10 +640,10 @@ namespace NorvaLix.src.Database
 
         public void DeleteUser(int id)
         {
-            string sql = $"UPDATE {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.Users} " +
+            string sql = $"UPDATE {((database.GetDbType() != DB_TYPE.ACCESS) ? dBConfiguration.schema : "")}{DB_Tables.SYSTEM_USER} " +
                 "SET " +
-                $"{DB_ColumnNames.Active}=0 " +
-                $"WHERE {DB_ColumnNames.UserId}={id};";
+                $"{DB_ColumnNames.SERVICE_ACCOUNT}=0 " +
+                $"WHERE {DB_ColumnNames.USER_ID}={id};";
 
             database.Connect();
             database.ExecuteSQLQuery(sql);
@@ -657,12 +657,12 @@ namespace NorvaLix.src.Database
         {
             string n = (database.GetDbType() == DB_TYPE.MSSQL) ? "N" : "";
 
-            string sqlDelete = $"UPDATE {dBConfiguration.schema}{DB_Tables.SavedFilters} " +
-                $"SET {SavedFilterColumns.IsActive}=0 " +
-                $"WHERE {SavedFilterColumns.UserId}={frmMainApp.GetCurrentUser().userId};";
+            string sqlDelete = $"UPDATE {dBConfiguration.schema}{DB_Tables.SAVED_FILTERS} " +
+                $"SET {SavedFilterColumns.FILTER_ACTION}=0 " +
+                $"WHERE {SavedFilterColumns.CARDTYPE_ID}={frmMainApp.GetCurrentUser().userId};";
 
-            string sqlInsert = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.SavedFilters} " +
-                $"({SavedFilterColumns.UserId}, {SavedFilterColumns.Name}, {SavedFilterColumns.IsActive}, {SavedFilterColumns.FilterJSON}) " +
+            string sqlInsert = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.SAVED_FILTERS} " +
+                $"({SavedFilterColumns.CARDTYPE_ID}, {SavedFilterColumns.FILTER_NAME}, {SavedFilterColumns.FILTER_ACTION}, {SavedFilterColumns.CONSTRAINTS}) " +
                 $"VALUES ({frmMainApp.GetCurrentUser().userId},{n}'{EscStr(filter.name)}',1, @filterJson);";
 
             database.Connect();
@@ -673,15 +673,15 @@ namespace NorvaLix.src.Database
 
         public void UpdateFilter(CSavedFilter filter)
         {
-            string sqlDelete = $"UPDATE {dBConfiguration.schema}{DB_Tables.SavedFilters} " +
-                $"SET {SavedFilterColumns.IsActive}=0 " +
-                $"WHERE {SavedFilterColumns.UserId}={frmMainApp.GetCurrentUser().userId};";
+            string sqlDelete = $"UPDATE {dBConfiguration.schema}{DB_Tables.SAVED_FILTERS} " +
+                $"SET {SavedFilterColumns.FILTER_ACTION}=0 " +
+                $"WHERE {SavedFilterColumns.CARDTYPE_ID}={frmMainApp.GetCurrentUser().userId};";
 
-            string sqlUpdate = $"UPDATE {dBConfiguration.schema}{DB_Tables.SavedFilters} " +
+            string sqlUpdate = $"UPDATE {dBConfiguration.schema}{DB_Tables.SAVED_FILTERS} " +
                 "SET " +
-                $"{SavedFilterColumns.FilterJSON}=@filterJson," +
-                $"{SavedFilterColumns.IsActive}=1 " +
-                $"WHERE {SavedFilterColumns.FilterID}={filter.filterID};";
+                $"{SavedFilterColumns.CONSTRAINTS}=@filterJson," +
+                $"{SavedFilterColumns.FILTER_ACTION}=1 " +
+                $"WHERE {SavedFilterColumns.FILTER_ID}={filter.filterID};";
             
             database.Connect();
             

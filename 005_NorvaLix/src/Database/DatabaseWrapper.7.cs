@@ -23,13 +23,13 @@ namespace NorvaLix.src.Database
             // All of the user's filters are cleared first and then one is set. This order leaves
             // at most that filter active. Reversing the two statements would deactivate the chosen
             // filter again.
-            string s1 = "UPDATE " + dBConfiguration.schema + DB_Tables.SavedFilters + " "
-                + "SET " + SavedFilterColumns.IsActive + "=0 "
-                + "WHERE " + SavedFilterColumns.UserId + "=" + frmMainApp.GetCurrentUser().userId + ";";
+            string s1 = "UPDATE " + dBConfiguration.schema + DB_Tables.SAVED_FILTERS + " "
+                + "SET " + SavedFilterColumns.FILTER_ACTION + "=0 "
+                + "WHERE " + SavedFilterColumns.CARDTYPE_ID + "=" + frmMainApp.GetCurrentUser().userId + ";";
 
-            string s2 = "UPDATE " + dBConfiguration.schema + DB_Tables.SavedFilters + " "
-                + "SET " + SavedFilterColumns.IsActive + "=1 "
-                + "WHERE " + SavedFilterColumns.Id + "=" + id + ";";
+            string s2 = "UPDATE " + dBConfiguration.schema + DB_Tables.SAVED_FILTERS + " "
+                + "SET " + SavedFilterColumns.FILTER_ACTION + "=1 "
+                + "WHERE " + SavedFilterColumns.FILTER_ID + "=" + id + ";";
 
             database.Connect();
             database.ExecuteSQLQuery(s1);
@@ -49,10 +49,10 @@ namespace NorvaLix.src.Database
             List<CSavedFilter> retVal = new List<CSavedFilter>();
             // Only the current user's filters are listed, with IsActive telling which one to
             // restore.
-            string s = "SELECT " + SavedFilterColumns.Id + "," + SavedFilterColumns.Name + ","
-                + SavedFilterColumns.IsActive + "," + SavedFilterColumns.FilterJSON + " "
-                + "FROM " + dBConfiguration.schema + DB_Tables.SavedFilters + " "
-                + "WHERE " + SavedFilterColumns.UserId + "=" + frmMainApp.GetCurrentUser().userId + ";";
+            string s = "SELECT " + SavedFilterColumns.FILTER_ID + "," + SavedFilterColumns.FILTER_NAME + ","
+                + SavedFilterColumns.FILTER_ACTION + "," + SavedFilterColumns.CONSTRAINTS + " "
+                + "FROM " + dBConfiguration.schema + DB_Tables.SAVED_FILTERS + " "
+                + "WHERE " + SavedFilterColumns.CARDTYPE_ID + "=" + frmMainApp.GetCurrentUser().userId + ";";
 
             database.Connect();
             List<List<object>> result = database.Select(s);
@@ -80,8 +80,8 @@ namespace NorvaLix.src.Database
         /// </summary>
         public void DeleteSavedFilter(int filterID)
         {
-            string s = "DELETE FROM " + dBConfiguration.schema + DB_Tables.SavedFilters + " "
-                + "WHERE " + SavedFilterColumns.Id + "=" + filterID + ";";
+            string s = "DELETE FROM " + dBConfiguration.schema + DB_Tables.SAVED_FILTERS + " "
+                + "WHERE " + SavedFilterColumns.FILTER_ID + "=" + filterID + ";";
 
             database.ExecuteSQLQuery(s);
         }
@@ -91,9 +91,9 @@ namespace NorvaLix.src.Database
             List<ColumnConfiguration> retVal = new List<ColumnConfiguration>();
 
             string s = "SELECT " 
-                + TableColumnConfiguration.Id + "," + TableColumnConfiguration.Name + "," + TableColumnConfiguration.TableConfiguration + " "
-                + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.TableColumnConfigurations + " "
-                + "WHERE " + Col_Protocol.TableId + "=" + frmMainApp.GetSysConfig().activeTableID + ";";
+                + TableColumnConfiguration.COLUMN_CONFIG_ID + "," + TableColumnConfiguration.COLUMN_NAME + "," + TableColumnConfiguration.COLUMN_SETTINGS + " "
+                + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.COLUMN_CONFIG + " "
+                + "WHERE " + Col_Protocol.MAPPING_ID + "=" + frmMainApp.GetSysConfig().activeTableID + ";";
             // The connection is opened only if it is closed and is then closed again. A connection
             // the caller already holds stays open for the caller's further work.
             bool hasToClose = false;
@@ -225,10 +225,10 @@ namespace NorvaLix.src.Database
 
                 // This looks up every row of the active table with this column name so that
                 // duplicates can be detected.
-                string select = "SELECT " + TableColumnConfiguration.Id + "," + TableColumnConfiguration.Name + " "
-                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.TableColumnConfigurations + " "
-                    + "WHERE " + Col_Protocol.TableId + "=" + frmMainApp.GetSysConfig().activeTableID
-                    + " AND " + TableColumnConfiguration.Name + "='" + EscStr(col.name) + "';";
+                string select = "SELECT " + TableColumnConfiguration.COLUMN_CONFIG_ID + "," + TableColumnConfiguration.COLUMN_NAME + " "
+                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.COLUMN_CONFIG + " "
+                    + "WHERE " + Col_Protocol.MAPPING_ID + "=" + frmMainApp.GetSysConfig().activeTableID
+                    + " AND " + TableColumnConfiguration.COLUMN_NAME + "='" + EscStr(col.name) + "';";
 
                 List<List<object>> selectResult = database.Select(select);
 
@@ -248,8 +248,8 @@ namespace NorvaLix.src.Database
                                 try
                                 {
                                     var deleteQuery = "DELETE "
-                                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.TableColumnConfigurations + " "
-                                    + "WHERE " + TableColumnConfiguration.Id + "=" + (int)selectResult[i][0] + ";";
+                                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.COLUMN_CONFIG + " "
+                                    + "WHERE " + TableColumnConfiguration.COLUMN_CONFIG_ID + "=" + (int)selectResult[i][0] + ";";
                                     database.ExecuteSQLQuery(deleteQuery);
                                 }
                                 catch (Exception)
@@ -264,10 +264,10 @@ namespace NorvaLix.src.Database
                             // column is skipped. The continue also skips the save call at the end
                             // of the loop.
                             int configId = (int)selectResult[0][0];
-                            s = "UPDATE " + dBConfiguration.schema + DB_Tables.TableColumnConfigurations + " "
-                                + "SET " + TableColumnConfiguration.Name + "='" + EscStr(col.name) + "',"
-                                + TableColumnConfiguration.TableConfiguration + "=" + strParam + " "
-                                + "WHERE " + TableColumnConfiguration.Id + "=" + configId + ";";
+                            s = "UPDATE " + dBConfiguration.schema + DB_Tables.COLUMN_CONFIG + " "
+                                + "SET " + TableColumnConfiguration.COLUMN_NAME + "='" + EscStr(col.name) + "',"
+                                + TableColumnConfiguration.COLUMN_SETTINGS + "=" + strParam + " "
+                                + "WHERE " + TableColumnConfiguration.COLUMN_CONFIG_ID + "=" + configId + ";";
                         }
                         catch (Exception)
                         {
@@ -276,17 +276,17 @@ namespace NorvaLix.src.Database
                     }
                     else
                     {
-                        s = "INSERT INTO " + dBConfiguration.schema + DB_Tables.TableColumnConfigurations + " "
-                            + "(" + TableColumnConfiguration.Name + "," + TableColumnConfiguration.TableConfiguration + "," + Col_Protocol.TableId + ") "
+                        s = "INSERT INTO " + dBConfiguration.schema + DB_Tables.COLUMN_CONFIG + " "
+                            + "(" + TableColumnConfiguration.COLUMN_NAME + "," + TableColumnConfiguration.COLUMN_SETTINGS + "," + Col_Protocol.MAPPING_ID + ") "
                             + "VALUES " + "('" + EscStr(col.name) + "'," + strParam + "," + frmMainApp.GetSysConfig().activeTableID + ")";
                     }
                 }
                 else
                 {
-                    s = "UPDATE " + dBConfiguration.schema + DB_Tables.TableColumnConfigurations + " "
-                        + "SET " + TableColumnConfiguration.Name + "='" + EscStr(col.name) + "',"
-                        + TableColumnConfiguration.TableConfiguration + "=" + strParam + " "
-                        + "WHERE " + TableColumnConfiguration.Id + "=" + col.id + ";";
+                    s = "UPDATE " + dBConfiguration.schema + DB_Tables.COLUMN_CONFIG + " "
+                        + "SET " + TableColumnConfiguration.COLUMN_NAME + "='" + EscStr(col.name) + "',"
+                        + TableColumnConfiguration.COLUMN_SETTINGS + "=" + strParam + " "
+                        + "WHERE " + TableColumnConfiguration.COLUMN_CONFIG_ID + "=" + col.id + ";";
 
                     // With a known id, every other row of the same name for the active table is
                     // deleted. The row with col.id is left to be updated. For example, rows 4, 7
@@ -302,8 +302,8 @@ namespace NorvaLix.src.Database
                                     continue;
                                 }
                                 var deleteQuery = "DELETE "
-                                + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.TableColumnConfigurations + " "
-                                + "WHERE " + TableColumnConfiguration.Id + "=" + (int)configRow[0] + ";";
+                                + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.COLUMN_CONFIG + " "
+                                + "WHERE " + TableColumnConfiguration.COLUMN_CONFIG_ID + "=" + (int)configRow[0] + ";";
                                 database.ExecuteSQLQuery(deleteQuery);
                             }
                             catch (Exception)
@@ -323,9 +323,9 @@ namespace NorvaLix.src.Database
             List<string> retVal = new List<string>();
 
             string s = "SELECT " 
-                + TableColumnConfiguration.Id + "," + TableColumnConfiguration.Name + "," + TableColumnConfiguration.TableConfiguration + " "
-                + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.TableColumnConfigurations + " "
-                + "WHERE " + Col_Protocol.TableId + "=" + frmMainApp.GetSysConfig().activeTableID + ";";
+                + TableColumnConfiguration.COLUMN_CONFIG_ID + "," + TableColumnConfiguration.COLUMN_NAME + "," + TableColumnConfiguration.COLUMN_SETTINGS + " "
+                + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.COLUMN_CONFIG + " "
+                + "WHERE " + Col_Protocol.MAPPING_ID + "=" + frmMainApp.GetSysConfig().activeTableID + ";";
             bool hasToClose = false;
             if (!database.isConnected())
             {
@@ -385,9 +385,9 @@ namespace NorvaLix.src.Database
             }
             try
             {
-                var query = "SELECT " + UserSettingsColumns.Id + " "
-                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
-                    + "WHERE " + UserSettingsColumns.UserId + "=" + userId + " AND " + UserSettingsColumns.SettingsType + "='" + UserConfigType.FILE_EXPORT + "';";
+                var query = "SELECT " + UserSettingsColumns.USER_SETTINGS_ID + " "
+                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.USER_SETTINGS + " "
+                    + "WHERE " + UserSettingsColumns.USER_ID + "=" + userId + " AND " + UserSettingsColumns.CONFIG_TYPE + "='" + UserConfigType.FILE_EXPORT + "';";
                 List<object> result = database.SingleSelect(query);
                 int id = 0;
                 // An id is taken only when exactly one settings row exists. No row, or several
@@ -403,17 +403,17 @@ namespace NorvaLix.src.Database
                 string serializedSettings = JsonConvert.SerializeObject(settings);
                 if (id == 0)
                 {
-                    s = "INSERT INTO " + dBConfiguration.schema + DB_Tables.UserDataSettings + " "
-                        + "(" + UserSettingsColumns.UserId + "," + UserSettingsColumns.SettingsData + ", "
-                        + UserSettingsColumns.SettingsType + ") " + "VALUES "
+                    s = "INSERT INTO " + dBConfiguration.schema + DB_Tables.USER_SETTINGS + " "
+                        + "(" + UserSettingsColumns.USER_ID + "," + UserSettingsColumns.COLUMN_SETTINGS + ", "
+                        + UserSettingsColumns.CONFIG_TYPE + ") " + "VALUES "
                         + "(" + userId + ",@exportSettings,'" + UserConfigType.FILE_EXPORT + "');";
                     database.SaveWithStrParam(s, serializedSettings, paramName: "@exportSettings");
                 }
                 else
                 {
-                    s = "UPDATE " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
-                        + "SET " + UserSettingsColumns.SettingsData + "=@exportSettings "
-                        + "WHERE " + UserSettingsColumns.Id + "=" + id + ";";
+                    s = "UPDATE " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.USER_SETTINGS + " "
+                        + "SET " + UserSettingsColumns.COLUMN_SETTINGS + "=@exportSettings "
+                        + "WHERE " + UserSettingsColumns.USER_SETTINGS_ID + "=" + id + ";";
                     database.SaveWithStrParam(s, serializedSettings, paramName: "@exportSettings");
                 }
                 
@@ -438,9 +438,9 @@ namespace NorvaLix.src.Database
             }
             try
             {
-                var query = "SELECT " + UserSettingsColumns.Id + " "
-                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
-                    + "WHERE " + UserSettingsColumns.UserId + "=" + settings.userId + " AND " + UserSettingsColumns.SettingsType + "='" + UserConfigType.COLUMNS + "';";
+                var query = "SELECT " + UserSettingsColumns.USER_SETTINGS_ID + " "
+                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.USER_SETTINGS + " "
+                    + "WHERE " + UserSettingsColumns.USER_ID + "=" + settings.userId + " AND " + UserSettingsColumns.CONFIG_TYPE + "='" + UserConfigType.COLUMN + "';";
                 List<object> result = database.SingleSelect(query);
                 int id = 0;
                 if (result != null && result.Count == 1)
@@ -470,17 +470,17 @@ namespace NorvaLix.src.Database
                 }
                 if (id == 0)
                 {
-                    s = "INSERT INTO " + dBConfiguration.schema + DB_Tables.UserDataSettings + " "
-                        + "(" + UserSettingsColumns.UserId + "," + UserSettingsColumns.SettingsData + ", "
-                        + UserSettingsColumns.SettingsType + ") " + "VALUES "
-                        + "(" + settings.userId + ",@colOrder,'" + UserConfigType.COLUMNS + "');";
+                    s = "INSERT INTO " + dBConfiguration.schema + DB_Tables.USER_SETTINGS + " "
+                        + "(" + UserSettingsColumns.USER_ID + "," + UserSettingsColumns.COLUMN_SETTINGS + ", "
+                        + UserSettingsColumns.CONFIG_TYPE + ") " + "VALUES "
+                        + "(" + settings.userId + ",@colOrder,'" + UserConfigType.COLUMN + "');";
                     database.SaveWithStrParam(s, columnsOrder, paramName: "@colOrder");
                 }
                 else
                 {
-                    s = "UPDATE " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
-                        + "SET " + UserSettingsColumns.SettingsData + "=@colOrder "
-                        + "WHERE " + UserSettingsColumns.Id + "=" + id + ";";
+                    s = "UPDATE " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.USER_SETTINGS + " "
+                        + "SET " + UserSettingsColumns.COLUMN_SETTINGS + "=@colOrder "
+                        + "WHERE " + UserSettingsColumns.USER_SETTINGS_ID + "=" + id + ";";
                     database.SaveWithStrParam(s, columnsOrder, paramName: "@colOrder");
                 }
                 
@@ -498,7 +498,7 @@ namespace NorvaLix.src.Database
         public void DeleteUserSettings()
         {
             // This has no WHERE clause, so every settings row of every user and type is removed.
-            var query = "DELETE FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + ";";
+            var query = "DELETE FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.USER_SETTINGS + ";";
 
             bool hasToClose = false;
             if (!database.isConnected())
@@ -532,9 +532,9 @@ namespace NorvaLix.src.Database
             }
             try
             {
-                var query = "SELECT " + UserSettingsColumns.SettingsData + " "
-                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
-                    + "WHERE " + UserSettingsColumns.UserId + "=" + userId + " AND " + UserSettingsColumns.SettingsType + "='" + UserConfigType.FILE_EXPORT + "';";
+                var query = "SELECT " + UserSettingsColumns.COLUMN_SETTINGS + " "
+                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.USER_SETTINGS + " "
+                    + "WHERE " + UserSettingsColumns.USER_ID + "=" + userId + " AND " + UserSettingsColumns.CONFIG_TYPE + "='" + UserConfigType.FILE_EXPORT + "';";
                 List<object> result = database.SingleSelect(query);
                 // A missing row, several rows or a NULL value leaves the empty list. A stored JSON
                 // text "null" deserializes to null.
@@ -570,9 +570,9 @@ namespace NorvaLix.src.Database
             }
             try
             {
-                var query = "SELECT " + UserSettingsColumns.SettingsData + " "
-                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
-                    + "WHERE " + UserSettingsColumns.UserId + "=" + userId + " AND " + UserSettingsColumns.SettingsType + "='" + UserConfigType.COLUMNS + "';";
+                var query = "SELECT " + UserSettingsColumns.COLUMN_SETTINGS + " "
+                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.USER_SETTINGS + " "
+                    + "WHERE " + UserSettingsColumns.USER_ID + "=" + userId + " AND " + UserSettingsColumns.CONFIG_TYPE + "='" + UserConfigType.COLUMN + "';";
                 List<object> result = database.SingleSelect(query);
                 if (result != null && result.Count == 1 && result[0] != null)
                 {
@@ -621,9 +621,9 @@ namespace NorvaLix.src.Database
             }
             try
             {
-                var query = "SELECT " + UserSettingsColumns.SettingsData + " "
-                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
-                    + "WHERE " + UserSettingsColumns.UserId + "=" + userId + " AND " + UserSettingsColumns.SettingsType + "='" + UserConfigType.FILE_IMPORT + "';";
+                var query = "SELECT " + UserSettingsColumns.COLUMN_SETTINGS + " "
+                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.USER_SETTINGS + " "
+                    + "WHERE " + UserSettingsColumns.USER_ID + "=" + userId + " AND " + UserSettingsColumns.CONFIG_TYPE + "='" + UserConfigType.FILE_IMPORT + "';";
                 List<object> result = database.SingleSelect(query);
                 if (result != null && result.Count == 1 && result[0] != null)
                 {
@@ -652,9 +652,9 @@ namespace NorvaLix.src.Database
             }
             try
             {
-                var query = "SELECT " + UserSettingsColumns.Id + " "
-                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
-                    + "WHERE " + UserSettingsColumns.UserId + "=" + userId + " AND " + UserSettingsColumns.SettingsType + "='" + UserConfigType.FILE_IMPORT + "';";
+                var query = "SELECT " + UserSettingsColumns.USER_SETTINGS_ID + " "
+                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.USER_SETTINGS + " "
+                    + "WHERE " + UserSettingsColumns.USER_ID + "=" + userId + " AND " + UserSettingsColumns.CONFIG_TYPE + "='" + UserConfigType.FILE_IMPORT + "';";
                 List<object> result = database.SingleSelect(query);
                 int id = 0;
                 // Only a single matching row is updated. Otherwise a new row is inserted.
@@ -667,17 +667,17 @@ namespace NorvaLix.src.Database
                 string serializedSettings = JsonConvert.SerializeObject(settings);
                 if (id == 0)
                 {
-                    s = "INSERT INTO " + dBConfiguration.schema + DB_Tables.UserDataSettings + " "
-                        + "(" + UserSettingsColumns.UserId + "," + UserSettingsColumns.SettingsData + ", "
-                        + UserSettingsColumns.SettingsType + ") " + "VALUES "
+                    s = "INSERT INTO " + dBConfiguration.schema + DB_Tables.USER_SETTINGS + " "
+                        + "(" + UserSettingsColumns.USER_ID + "," + UserSettingsColumns.COLUMN_SETTINGS + ", "
+                        + UserSettingsColumns.CONFIG_TYPE + ") " + "VALUES "
                         + "(" + userId + ",@importSettings,'" + UserConfigType.FILE_IMPORT + "');";
                     database.SaveWithStrParam(s, serializedSettings, paramName: "@importSettings");
                 }
                 else
                 {
-                    s = "UPDATE " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
-                        + "SET " + UserSettingsColumns.SettingsData + "=@importSettings "
-                        + "WHERE " + UserSettingsColumns.Id + "=" + id + ";";
+                    s = "UPDATE " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.USER_SETTINGS + " "
+                        + "SET " + UserSettingsColumns.COLUMN_SETTINGS + "=@importSettings "
+                        + "WHERE " + UserSettingsColumns.USER_SETTINGS_ID + "=" + id + ";";
                     database.SaveWithStrParam(s, serializedSettings, paramName: "@importSettings");
                 }
 
@@ -705,9 +705,9 @@ namespace NorvaLix.src.Database
             }
             try
             {
-                var query = "SELECT " + UserSettingsColumns.SettingsData + " "
-                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.UserDataSettings + " "
-                    + "WHERE " + UserSettingsColumns.UserId + "=" + userId + " AND " + UserSettingsColumns.SettingsType + "='" + UserConfigType.PRE_FILTER + "';";
+                var query = "SELECT " + UserSettingsColumns.COLUMN_SETTINGS + " "
+                    + "FROM " + (database.GetDbType() == DB_TYPE.SQLITE ? "" : dBConfiguration.schema ?? "") + DB_Tables.USER_SETTINGS + " "
+                    + "WHERE " + UserSettingsColumns.USER_ID + "=" + userId + " AND " + UserSettingsColumns.CONFIG_TYPE + "='" + UserConfigType.PREFILTER + "';";
                 List<object> result = database.SingleSelect(query);
                 // Without exactly one non-null row, a default UserPreFilter is returned.
                 if (result != null && result.Count == 1 && result[0] != null)

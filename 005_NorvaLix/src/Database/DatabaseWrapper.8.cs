@@ -28,9 +28,9 @@ namespace NorvaLix.src.Database
 
             try
             {
-                string sqlUserPrefilter = $"SELECT {UserSettingsColumns.Id} " +
-                    $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.DRAROTIA_USER_SETTINGS} " +
-                    $"WHERE {UserSettingsColumns.UserId}={userId} AND {UserSettingsColumns.SettingsType}='{UserConfigType.PREFILTER}';";
+                string sqlUserPrefilter = $"SELECT {UserSettingsColumns.USER_SETTINGS_ID} " +
+                    $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.USER_SETTINGS} " +
+                    $"WHERE {UserSettingsColumns.USER_ID}={userId} AND {UserSettingsColumns.CONFIG_TYPE}='{UserConfigType.PREFILTER}';";
 
                 List<object> userPrefilterId = database.SingleSelect(sqlUserPrefilter);
                 int idUserPrefilter = 0;
@@ -44,17 +44,17 @@ namespace NorvaLix.src.Database
                 // check if user already have configuration
                 if (idUserPrefilter == 0) // insert
                 {
-                    sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.DRAROTIA_USER_SETTINGS} " +
-                        $"({UserSettingsColumns.UserId},{UserSettingsColumns.SettingsJson}, {UserSettingsColumns.SettingsType}) " +
+                    sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.USER_SETTINGS} " +
+                        $"({UserSettingsColumns.USER_ID},{UserSettingsColumns.COLUMN_SETTINGS}, {UserSettingsColumns.CONFIG_TYPE}) " +
                         $"VALUES " +
                         $"({userId},@preFilter,'{UserConfigType.PREFILTER}');";
                     database.SaveWithStrParam(sql, serializedFilter, "@preFilter");
                 }
                 else // update
                 {
-                    sql = $"UPDATE {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.DRAROTIA_USER_SETTINGS} " +
-                        $"SET {UserSettingsColumns.SettingsJson}=@preFilter " +
-                        $"WHERE {UserSettingsColumns.Id}={idUserPrefilter};";
+                    sql = $"UPDATE {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.USER_SETTINGS} " +
+                        $"SET {UserSettingsColumns.COLUMN_SETTINGS}=@preFilter " +
+                        $"WHERE {UserSettingsColumns.USER_SETTINGS_ID}={idUserPrefilter};";
                     database.SaveWithStrParam(sql, serializedFilter, "@preFilter");
                 }
 
@@ -139,9 +139,9 @@ namespace NorvaLix.src.Database
         {
             int latestVersion = 0;
 
-            string sql = $"SELECT {DB_ColumnNames.DB_DATA_VERSION_CODING} " +
-                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.DRAROTIA_CARD_VERSIONS} WHERE " +
-                $"{DB_ColumnNames.DB_CARDTYPE_ID}={id} ORDER BY {DB_ColumnNames.DB_DATE} DESC;";
+            string sql = $"SELECT {DB_ColumnNames.VERSION} " +
+                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.CARDTYPE_VERSION} WHERE " +
+                $"{DB_ColumnNames.CARDTYPE_ID}={id} ORDER BY {DB_ColumnNames.VERSION} DESC;";
 
             bool dbWasOpen = false;
             if (!database.isConnected())
@@ -163,7 +163,7 @@ namespace NorvaLix.src.Database
         public string GetCardtypeName(int id)
         {
             string cardtypeName = "";
-            string sql = $"SELECT {DB_ColumnNames.DB_CARDTYPE_NAME} FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.DRAROTIA_CARDTYPES} WHERE {DB_ColumnNames.DB_CARDTYPE_ID}={id};";
+            string sql = $"SELECT {DB_ColumnNames.NAME} FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.CARDTYPE} WHERE {DB_ColumnNames.CARDTYPE_ID}={id};";
             bool dbWasOpen = false;
             if (!database.isConnected())
             {
@@ -183,7 +183,7 @@ namespace NorvaLix.src.Database
 
         public void RemoveProtocolData(int customerID)
         {
-            string sql = $"DELETE FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.DRAROTIA_PROTOCOL} WHERE {Col_Protocol.customerId}='{customerID}';";
+            string sql = $"DELETE FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.PROTOCOL} WHERE {Col_Protocol.REFERENCE}='{customerID}';";
             database.ExecuteSQLQuery(sql);
         }
 
@@ -247,10 +247,10 @@ namespace NorvaLix.src.Database
         {
             List<BigInteger> result = new List<BigInteger>();
 
-            string sql = $"SELECT {Col_ProtocolCardtype.protocolId} " +
-                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.DRAROTIA_PROTOCOL} " +
-                $"WHERE {Col_ProtocolCardtype.cardtype}={cardtype} " +
-                $"ORDER BY {Col_ProtocolCardtype.protocolId} DESC;";
+            string sql = $"SELECT {Col_Protocol.PROTOCOL_ID} " +
+                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.PROTOCOL} " +
+                $"WHERE {Col_ProtocolCardtype.CARDTYPE_ID}={cardtype} " +
+                $"ORDER BY {Col_Protocol.PROTOCOL_ID} DESC;";
 
             database.Connect();
             List<List<object>> response = database.Select(sql);
@@ -270,11 +270,11 @@ namespace NorvaLix.src.Database
         {
             List<BigInteger> result = new List<BigInteger>();
 
-            string sql = $"SELECT {DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.id} " +
-                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.DRAROTIA_PROTOCOL} " +
-                $"WHERE {Col_Protocol.customerId}='{customerId?.Replace("'", "''")}' AND {Col_Protocol.mappingID}={mappingID}" +
-                (protocolId == 0 ? " " : $" AND {DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.id}={protocolId} ") +
-                $"ORDER BY {DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.id} DESC;";
+            string sql = $"SELECT {DB_Tables.PROTOCOL}.{Col_Protocol.PROTOCOL_ID} " +
+                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.PROTOCOL} " +
+                $"WHERE {Col_Protocol.REFERENCE}='{customerId?.Replace("'", "''")}' AND {Col_Protocol.MAPPING_ID}={mappingID}" +
+                (protocolId == 0 ? " " : $" AND {DB_Tables.PROTOCOL}.{Col_Protocol.PROTOCOL_ID}={protocolId} ") +
+                $"ORDER BY {DB_Tables.PROTOCOL}.{Col_Protocol.PROTOCOL_ID} DESC;";
 
             database.Connect();
             List<List<object>> response = database.Select(sql);
@@ -304,11 +304,11 @@ namespace NorvaLix.src.Database
             if (!string.IsNullOrEmpty(actions))
                 actions = actions.Substring(1, actions.Length - 1);
 
-            string sql = $"SELECT {DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.id} " +
-                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.DRAROTIA_PROTOCOL} " +
-                $"WHERE {Col_ProtocolCardtype.cardtype}={cardtypeID} " +
-                $"AND {Col_Protocol.action} in ({actions})" +
-                $"ORDER BY {DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.id} DESC;";
+            string sql = $"SELECT {DB_Tables.PROTOCOL}.{Col_Protocol.PROTOCOL_ID} " +
+                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.PROTOCOL} " +
+                $"WHERE {Col_ProtocolCardtype.CARDTYPE_ID}={cardtypeID} " +
+                $"AND {Col_Protocol.ACTION_ID} in ({actions})" +
+                $"ORDER BY {DB_Tables.PROTOCOL}.{Col_Protocol.PROTOCOL_ID} DESC;";
 
             bool dbOpenedByMe = false;
             if (!database.isConnected())
@@ -339,9 +339,9 @@ namespace NorvaLix.src.Database
         {
             List<ProtocolData> protocolData = new List<ProtocolData>();
 
-            string sql = $"SELECT {Col_Protocol.customerData} " +
-                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.DRAROTIA_PROTOCOL} " +
-                $"WHERE {Col_Protocol.id}={protId};";
+            string sql = $"SELECT {Col_Protocol.DYNAMIC_DATA} " +
+                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.PROTOCOL} " +
+                $"WHERE {Col_Protocol.PROTOCOL_ID}={protId};";
 
             if (withConnect)
                 database.Connect();
@@ -368,29 +368,29 @@ namespace NorvaLix.src.Database
         public List<SkyProtocolEntry> SearchPrototolEntries(List<DbFilterElement> filterRequests, DbSearchRequest search)
         {
             List<SkyProtocolEntry> result = new List<SkyProtocolEntry>();
-            string orderBy = $"ORDER BY {DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.id} DESC";
+            string orderBy = $"ORDER BY {DB_Tables.PROTOCOL}.{Col_Protocol.PROTOCOL_ID} DESC";
 
             string sql = "SELECT " +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.id}," +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.action}," +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.userId}," +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.date}," +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.result}," +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.desc}," +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.customerId}," +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.swVersion}," +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.coding}," +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_ProtocolCardtype.cardtype}," +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_ProtocolCardtype.cardtypeName}," +
-                $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_ProtocolCardtype.cardtypeVer} " +
-                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.DRAROTIA_PROTOCOL}";
+                $"{DB_Tables.PROTOCOL}.{Col_Protocol.PROTOCOL_ID}," +
+                $"{DB_Tables.PROTOCOL}.{Col_Protocol.ACTION_ID}," +
+                $"{DB_Tables.PROTOCOL}.{Col_Protocol.USER_ID}," +
+                $"{DB_Tables.PROTOCOL}.{Col_Protocol.ACTION_TIME}," +
+                $"{DB_Tables.PROTOCOL}.{Col_Protocol.SUCCESS}," +
+                $"{DB_Tables.PROTOCOL}.{Col_Protocol.MESSAGE}," +
+                $"{DB_Tables.PROTOCOL}.{Col_Protocol.REFERENCE}," +
+                $"{DB_Tables.PROTOCOL}.{Col_Protocol.CLIENT_NAME}," +
+                $"{DB_Tables.PROTOCOL}.{Col_Protocol.ENTRY_ID}," +
+                $"{DB_Tables.PROTOCOL}.{Col_ProtocolCardtype.CARDTYPE_ID}," +
+                $"{DB_Tables.PROTOCOL}.{Col_ProtocolCardtype.CARDTYPE_NAME}," +
+                $"{DB_Tables.PROTOCOL}.{Col_ProtocolCardtype.CARDTYPE_VERSION} " +
+                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.PROTOCOL}";
 
             string searchCondition = "";
             if (!string.IsNullOrEmpty(search.searchTerm))
-                searchCondition += $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.desc}" +
+                searchCondition += $"{DB_Tables.PROTOCOL}.{Col_Protocol.MESSAGE}" +
                  $" LIKE '%{EscStr(search.searchTerm)}%' " +
                  $"OR " +
-                 $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_Protocol.customerData}" +
+                 $"{DB_Tables.PROTOCOL}.{Col_Protocol.DYNAMIC_DATA}" +
                  $" LIKE '%{EscStr(search.searchTerm)}%'";
             string searchSql = "";
             if (!string.IsNullOrEmpty(searchCondition))
@@ -405,14 +405,14 @@ namespace NorvaLix.src.Database
                         string specificDateCondition = "";
                         if (database is DB_MS_ACCESS)
                             specificDateCondition =
-                                $"{DB_Tables.DRAROTIA_PROTOCOL}.[{request.customerColumn.name}] " +
+                                $"{DB_Tables.PROTOCOL}.[{request.customerColumn.name}] " +
                                 $"BETWEEN " +
                                 $"#" + request.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00#" +
                                 $" AND " +
                                 $"#" + request.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#";
                         else
                             specificDateCondition =
-                                $"{DB_Tables.DRAROTIA_PROTOCOL}.[{request.customerColumn.name}] " +
+                                $"{DB_Tables.PROTOCOL}.[{request.customerColumn.name}] " +
                                 $"BETWEEN" +
                                 $"'" + request.specificDate.ToString("yyyy.MM.dd").Replace(".", "") + " 00:00:00.000'" +
                                 $" AND " +
@@ -423,11 +423,11 @@ namespace NorvaLix.src.Database
                         string fromConditions = "";
                         if (database is DB_MS_ACCESS)
                             fromConditions =
-                                $"{DB_Tables.DRAROTIA_PROTOCOL}.[{request.customerColumn.name}] >=#{request.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/")}" +
+                                $"{DB_Tables.PROTOCOL}.[{request.customerColumn.name}] >=#{request.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/")}" +
                                 " 00:00:00#";
                         else
                             fromConditions =
-                                $"{DB_Tables.DRAROTIA_PROTOCOL}.[{request.customerColumn.name}] >='{request.dateFrom.ToString("yyyy.MM.dd").Replace(".", "")}" +
+                                $"{DB_Tables.PROTOCOL}.[{request.customerColumn.name}] >='{request.dateFrom.ToString("yyyy.MM.dd").Replace(".", "")}" +
                                 " 00:00:00.000'";
                         filterConditions += $"({fromConditions}) AND ";
                         break;
@@ -436,11 +436,11 @@ namespace NorvaLix.src.Database
                         string toConditions = "";
                         if (database is DB_MS_ACCESS)
                             toConditions =
-                                $"{DB_Tables.DRAROTIA_PROTOCOL}.[{request.customerColumn.name}] <=#{request.dateTo.ToString("yyyy.MM.dd").Replace(".", "/")}" +
+                                $"{DB_Tables.PROTOCOL}.[{request.customerColumn.name}] <=#{request.dateTo.ToString("yyyy.MM.dd").Replace(".", "/")}" +
                                 " 23:59:59#";
                         else
                             toConditions =
-                                $"{DB_Tables.DRAROTIA_PROTOCOL}.[{request.customerColumn.name}] <='{request.dateTo.ToString("yyyy.MM.dd").Replace(".", "")}" +
+                                $"{DB_Tables.PROTOCOL}.[{request.customerColumn.name}] <='{request.dateTo.ToString("yyyy.MM.dd").Replace(".", "")}" +
                                 " 23:59:59.999'";
 
                         filterConditions += $"({toConditions}) AND ";
@@ -450,14 +450,14 @@ namespace NorvaLix.src.Database
                         string fromToConditions = "";
                         if (database is DB_MS_ACCESS)
                             fromToConditions =
-                                $"{DB_Tables.DRAROTIA_PROTOCOL}.[{request.customerColumn.name}] BETWEEN " + "#" + request.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/") +
+                                $"{DB_Tables.PROTOCOL}.[{request.customerColumn.name}] BETWEEN " + "#" + request.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/") +
                                 " 00:00:00#" +
                                 " AND " +
                                 "#" + request.dateTo.ToString("yyyy.MM.dd").Replace(".", "/") +
                                 " 23:59:59#";
                         else
                             fromToConditions =
-                                $"{DB_Tables.DRAROTIA_PROTOCOL}.[{request.customerColumn.name}] BETWEEN " + "'" + request.dateFrom.ToString("yyyy.MM.dd").Replace(".", "") +
+                                $"{DB_Tables.PROTOCOL}.[{request.customerColumn.name}] BETWEEN " + "'" + request.dateFrom.ToString("yyyy.MM.dd").Replace(".", "") +
                                 " 00:00:00" + (database is DB_MS_ACCESS ? "" : ".000") + "'" +
                                 " AND " +
                                 "'" + request.dateTo.ToString("yyyy.MM.dd").Replace(".", "") +
@@ -471,11 +471,11 @@ namespace NorvaLix.src.Database
                         {
                             if (request.protocolValue > 0)
                             {
-                                others = $"{DB_Tables.DRAROTIA_PROTOCOL}.{Col_ProtocolCardtype.cardtype}={request.protocolValue}";
+                                others = $"{DB_Tables.PROTOCOL}.{Col_ProtocolCardtype.CARDTYPE_ID}={request.protocolValue}";
                             }
                         }
                         else
-                            others = $"{DB_Tables.DRAROTIA_PROTOCOL}.[{request.customerColumn.name}]={request.protocolValue}";
+                            others = $"{DB_Tables.PROTOCOL}.[{request.customerColumn.name}]={request.protocolValue}";
                         filterConditions += $"({others}) AND ";
                         break;
                 }
@@ -560,9 +560,9 @@ namespace NorvaLix.src.Database
         public BigInteger GetLastProtocolEntry(int mappingID)
         {
             BigInteger result = 0;
-            string sql = $"SELECT MAX({Col_Protocol.id}) " +
-                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.DRAROTIA_PROTOCOL} " +
-                $"WHERE {Col_Protocol.mappingID}={mappingID};";
+            string sql = $"SELECT MAX({Col_Protocol.PROTOCOL_ID}) " +
+                $"FROM {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.PROTOCOL} " +
+                $"WHERE {Col_Protocol.MAPPING_ID}={mappingID};";
 
             bool dbOpenedByMe = false;
             if (!database.isConnected())

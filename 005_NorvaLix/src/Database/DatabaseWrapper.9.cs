@@ -25,28 +25,28 @@ namespace NorvaLix.src.Database
             // customer number, and it keeps rows without a customer number (NULL, '0' or '') from
             // every mapping. The schema prefix is left out for MS Access.
             string SQLCommand = "SELECT " +
-                string.Format("{0}.{1},", DB_Tables.tid_prot, Col_Protocol.prot_id) +
-                string.Format("{0}.{1},", DB_Tables.tid_prot, Col_Protocol.prot_class) +
-                string.Format("{0}.{1},", DB_Tables.tid_prot, Col_Protocol.prot_user) +
-                string.Format("{0}.{1},", DB_Tables.tid_prot, Col_Protocol.prot_date) +
-                string.Format("{0}.{1},", DB_Tables.tid_prot, Col_Protocol.prot_result) +
-                string.Format("{0}.{1},", DB_Tables.tid_prot, Col_Protocol.prot_desc) +
-                string.Format("{0}.{1},", DB_Tables.tid_prot, Col_Protocol.prot_kdnummer) +
-                string.Format("{0}.{1},", DB_Tables.tid_prot, Col_Protocol.prot_swversion) +
-                string.Format("{0}.{1},", DB_Tables.tid_prot, Col_Protocol.prot_dbversion) +
-                string.Format("{0}.{1},", DB_Tables.tid_prot, Col_ProtocolCardtype._Id) +
-                string.Format("{0}.{1},", DB_Tables.tid_prot, Col_ProtocolCardtype.name) +
-                string.Format("{0}.{1} ", DB_Tables.tid_prot, Col_ProtocolCardtype.version) +
+                string.Format("{0}.{1},", DB_Tables.PROTOCOL, Col_Protocol.PROTOCOL_ID) +
+                string.Format("{0}.{1},", DB_Tables.PROTOCOL, Col_Protocol.ACTION_ID) +
+                string.Format("{0}.{1},", DB_Tables.PROTOCOL, Col_Protocol.USER_ID) +
+                string.Format("{0}.{1},", DB_Tables.PROTOCOL, Col_Protocol.ACTION_TIME) +
+                string.Format("{0}.{1},", DB_Tables.PROTOCOL, Col_Protocol.SUCCESS) +
+                string.Format("{0}.{1},", DB_Tables.PROTOCOL, Col_Protocol.MESSAGE) +
+                string.Format("{0}.{1},", DB_Tables.PROTOCOL, Col_Protocol.REFERENCE) +
+                string.Format("{0}.{1},", DB_Tables.PROTOCOL, Col_Protocol.CLIENT_NAME) +
+                string.Format("{0}.{1},", DB_Tables.PROTOCOL, Col_Protocol.ENTRY_ID) +
+                string.Format("{0}.{1},", DB_Tables.PROTOCOL, Col_ProtocolCardtype.CARDTYPE_ID) +
+                string.Format("{0}.{1},", DB_Tables.PROTOCOL, Col_ProtocolCardtype.CARDTYPE_NAME) +
+                string.Format("{0}.{1} ", DB_Tables.PROTOCOL, Col_ProtocolCardtype.CARDTYPE_VERSION) +
                 string.Format("FROM {0}{1} ",
                            database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : dBConfiguration.schema ?? "",
-                           DB_Tables.tid_prot) +
+                           DB_Tables.PROTOCOL) +
                 "WHERE " +
                 string.Format("(({0}={1} AND {2} IS NOT NULL AND {3} <> '0' AND {4} <> '') ", 
-                    Col_Protocol.prot_mappingid, mappingID, 
-                    Col_Protocol.prot_kdnummer, Col_Protocol.prot_kdnummer, Col_Protocol.prot_kdnummer) +
+                    Col_Protocol.MAPPING_ID, mappingID, 
+                    Col_Protocol.REFERENCE, Col_Protocol.REFERENCE, Col_Protocol.REFERENCE) +
                 string.Format("OR ({0} IS NULL OR {1} = '0' OR {2} = '')) ",
-                    Col_Protocol.prot_kdnummer, Col_Protocol.prot_kdnummer, Col_Protocol.prot_kdnummer) +
-                string.Format("ORDER BY {0}.{1} DESC;", DB_Tables.tid_prot, Col_Protocol.prot_id);
+                    Col_Protocol.REFERENCE, Col_Protocol.REFERENCE, Col_Protocol.REFERENCE) +
+                string.Format("ORDER BY {0}.{1} DESC;", DB_Tables.PROTOCOL, Col_Protocol.PROTOCOL_ID);
             // The connection is opened only if the caller has not already opened one, and then
             // only that connection is closed again. A caller's open connection is left as it was.
             bool diconnect = false;
@@ -137,14 +137,14 @@ namespace NorvaLix.src.Database
         {
             SkyProtocolEntry entry = new SkyProtocolEntry();
             string SQLCommand = "SELECT " +
-                string.Format("{0},{1},{2},", Col_Protocol.prot_id, Col_Protocol.prot_class, Col_Protocol.prot_user) +
-                string.Format("{0},{1},{2},", Col_Protocol.prot_date, Col_Protocol.prot_result, Col_Protocol.prot_desc) +
-                string.Format("{0},{1},{2},", Col_Protocol.prot_kdnummer, Col_Protocol.prot_swversion, Col_Protocol.prot_dbversion) +
-                string.Format("{0},{1},{2} ", Col_ProtocolCardtype._Id, Col_ProtocolCardtype.name, Col_ProtocolCardtype.version) +
+                string.Format("{0},{1},{2},", Col_Protocol.PROTOCOL_ID, Col_Protocol.ACTION_ID, Col_Protocol.USER_ID) +
+                string.Format("{0},{1},{2},", Col_Protocol.ACTION_TIME, Col_Protocol.SUCCESS, Col_Protocol.MESSAGE) +
+                string.Format("{0},{1},{2},", Col_Protocol.REFERENCE, Col_Protocol.CLIENT_NAME, Col_Protocol.ENTRY_ID) +
+                string.Format("{0},{1},{2} ", Col_ProtocolCardtype.CARDTYPE_ID, Col_ProtocolCardtype.CARDTYPE_NAME, Col_ProtocolCardtype.CARDTYPE_VERSION) +
                 string.Format("FROM {0}{1} ",
                                database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : this.dBConfiguration.schema ?? "",
-                               DB_Tables.tid_prot) +
-                string.Format("WHERE {0}={1};", Col_Protocol.prot_id, id);
+                               DB_Tables.PROTOCOL) +
+                string.Format("WHERE {0}={1};", Col_Protocol.PROTOCOL_ID, id);
             bool diconnect = false;
             if (!database.isConnected())
             {
@@ -327,12 +327,12 @@ namespace NorvaLix.src.Database
         {
             IDOLicense license = null;
             string SQLCommand = "SELECT " +
-                string.Format("{0},", LicenseTable.lid) +
-                string.Format("{0},", LicenseTable.physic_lizenz) +
-                string.Format("{0}, {1},{2} ", LicenseTable.lizenz, LicenseTable.serienummer, LicenseTable.comissionname)+
+                string.Format("{0},", LicenseTable.LICENSE_ID) +
+                string.Format("{0},", LicenseTable.DONGLE_ID) +
+                string.Format("{0}, {1},{2} ", LicenseTable.REG_KEY, LicenseTable.SERIAL_NR, LicenseTable.COMMISSION_NAME)+
                 string.Format("FROM {0}{1};",
                                        database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : dBConfiguration.schema ?? "",
-                                       DB_Tables.tlizenz);
+                                       DB_Tables.LICENSE);
             bool disconnect = false;
             if (!database.isConnected())
             {
@@ -395,7 +395,7 @@ namespace NorvaLix.src.Database
         {
             string SQLCommand = string.Format("DELETE FROM {0}{1};", 
                 database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : dBConfiguration.schema ?? "",
-                DB_Tables.tlizenz);
+                DB_Tables.LICENSE);
             database.Connect();
             database.ExecuteSQLQuery(SQLCommand);
             database.Disconnect();
@@ -429,8 +429,8 @@ namespace NorvaLix.src.Database
         {
             string SQLCommand = string.Format("DELETE FROM {0}{1} WHERE {2} < DATEADD(SECOND, -60, GETDATE())",
                 database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : dBConfiguration.schema ?? "",
-                DB_Tables.tclientlocks,
-                ClientLockTable.locktime);
+                DB_Tables.CLIENT_LOCK,
+                ClientLockTable.LOCK_TIME);
 
             database.Connect();
             database.ExecuteSQLQuery(SQLCommand);
@@ -448,12 +448,12 @@ namespace NorvaLix.src.Database
             bool output = false;
             int lockCount = 0;
             string SQLCommand = string.Format("SELECT COUNT({0}) FROM {1}{2}",
-                ClientLockTable.clientLockId,
+                ClientLockTable.ENTRY_ID,
                 database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : dBConfiguration.schema ?? "",
-                DB_Tables.tclientlocks);
+                DB_Tables.CLIENT_LOCK);
             // With no lock of its own, the caller is counted against all existing locks.
             if (clientLock != null)
-                SQLCommand += string.Format(" WHERE {0} <> {1};", ClientLockTable.clientLockId, clientLock.clientLockID);
+                SQLCommand += string.Format(" WHERE {0} <> {1};", ClientLockTable.ENTRY_ID, clientLock.clientLockID);
             else
                 SQLCommand += ";";
             database.Connect();
@@ -491,9 +491,9 @@ namespace NorvaLix.src.Database
         {
             int count = 0;
             string SQLCommand = string.Format("SELECT COUNT({0}) FROM {1}{2};",
-                DB_ColumnNames.layoutid,
+                DB_ColumnNames.CARDTYPE_ID,
                 database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : dBConfiguration.schema ?? "",
-                DB_Tables.tlayout);
+                DB_Tables.CARDTYPE);
             bool disconnect = false;
             if (!database.isConnected())
             {

@@ -160,12 +160,12 @@ namespace NorvaLix.src.Logging
             actions.Add(id);
 
             List<CustomerField> protocolFields = new List<CustomerField>();
-            protocolFields = systemDB.GetCustomerColumns(DB_Tables.T_LOG_PROTCARDTYPE.ToString(), true, "");
+            protocolFields = systemDB.GetCustomerColumns(DB_Tables.PROTOCOL.ToString(), true, "");
             // The four searches fix the column order regardless of the order the database returns.
             // A missing field adds no column, and break keeps only the first match.
             foreach (CustomerField field in protocolFields)
             {
-                if (field.name.Equals(Col_Protocol.TIMESTAMP.ToString()))
+                if (field.name.Equals(Col_Protocol.ACTION_TIME.ToString()))
                 {
                     ProtocolColumns.Add(field);
                     break;
@@ -173,7 +173,7 @@ namespace NorvaLix.src.Logging
             }
             foreach (CustomerField field in protocolFields)
             {
-                if (field.name.Equals(Col_Protocol.USER.ToString()))
+                if (field.name.Equals(Col_Protocol.USER_ID.ToString()))
                 {
                     ProtocolColumns.Add(field);
                     break;
@@ -181,7 +181,7 @@ namespace NorvaLix.src.Logging
             }
             foreach (CustomerField field in protocolFields)
             {
-                if (field.name.Equals(Col_Protocol.USER_ACTION.ToString()))
+                if (field.name.Equals(Col_Protocol.ACTION_ID.ToString()))
                 {
                     ProtocolColumns.Add(field);
                     break;

@@ -250,9 +250,9 @@ namespace NorvaLix.src.Logging
                 filterElement.isProtocolFilter = true;
 
                 if (
-                    !column.name.Equals(Col_Protocol.USERACTION.ToString())
-                    && !column.name.Equals(Col_Protocol.USERID.ToString())
-                    && !column.name.Equals(Col_Protocol.DATE.ToString())
+                    !column.name.Equals(Col_Protocol.ACTION_ID.ToString())
+                    && !column.name.Equals(Col_Protocol.USER_ID.ToString())
+                    && !column.name.Equals(Col_Protocol.ACTION_TIME.ToString())
                     )
                 {
                     if (!column.name.Equals(Col_ProtocolCardtype.CARDTYPE.ToString()))
@@ -287,7 +287,7 @@ namespace NorvaLix.src.Logging
             // remove first element (cardtypeID)
             for (int i = 0; i < ProtocolColumns.Count; i++)
             {
-                if (ProtocolColumns[i].name.Equals("cardtypeId"))
+                if (ProtocolColumns[i].name.Equals("CARDTYPE_ID"))
                 {
                     ProtocolColumns.RemoveAt(i);
                     break;
@@ -297,7 +297,7 @@ namespace NorvaLix.src.Logging
             // cardtypeName -> CARDTYPE
             for (int i = 0; i < ProtocolColumns.Count; i++)
             {
-                if (ProtocolColumns[i].name.Equals("cardtypeName"))
+                if (ProtocolColumns[i].name.Equals("CARDTYPE_NAME"))
                 {
                     CustomerField replaceCardtype = ProtocolColumns[i];
                     replaceCardtype.name = RequiredCustomerFields.CARDTYPE.ToString();
@@ -312,7 +312,7 @@ namespace NorvaLix.src.Logging
             // cardtypeVer -> VERSION
             for (int i = 0; i < ProtocolColumns.Count; i++)
             {
-                if (ProtocolColumns[i].name.Equals("cardtypeVer"))
+                if (ProtocolColumns[i].name.Equals("CARDTYPE_VERSION"))
                 {
                     CustomerField replaceCardtypeVersion = ProtocolColumns[i];
                     ProtocolColumns.RemoveAt(i);
@@ -334,10 +334,10 @@ namespace NorvaLix.src.Logging
             foreach (CustomerField column in ProtocolColumns)
             {
                 // Hide DESC column for now
-                if (column.name.Equals(Col_Protocol.DESC.ToString())
+                if (column.name.Equals(Col_Protocol.MESSAGE.ToString())
                     || column.name.StartsWith("data_")
                     || column.name.StartsWith("sys_")
-                    || column.name.Equals(CustomerTableReference.ID.ToString())
+                    || column.name.Equals(Col_Protocol.PROTOCOL_ID.ToString())
                 )
                 {
                     continue;
@@ -657,15 +657,15 @@ namespace NorvaLix.src.Logging
 
                 ucFilterChip chip = new ucFilterChip(this, tmpFilterId, 0);
                 string text = "";
-                if (elm.customerColumn.name.Equals(Col_Protocol.USERACTION.ToString()))
+                if (elm.customerColumn.name.Equals(Col_Protocol.ACTION_ID.ToString()))
                 {
                     text = systemDB.GetUserActionName(elm.protocolValue);
                 }
-                else if (elm.customerColumn.name.Equals(Col_Protocol.USERID.ToString()))
+                else if (elm.customerColumn.name.Equals(Col_Protocol.USER_ID.ToString()))
                 {
                     text = systemDB.GetUserName(elm.protocolValue);
                 }
-                else if (elm.customerColumn.name.Equals(Col_Protocol.DATE.ToString()))
+                else if (elm.customerColumn.name.Equals(Col_Protocol.ACTION_TIME.ToString()))
                 {
                     switch (elm.filterType)
                     {
