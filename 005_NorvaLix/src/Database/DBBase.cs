@@ -799,7 +799,20 @@ namespace NorvaLix.src.Database
                         ConfigTable.TAG, ConfigTable.VALUE, ConfigTag.imageDir, nStr)
                     + string.Format("INSERT INTO {0}{1} ({2},{3}) VALUES ('{4}', {5}'0');",
                         databaseConfiguration.schema, table,
-                        ConfigTable.TAG, ConfigTable.VALUE, ConfigTag.useZipConversion, nStr);
+                        ConfigTable.TAG, ConfigTable.VALUE, ConfigTag.useZipConversion, nStr)
+                    // Rows for the settings that SaveSystemConfig updates and GetSystemConfiguration reads.
+                    + string.Format("INSERT INTO {0}{1} ({2},{3}) VALUES ('{4}', {5}'0');",
+                        databaseConfiguration.schema, table,
+                        ConfigTable.TAG, ConfigTable.VALUE, ConfigTag.PRIVACY_ACTIVE, nStr)
+                    + string.Format("INSERT INTO {0}{1} ({2},{3}) VALUES ('{4}', {5}'0');",
+                        databaseConfiguration.schema, table,
+                        ConfigTable.TAG, ConfigTable.VALUE, ConfigTag.AUTONUM_TRIG, nStr)
+                    + string.Format("INSERT INTO {0}{1} ({2},{3}) VALUES ('{4}', {5}'');",
+                        databaseConfiguration.schema, table,
+                        ConfigTable.TAG, ConfigTable.VALUE, ConfigTag.AUTONUM_COL, nStr)
+                    + string.Format("INSERT INTO {0}{1} ({2},{3}) VALUES ('{4}', {5}'0');",
+                        databaseConfiguration.schema, table,
+                        ConfigTable.TAG, ConfigTable.VALUE, ConfigTag.ALLOW_DUPLICATES, nStr);
                     break;
                 case DB_Tables.CARDTYPE_VERSION:
                 case DB_Tables.CODINGFILES:

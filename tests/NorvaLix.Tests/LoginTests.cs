@@ -1,0 +1,45 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+using NorvaLix;
+using NorvaLix.src.Configuration;
+using Xunit;
+
+namespace NorvaLix.Tests
+{
+    [Collection("System database")]
+    public class LoginTests
+    {
+        /// <summary>
+        /// Runs the login screen's worker for a user name and password, as the login button does,
+        /// and returns its result (0 logged in, 1 blocked, 2 wrong password, 3 unknown user).
+        /// </summary>
+        private static object Login(ucLogin login, string userName, string password)
+        {
+            typeof(ucLogin).GetField("userName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(login, userName);
+            DoWorkEventArgs args = new DoWorkEventArgs(password);
+            typeof(ucLogin).GetMethod("loginWorker_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(login, new object[] { login, args });
+            return args.Result;
+        }
+
+        [Fact]
+        public void Admin_LogsInWithThePresetPassword_AndAWrongPasswordIsRefused()
+        {
+            IDO360_DBConfig config = new IDO360_DBConfig();
+            config.systemDBConfig = TestSystemDatabase.Config("NorvaLixLogin");
+
+            TestSystemDatabase.KeepingConfigFile(() =>
+            {
+                ConfigWrapper.WriteFileConfig(config, ConfigWrapper.currentConfigName);
+                TestSystemDatabase.Create(config.systemDBConfig);
+                using (ucLogin login = new ucLogin())
+                {
+                    Assert.Equal(0, Login(login, "admin", "admin"));
+                    Assert.Equal(2, Login(login, "admin", "Admin"));
+                    Assert.Equal(3, Login(login, "nobody", "admin"));
+                }
+            });
+        }
+    }
+}
