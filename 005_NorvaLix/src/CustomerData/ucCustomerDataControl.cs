@@ -316,7 +316,7 @@ namespace NorvaLix.src.CustomerData
         public void UpdateUserRights()
         {
             ucCustomerData1.UpdateUserRights();
-            btnEdit.Visible = frmMainApp.GetCurrentUser().userRole.editData;
+            pnEdit.Visible = frmMainApp.GetCurrentUser().userRole.editData;
         }
 
         public void UpdateLicense(bool licenced)
@@ -324,11 +324,11 @@ namespace NorvaLix.src.CustomerData
             ucCustomerData1.UpdateLicense(licenced);
             // Printing and encoding need the licence; with a user logged in, the role decides
             // about printing as in the grid's menu.
-            btnPrint.Visible = licenced;
-            btnEncode.Visible = licenced && LicenseWrapper.UniC10EncodingActive();
+            pnPrint.Visible = licenced;
+            pnEncode.Visible = licenced && LicenseWrapper.UniC10EncodingActive();
             if (licenced && frmMainApp.GetCurrentUser() != null)
             {
-                btnPrint.Visible = frmMainApp.GetCurrentUser().userRole.print;
+                pnPrint.Visible = frmMainApp.GetCurrentUser().userRole.print;
             }
         }
 
