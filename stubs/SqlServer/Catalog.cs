@@ -292,6 +292,9 @@ namespace SqlServerStandIn
         private static SqlServerError NoTable(string name) =>
             new SqlServerError(4902, $"Cannot find the object \"{name}\" because it does not exist or you do not have permissions.");
 
+        /// <summary>Counts table changes, so other sessions read their table definitions again.</summary>
+        public static int SchemaVersion;
+
         /// <summary>Runs a DDL statement: the definition and the SQLite table change together, inside a savepoint.</summary>
         public static void ApplyDdl(SqliteConnection conn, DdlCommand ddl)
         {
@@ -300,6 +303,7 @@ namespace SqlServerStandIn
             {
                 ApplyDdlInner(conn, ddl);
                 Exec(conn, "RELEASE tds_ddl");
+                System.Threading.Interlocked.Increment(ref SchemaVersion);
             }
             catch
             {

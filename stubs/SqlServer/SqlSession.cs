@@ -48,6 +48,7 @@ namespace SqlServerStandIn
         private readonly Catalog catalog;
         private SqliteConnection conn;
         private Dictionary<string, TableDef> tables;
+        private int tablesVersion;
         private readonly Dictionary<string, TableDef> tableVars = new Dictionary<string, TableDef>();
         private byte[] transaction = new byte[8];
 
@@ -65,9 +66,19 @@ namespace SqlServerStandIn
 
         public TableDef FindTable(string name)
         {
-            if (tables == null)
+            return Tables().TryGetValue(name, out var t) ? t : null;
+        }
+
+        /// <summary>The table definitions, read again when any session has changed tables since.</summary>
+        private Dictionary<string, TableDef> Tables()
+        {
+            int version = Catalog.SchemaVersion;
+            if (tables == null || tablesVersion != version)
+            {
                 tables = Catalog.LoadTables(conn);
-            return tables.TryGetValue(name, out var t) ? t : null;
+                tablesVersion = version;
+            }
+            return tables;
         }
 
         public TableDef FindTableVar(string name) => tableVars.TryGetValue(name.ToLowerInvariant(), out var t) ? t : null;
@@ -258,7 +269,7 @@ namespace SqlServerStandIn
             foreach (var (view, viewDb) in st.Views)
             {
                 string db = viewDb;
-                var dbTables = tables ?? (tables = Catalog.LoadTables(conn));
+                var dbTables = Tables();
                 if (!string.Equals(db, Database, StringComparison.OrdinalIgnoreCase))
                 {
                     string other = catalog.FindDatabase(db);

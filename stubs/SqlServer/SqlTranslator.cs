@@ -72,6 +72,8 @@ namespace SqlServerStandIn
         };
 
         private static readonly Regex IsoDateTime = new Regex(@"^\d{4}-\d{2}-\d{2}T\d{2}:\d{2}(:\d{2}(\.\d{1,7})?)?$");
+        // SQL Server's other language-neutral form, 'yyyyMMdd HH:mm:ss.fff'.
+        private static readonly string[] UnseparatedDateTime = { "yyyyMMdd HH:mm", "yyyyMMdd HH:mm:ss", "yyyyMMdd HH:mm:ss.fff" };
 
         public static SqlServerError Syntax(string near) => new SqlServerError(102, $"Incorrect syntax near '{near}'.");
 
@@ -294,6 +296,8 @@ namespace SqlServerStandIn
             foreach (var t in toks)
                 if (t.Kind == TokKind.String && IsoDateTime.IsMatch(t.Text))
                     t.Text = DateTime.Parse(t.Text, CultureInfo.InvariantCulture).ToString(Catalog.DateFormat, CultureInfo.InvariantCulture);
+                else if (t.Kind == TokKind.String && DateTime.TryParseExact(t.Text, UnseparatedDateTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d))
+                    t.Text = d.ToString(Catalog.DateFormat, CultureInfo.InvariantCulture);
             if (st.CurCmd == 0xC1)
                 SelectHints(toks, st);
             st.Sql = Render(toks);

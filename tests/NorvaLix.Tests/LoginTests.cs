@@ -14,7 +14,7 @@ namespace NorvaLix.Tests
         /// Runs the login screen's worker for a user name and password, as the login button does,
         /// and returns its result (0 logged in, 1 blocked, 2 wrong password, 3 unknown user).
         /// </summary>
-        private static object Login(ucLogin login, string userName, string password)
+        internal static object Login(ucLogin login, string userName, string password)
         {
             typeof(ucLogin).GetField("userName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(login, userName);
             DoWorkEventArgs args = new DoWorkEventArgs(password);

@@ -1,9 +1,11 @@
 namespace DRAROTIA.Core.Enums
 {
 	/// <summary>
-	/// System fields. Enum.GetValues lists every member as a system field; its column name is
-	/// ToString() without a leading "sys_", and its caption is the localeComponent member of the same
-	/// name. Each member has a value of its own, so ToString() gives back exactly that name.
+	/// System fields. The sys_ members are the system fields of a record: GetSystemFields and
+	/// InitCustomerDataObject list only them, AddSystemType gives each its column in CUSTOMER_DATA
+	/// (a RequiredCustomerFields name), and its caption is the localeComponent member of the same
+	/// name. The other members are names that single files test for and that no listed field carries.
+	/// Each member has a value of its own, so ToString() gives back exactly that name.
 	/// </summary>
 	public enum ESystemField
 	{

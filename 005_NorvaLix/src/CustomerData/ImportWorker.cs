@@ -103,7 +103,7 @@ namespace NorvaLix.src.CustomerData
         private bool ImageExists(ImportData elem, string imageFile)
         {
             bool result = true;
-            if ((elem.systemValue != null && elem.systemValue.systemField == ESystemField.PicturePath) ||
+            if ((elem.systemValue != null && elem.systemValue.systemField == ESystemField.sys_pictureData) ||
                 (elem.customerValue != null && elem.customerValue.type == DB_DataType.DT_IMAGE))
             {
                 if (!string.IsNullOrEmpty(imageFile))
@@ -309,7 +309,7 @@ namespace NorvaLix.src.CustomerData
                     {
                         if (!elem.skip)
                         {
-                            if ((elem.systemValue != null && elem.systemValue.systemField == ESystemField.PicturePath) ||
+                            if ((elem.systemValue != null && elem.systemValue.systemField == ESystemField.sys_pictureData) ||
                                 (elem.customerValue != null && elem.customerValue.type == DB_DataType.DT_IMAGE))
                             {
                                 //convert image filepath to base64 string
@@ -445,10 +445,10 @@ namespace NorvaLix.src.CustomerData
                             {
                                 switch (elem.systemValue.systemField)
                                 {
-                                    case ESystemField.PicturePath:
+                                    case ESystemField.sys_pictureData:
                                         DatabaseWrapper.SetPicture(elem.value, ref newData);
                                         break;
-                                    case ESystemField.Cardnumber:
+                                    case ESystemField.sys_cardId:
                                         if (!string.IsNullOrEmpty(elem.value))
                                         {
                                             try
@@ -464,13 +464,13 @@ namespace NorvaLix.src.CustomerData
                                             }
                                         }
                                         break;
-                                    case ESystemField.Mail:
+                                    case ESystemField.sys_mail:
                                         if (!string.IsNullOrEmpty(elem.value))
                                         {
                                             DatabaseWrapper.SetMail(elem.value, ref newData);
                                         }
                                         break;
-                                    case ESystemField.Cardtype:
+                                    case ESystemField.sys_cardTypeId:
                                         if (!string.IsNullOrEmpty(elem.value))
                                         {
                                             try
@@ -492,19 +492,19 @@ namespace NorvaLix.src.CustomerData
                                             }
                                         }
                                         break;
-                                    case ESystemField.Uid1:
+                                    case ESystemField.sys_UID1:
                                         if (!string.IsNullOrEmpty(elem.value))
                                         {
                                             DatabaseWrapper.SetUID1(elem.value, ref newData);
                                         }
                                         break;
-                                    case ESystemField.Uid2:
+                                    case ESystemField.sys_UID2:
                                         if (!string.IsNullOrEmpty(elem.value))
                                         {
                                             DatabaseWrapper.SetUID2(elem.value, ref newData);
                                         }
                                         break;
-                                    case ESystemField.PrintCounter:
+                                    case ESystemField.sys_printCount:
                                         if (!string.IsNullOrEmpty(elem.value))
                                         {
                                             int printCount = 0;
@@ -520,7 +520,7 @@ namespace NorvaLix.src.CustomerData
                                             DatabaseWrapper.SetPrintCounter(ref newData, printCount);
                                         }
                                         break;
-                                    case ESystemField.Printed:
+                                    case ESystemField.sys_printDateTime:
                                         if (!string.IsNullOrEmpty(elem.value))
                                         {
                                             string tempPrinted = elem.value;
@@ -552,7 +552,7 @@ namespace NorvaLix.src.CustomerData
                         // system field or through the customer column the picture maps to.
                         foreach (SystemDBData picCheckColumn in newData.systemDataList)
                         {
-                            if (picCheckColumn.column.systemField == ESystemField.PicturePath)
+                            if (picCheckColumn.column.systemField == ESystemField.sys_pictureData)
                             {
                                 if (picCheckColumn.value != null)
                                 {
@@ -690,7 +690,7 @@ namespace NorvaLix.src.CustomerData
                             BigInteger cardIdFile = 0;
                             foreach (SystemDBData elem in newData.systemDataList)
                             {
-                                if (elem.column.systemField == ESystemField.Cardnumber)
+                                if (elem.column.systemField == ESystemField.sys_cardId)
                                 {
                                     if (elem.value != null)
                                     {
@@ -709,7 +709,7 @@ namespace NorvaLix.src.CustomerData
                              
                                 foreach (SystemDBData elem in mergeData.systemDataList)
                                 {
-                                    if (elem.column.systemField == ESystemField.Cardnumber)
+                                    if (elem.column.systemField == ESystemField.sys_cardId)
                                     {
                                         if (elem.value != null)
                                         {
@@ -728,19 +728,19 @@ namespace NorvaLix.src.CustomerData
                                 {
                                     // Audit and hidden fields are never taken from the file on
                                     // update. SetUpdated below adds the update stamp again.
-                                    case ESystemField.Created:
-                                    case ESystemField.CreatedUser:
-                                    case ESystemField.Updated:
-                                    case ESystemField.UpdatedUser:
+                                    case ESystemField.sys_createDate:
+                                    case ESystemField.sys_createUserId:
+                                    case ESystemField.sys_updateDate:
+                                    case ESystemField.sys_updateUserId:
                                     case ESystemField.Hidden:
                                         newData.systemDataList.RemoveAt(x);
                                         break;
-                                    case ESystemField.PicturePath:
-                                    case ESystemField.Uid1:
-                                    case ESystemField.Uid2:
-                                    case ESystemField.Printed:
-                                    case ESystemField.Mail:
-                                    case ESystemField.PrintCounter:
+                                    case ESystemField.sys_pictureData:
+                                    case ESystemField.sys_UID1:
+                                    case ESystemField.sys_UID2:
+                                    case ESystemField.sys_printDateTime:
+                                    case ESystemField.sys_mail:
+                                    case ESystemField.sys_printCount:
                                         // Fields without a display value are removed so the update
                                         // keeps the stored values.
                                         if (string.IsNullOrEmpty(newData.systemDataList[x].displayValue))
@@ -894,7 +894,7 @@ namespace NorvaLix.src.CustomerData
                         bool foundCardId = true;
                         foreach (SystemDBData elem in newData.systemDataList)
                         {
-                            if (elem.column.systemField == ESystemField.Cardnumber)
+                            if (elem.column.systemField == ESystemField.sys_cardId)
                             {
                                 // A card number of 0 counts as no number. A non-numeric value
                                 // throws here, and the row is reported through the outer catch.
@@ -997,7 +997,7 @@ namespace NorvaLix.src.CustomerData
 
                             if (hasAutoNum)
                             {
-                                if (!string.IsNullOrEmpty(DatabaseWrapper.GetMappingColumnName(newData, ESystemField.Cardnumber)))
+                                if (!string.IsNullOrEmpty(DatabaseWrapper.GetMappingColumnName(newData, ESystemField.sys_cardId)))
                                 {
                                     DatabaseWrapper.MapCustomerToSystemAtUpdate(ref newData);
                                     wrapperCust.UpdateCustomerEntry(newData);

@@ -603,7 +603,7 @@ namespace NorvaLix.src.CustomerData
             Padding itemMargin = new Padding(8, 0, 0, 0);
             switch (filterElement.customerColumn.name)
             {
-                case "userId":
+                case "USER_ID":
                     {
                         foreach (IDO360_User user in dbWrapper.GetUsers())
                         {
@@ -627,7 +627,7 @@ namespace NorvaLix.src.CustomerData
                     }
                     break;
 
-                case "userAction":
+                case "ACTION_ID":
                     {
                         foreach (KeyValuePair<int, string> item in dbWrapper.GetUserActions())
                         {
@@ -652,7 +652,7 @@ namespace NorvaLix.src.CustomerData
                     }
                     break;
 
-                case "protocolDate":
+                case "ACTION_TIME":
                     {
                         //abolut
                         CheckBox cbSpec = new CheckBox();
@@ -749,7 +749,7 @@ namespace NorvaLix.src.CustomerData
                     }
                     break;
 
-                case "cardtypeId":
+                case "CARDTYPE_ID":
                     {
                         foreach (IDO360_CardType cardtype in dbWrapper.GetLayouts(true, false, false))
                         {

@@ -1733,80 +1733,80 @@ namespace NorvaLix.src.Database
                 {
                     switch(item.column.systemField)
                     {
-                        case ESystemField.card_id:
+                        case ESystemField.sys_cardId:
                             {
                                 query += (item.value == null) ? "NULL," : item.value + ",";
                                 break;
                             }
-                        case ESystemField.active:
+                        case ESystemField.sys_printCount:
                             {
                                 query += (item.value == null) ? "NULL," : item.value + ",";
                                 break;
                             }
-                        case ESystemField.cardType:
+                        case ESystemField.sys_cardTypeId:
                             {
                                 query += (entry.cardtype == 0) ? "NULL," : entry.cardtype + ",";
                                 break;
                             }
-                        case ESystemField.cardDesign:
+                        case ESystemField.sys_pictureData:
                             {
                                 query += (item.value == null) ? "NULL," : "@" + item.column.systemField.ToString() + ",";
                                 break;
                             }
-                        case ESystemField.proof_counter:
+                        case ESystemField.sys_signature:
                             {
                                 query += (item.value == null) ? "NULL," : "@" + item.column.systemField.ToString() + ",";
                                 break;
                             }
-                        case ESystemField.entry_user:
-                        case ESystemField.id:
+                        case ESystemField.sys_createUserId:
+                        case ESystemField.sys_encodingUserId:
                             {
                                 query += (item.value == null) ? "NULL," : item.value + ",";
                                 break;
                             }
-                        case ESystemField.last_print:
-                        case ESystemField.is_expired:
-                        case ESystemField.print_permission:
+                        case ESystemField.sys_createDate:
+                        case ESystemField.sys_expiryDate:
+                        case ESystemField.sys_encodingDateTime:
                             {
                                 query += (item.value == null) ? "NULL," : "@" + item.column.systemField.ToString() + ",";
                                 break;
                             }
-                        case ESystemField.last_edit:
+                        case ESystemField.sys_UID1:
                             {
                                 query += (item.value == null) ? "NULL," : "'" + EscStr(item.value.ToString()) + "',";
                                 break;
                             }
-                        case ESystemField.entry_date:
+                        case ESystemField.sys_UID2:
                             {
                                 query += (item.value == null) ? "NULL," : "'" + EscStr(item.value.ToString()) + "',";
                                 break;
                             }
-                        case ESystemField.print_job:
+                        case ESystemField.sys_printUserId:
                             {
                                 query += (item.value == null) ? "NULL," : item.value + ",";
                                 break;
                             }
-                        case ESystemField.ask_reprint:
+                        case ESystemField.sys_printDateTime:
                             {
                                 query += (item.value == null) ? "NULL," : "@" + item.column.systemField.ToString() + ",";
                                 break;
                             }
-                        case ESystemField.lock_editing:
+                        case ESystemField.sys_mail:
                             {
                                 query += (item.value == null) ? "NULL," : "'" + EscStr(item.value.ToString()) + "',";
                                 break;
                             }
-                        case ESystemField.delete_lock_date:
+                        case ESystemField.sys_photoTakenDateTime:
                             {
                                 query += (item.value == null) ? "NULL," : "@" + item.column.systemField.ToString() + ",";
                                 break;
                             }
-                        case ESystemField.proof_last_edit:
+                        case ESystemField.sys_updateDate:
                             {
                                 query += "NULL,";
                                 break;
                             }
-                        case ESystemField.edit_user:
+                        case ESystemField.sys_updateUserId:
                             {
                                 query += "NULL,";
                                 break;
@@ -1828,94 +1828,94 @@ namespace NorvaLix.src.Database
                 {
                     switch(item.column.systemField)
                     {
-                        case ESystemField.card_id:
+                        case ESystemField.sys_cardId:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : item.value + ",";
                                 break;
                             }
-                        case ESystemField.active:
+                        case ESystemField.sys_printCount:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : item.value + ",";
                                 break;
                             }
-                        case ESystemField.cardType:
+                        case ESystemField.sys_cardTypeId:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (entry.cardtype == 0) ? "NULL," : entry.cardtype + ",";
                                 break;
                             }
-                        case ESystemField.cardDesign:
+                        case ESystemField.sys_pictureData:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : "@" + item.column.systemField.ToString() + ",";
                                 break;
                             }
-                        case ESystemField.proof_counter:
+                        case ESystemField.sys_signature:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : "@" + item.column.systemField.ToString() + ",";
                                 break;
                             }
-                        case ESystemField.entry_user:
-                        case ESystemField.id:
+                        case ESystemField.sys_createUserId:
+                        case ESystemField.sys_encodingUserId:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : item.value + ",";
                                 break;
                             }
-                        case ESystemField.last_print:
-                        case ESystemField.is_expired:
-                        case ESystemField.print_permission:
+                        case ESystemField.sys_createDate:
+                        case ESystemField.sys_expiryDate:
+                        case ESystemField.sys_encodingDateTime:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : "@" + item.column.systemField.ToString() + ",";
                                 break;
                             }
-                        case ESystemField.last_edit:
+                        case ESystemField.sys_UID1:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : "'" + EscStr(item.value.ToString()) + "',";
                                 break;
                             }
-                        case ESystemField.entry_date:
+                        case ESystemField.sys_UID2:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : "'" + EscStr(item.value.ToString()) + "',";
                                 break;
                             }
-                        case ESystemField.print_job:
+                        case ESystemField.sys_printUserId:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : item.value + ",";
                                 break;
                             }
-                        case ESystemField.ask_reprint:
+                        case ESystemField.sys_printDateTime:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : "@" + item.column.systemField.ToString() + ",";
                                 break;
                             }
-                        case ESystemField.lock_editing:
+                        case ESystemField.sys_mail:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : "'" + EscStr(item.value.ToString()) + "',";
                                 break;
                             }
-                        case ESystemField.delete_lock_date:
+                        case ESystemField.sys_photoTakenDateTime:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : "@" + item.column.systemField.ToString() + ",";
                                 break;
                             }
-                        case ESystemField.proof_last_edit:
+                        case ESystemField.sys_updateDate:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : "@" + item.column.systemField.ToString() + ",";
                                 break;
                             }
-                        case ESystemField.edit_user:
+                        case ESystemField.sys_updateUserId:
                             {
                                 query = query + item.column.systemFieldName + "=";
                                 query += (item.value == null) ? "NULL," : item.value + ",";
@@ -1939,7 +1939,7 @@ namespace NorvaLix.src.Database
                 {
                     switch(item.column.systemField)
                     {
-                        case ESystemField.cardDesign:
+                        case ESystemField.sys_pictureData:
                             {
                                 if (item.value != null)
                                 {
@@ -1976,7 +1976,7 @@ namespace NorvaLix.src.Database
                                 }
                                 break;
                             }
-                        case ESystemField.proof_counter:
+                        case ESystemField.sys_signature:
                             {
                                 if (item.value != null)
                                 {
@@ -1985,12 +1985,12 @@ namespace NorvaLix.src.Database
                                 }
                                 break;
                             }
-                        case ESystemField.last_print:
-                        case ESystemField.ask_reprint:
-                        case ESystemField.delete_lock_date:
-                        case ESystemField.proof_last_edit:
-                        case ESystemField.is_expired:
-                        case ESystemField.print_permission:
+                        case ESystemField.sys_createDate:
+                        case ESystemField.sys_printDateTime:
+                        case ESystemField.sys_photoTakenDateTime:
+                        case ESystemField.sys_updateDate:
+                        case ESystemField.sys_expiryDate:
+                        case ESystemField.sys_encodingDateTime:
                             {
                                 if (item.value != null)
                                     sqlCommand.Parameters.AddWithValue("@" + item.column.systemField.ToString(), (DateTime)item.value);
@@ -3566,12 +3566,12 @@ namespace NorvaLix.src.Database
                 {
                     switch (fields[i].systemField)
                     {
-                        case ESystemField.card_id:
+                        case ESystemField.sys_cardId:
                             if (elem[i + 1] != null)
                             {
                                 try
                                 {
-                                    elem[i + 1] = (int)elem[i + 1];
+                                    elem[i + 1] = System.Convert.ToInt64(elem[i + 1]);
                                 }
                                 catch (Exception)
                                 {
@@ -3583,7 +3583,7 @@ namespace NorvaLix.src.Database
                                 elem[i + 1] = 0;
                             }
                             break;
-                        case ESystemField.cardType:
+                        case ESystemField.sys_cardTypeId:
                             if (elem[i + 1] != null)
                             {
                                 try
@@ -3597,7 +3597,7 @@ namespace NorvaLix.src.Database
                             }
                             break;
 
-                        case ESystemField.cardDesign:
+                        case ESystemField.sys_pictureData:
                             try
                             {
                                 if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile) // Cardtype-Bild aus Datei laden
@@ -3608,10 +3608,10 @@ namespace NorvaLix.src.Database
                             catch (Exception) { }
                             break;
 
-                        case ESystemField.edit_user:
-                        case ESystemField.id:
-                        case ESystemField.entry_user:
-                        case ESystemField.print_job:
+                        case ESystemField.sys_updateUserId:
+                        case ESystemField.sys_encodingUserId:
+                        case ESystemField.sys_createUserId:
+                        case ESystemField.sys_printUserId:
                             if (elem[i + 1] != null)
                             {
                                 try
@@ -3625,7 +3625,7 @@ namespace NorvaLix.src.Database
                             }
                             break;
 
-                        case ESystemField.proof_counter:
+                        case ESystemField.sys_signature:
                             break;
 
                         default:

@@ -393,11 +393,12 @@ namespace NorvaLix.src.Database
         public List<SystemField> GetSystemFields()
         {
             List<SystemField> list = new List<SystemField>();
-            // Builds one entry per ESystemField member, e.g. sys_cardNo gives the name cardNo.
-            // localeComponent must have a member with exactly the same name, or Enum.Parse throws
-            // and the whole list fails.
+            // Builds one entry per sys_ member of ESystemField (the system fields); AddSystemType
+            // gives each its column in CUSTOMER_DATA, e.g. sys_cardId gives CARD_ID. localeComponent
+            // must have a member with exactly the same name, or Enum.Parse throws and the list fails.
             foreach (ESystemField item in Enum.GetValues(typeof(ESystemField)))
             {
+                if (!item.ToString().StartsWith("sys_")) continue;
                 SystemField systemField = new SystemField();
                 systemField.systemFieldName = item.ToString().Replace("sys_", "");
                 systemField.systemField = item;

@@ -712,6 +712,7 @@ namespace NorvaLix.src.Database
             data.customerTable = conf.customerTable;
             foreach (ESystemField field in Enum.GetValues(typeof(ESystemField)))
             {
+                if (!field.ToString().StartsWith("sys_")) continue;
                 SystemField f = new SystemField();
                 f.systemFieldName = field.ToString().Replace("sys_", "");
                 f.systemField = field;
@@ -742,57 +743,75 @@ namespace NorvaLix.src.Database
             switch (field.systemField)
             {
                 case ESystemField.sys_cardId:
+                    field.systemFieldName = RequiredCustomerFields.CARD_ID.ToString();
                     field.type = DB_DataType.Bigint;
                     break;
                 case ESystemField.sys_cardTypeId:
+                    field.systemFieldName = RequiredCustomerFields.CATEGORY_FIELD.ToString();
                     field.type = DB_DataType.Int;
                     break;
                 case ESystemField.sys_createUserId:
+                    field.systemFieldName = RequiredCustomerFields.CREATED_USER.ToString();
                     field.type = DB_DataType.Int;
                     break;
                 case ESystemField.sys_createDate:
+                    field.systemFieldName = RequiredCustomerFields.CREATED_TIME.ToString();
                     field.type = DB_DataType.Datetime;
                     break;
                 case ESystemField.sys_UID1:
+                    field.systemFieldName = RequiredCustomerFields.IMPORT_LOG.ToString();
                     field.type = DB_DataType.TextField;
                     break;
                 case ESystemField.sys_UID2:
+                    field.systemFieldName = RequiredCustomerFields.PRINTED_USER.ToString();
                     field.type = DB_DataType.TextField;
                     break;
                 case ESystemField.sys_printUserId:
+                    field.systemFieldName = RequiredCustomerFields.SEQ_NUM.ToString();
                     field.type = DB_DataType.Int;
                     break;
                 case ESystemField.sys_printDateTime:
+                    field.systemFieldName = RequiredCustomerFields.PRINTED_TIME.ToString();
                     field.type = DB_DataType.Datetime;
                     break;
                 case ESystemField.sys_mail:
+                    field.systemFieldName = RequiredCustomerFields.EXTRA_FIELD.ToString();
                     field.type = DB_DataType.MediumTextField;
                     break;
                 case ESystemField.sys_pictureData:
+                    field.systemFieldName = RequiredCustomerFields.ADVC_FIELD.ToString();
                     field.type = DB_DataType.LargeTextField;
                     break;
                 case ESystemField.sys_expiryDate:
+                    field.systemFieldName = RequiredCustomerFields.WALLET_FIELD.ToString();
                     field.type = DB_DataType.Datetime;
                     break;
                 case ESystemField.sys_updateDate:
+                    field.systemFieldName = RequiredCustomerFields.CHANGED_TIME.ToString();
                     field.type = DB_DataType.Datetime;
                     break;
                 case ESystemField.sys_photoTakenDateTime:
+                    field.systemFieldName = RequiredCustomerFields.PHOTO_TAKEN.ToString();
                     field.type = DB_DataType.Datetime;
                     break;
                 case ESystemField.sys_updateUserId:
+                    field.systemFieldName = RequiredCustomerFields.CHANGED_USER.ToString();
                     field.type = DB_DataType.Int;
                     break;
                 case ESystemField.sys_signature:
+                    field.systemFieldName = RequiredCustomerFields.SIGNATURE_FIELD.ToString();
                     field.type = DB_DataType.LargeTextField;
                     break;
                 case ESystemField.sys_printCount:
+                    field.systemFieldName = RequiredCustomerFields.PRINT_CTR.ToString();
                     field.type = DB_DataType.Int;
                     break;
                 case ESystemField.sys_encodingDateTime:
+                    field.systemFieldName = RequiredCustomerFields.RFID_ENC_DATE.ToString();
                     field.type = DB_DataType.Datetime;
                     break;
                 case ESystemField.sys_encodingUserId:
+                    field.systemFieldName = RequiredCustomerFields.RFID_ENC_USER.ToString();
                     field.type = DB_DataType.Int;
                     break;
             }

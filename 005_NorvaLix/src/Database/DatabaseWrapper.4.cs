@@ -140,17 +140,17 @@ namespace NorvaLix.src.Database
                 {
                     switch (systemData.column.systemField)
                     {
-                        case ESystemField.RELATION:
+                        case ESystemField.sys_cardId:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.RELATION__INDEX:
+                        case ESystemField.sys_printCount:
 
                             systemData.displayValue = systemData.value == null ? "0" : systemData.value.ToString();
                             break;
                         // A null or 0 card type means the entry has none. If a card type id has no
                         // single matching name row, the id is also reset to 0, so
                         // customerData.cardtype is only nonzero when a display name was found.
-                        case ESystemField.CARDTYPE:
+                        case ESystemField.sys_cardTypeId:
 
                             // The (int) cast unboxes the value, so the column has to come back as
                             // a boxed Int32. A value boxed as another numeric type throws an
@@ -178,7 +178,7 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.PHOTO:
+                        case ESystemField.sys_pictureData:
 
                             if (systemData.value != null)
                             {
@@ -219,7 +219,7 @@ namespace NorvaLix.src.Database
                                 systemData.displayValue = "";
                             }
                             break;
-                        case ESystemField.SIGNATURE:
+                        case ESystemField.sys_signature:
 
                             if (systemData.value != null)
                             {
@@ -253,10 +253,10 @@ namespace NorvaLix.src.Database
                                 systemData.displayValue = "";
                             }
                             break;
-                        // PRINTJOB, PRINTSERVER, PRINTER_NAME and ISSUINGCONTROLLER all resolve
-                        // their id against the print server table. 0 or null gives empty text, and
+                        // The created, printed, updated and encoded by user ids all resolve
+                        // their id against the user table. 0 or null gives empty text, and
                         // so does an id with no single match.
-                        case ESystemField.PRINTJOB:
+                        case ESystemField.sys_createUserId:
                             //check if value == null 
                             if (systemData.value == null || (int)systemData.value == 0)
                             {
@@ -264,7 +264,7 @@ namespace NorvaLix.src.Database
                             }
                             else
                             {
-                                string statement_printjob = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.PRINTSERVER__NAME, dBConfiguration.schema, DB_Tables.PRINTSERVER, DB_ColumnNames.PRINTSERVER__INDEX, (int)systemData.value);
+                                string statement_printjob = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.USERNAME, dBConfiguration.schema, DB_Tables.SYSTEM_USER, DB_ColumnNames.USER_ID, (int)systemData.value);
                                 List<object> printserverName = database.SingleSelect(statement_printjob);
                                 if (printserverName.Count == 1 && printserverName[0] != null)
                                 {
@@ -276,16 +276,16 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.LOCATION:
+                        case ESystemField.sys_createDate:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.CARDPRODUCTIONSTATE:
+                        case ESystemField.sys_UID1:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.LASTMODIFIED:
+                        case ESystemField.sys_UID2:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.PRINTSERVER:
+                        case ESystemField.sys_printUserId:
                             //check if value == null
                             if (systemData.value == null || (int)systemData.value == 0)
                             {
@@ -293,7 +293,7 @@ namespace NorvaLix.src.Database
                             }
                             else
                             {
-                                string statement_printserver = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.PRINTSERVER__NAME, dBConfiguration.schema, DB_Tables.PRINTSERVER, DB_ColumnNames.PRINTSERVER__INDEX, (int)systemData.value);
+                                string statement_printserver = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.USERNAME, dBConfiguration.schema, DB_Tables.SYSTEM_USER, DB_ColumnNames.USER_ID, (int)systemData.value);
                                 List<object> printserverName = database.SingleSelect(statement_printserver);
                                 if (printserverName.Count == 1 && printserverName[0] != null)
                                 {
@@ -305,20 +305,20 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.CARDPOSITION:
+                        case ESystemField.sys_printDateTime:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.PRINTER:
+                        case ESystemField.sys_mail:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.PRINTER_NAME:
+                        case ESystemField.sys_updateUserId:
                             if (systemData.value == null || (int)systemData.value == 0)
                             {
                                 systemData.displayValue = "";
                             }
                             else
                             {
-                                string statement_printer = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.PRINTSERVER__NAME, dBConfiguration.schema, DB_Tables.PRINTSERVER, DB_ColumnNames.PRINTSERVER__INDEX, (int)systemData.value);
+                                string statement_printer = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.USERNAME, dBConfiguration.schema, DB_Tables.SYSTEM_USER, DB_ColumnNames.USER_ID, (int)systemData.value);
                                 List<object> printserverName = database.SingleSelect(statement_printer);
                                 if (printserverName.Count == 1 && printserverName[0] != null)
                                 {
@@ -330,20 +330,20 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.ISSUINGOFFICE:
+                        case ESystemField.sys_updateDate:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.ISSUINGOFFICENAME:
+                        case ESystemField.sys_expiryDate:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.ISSUINGCONTROLLER:
+                        case ESystemField.sys_encodingUserId:
                             if (systemData.value == null || (int)systemData.value == 0)
                             {
                                 systemData.displayValue = "";
                             }
                             else
                             {
-                                string statement_controller = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.PRINTSERVER__NAME, dBConfiguration.schema, DB_Tables.PRINTSERVER, DB_ColumnNames.PRINTSERVER__INDEX, (int)systemData.value);
+                                string statement_controller = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.USERNAME, dBConfiguration.schema, DB_Tables.SYSTEM_USER, DB_ColumnNames.USER_ID, (int)systemData.value);
                                 List<object> printserverName = database.SingleSelect(statement_controller);
                                 if (printserverName.Count == 1 && printserverName[0] != null)
                                 {
@@ -355,10 +355,10 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.REASON:
+                        case ESystemField.sys_encodingDateTime:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.VALIDITY:
+                        case ESystemField.sys_photoTakenDateTime:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
 
@@ -390,7 +390,7 @@ namespace NorvaLix.src.Database
             
         }
         /// <summary>
-        /// Same as the overload without loadImage, except that with loadImage false the PHOTO
+        /// Same as the overload without loadImage, except that with loadImage false the picture
         /// column is left out of the SELECT and the file picture is not loaded.
         /// </summary>
         public void GetSystemEntryData(ref CCustomerData customerData, bool loadImage)
@@ -399,8 +399,8 @@ namespace NorvaLix.src.Database
 
             foreach (var systemData in customerData.systemDataList)
             {
-                // Here only PHOTO is dropped. SIGNATURE is always selected.
-                if (loadImage || systemData.column.systemField != ESystemField.PHOTO)
+                // Here only the picture is dropped. The signature is always selected.
+                if (loadImage || systemData.column.systemField != ESystemField.sys_pictureData)
                 {
                     statement = statement + systemData.column.systemFieldName + ",";
                 }
@@ -430,7 +430,7 @@ namespace NorvaLix.src.Database
                     // This reads systemDataList[i], not systemDataList[offset]. Once a photo has
                     // been skipped, i and offset differ, so the field checked here is not the one
                     // about to be filled.
-                    if (!loadImage && customerData.systemDataList[i].column.systemField == ESystemField.PHOTO) //Biom Foto nicht laden
+                    if (!loadImage && customerData.systemDataList[i].column.systemField == ESystemField.sys_pictureData) //Biom Foto nicht laden
                     {
                         // Steps over the photo entry so that it keeps its previous value. The
                         // result value at i is then written to the entry after it.
@@ -449,14 +449,14 @@ namespace NorvaLix.src.Database
                 {
                     switch (systemData.column.systemField)
                     {
-                        case ESystemField.RELATION:
+                        case ESystemField.sys_cardId:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.RELATION__INDEX:
+                        case ESystemField.sys_printCount:
 
                             systemData.displayValue = systemData.value == null ? "0" : systemData.value.ToString();
                             break;
-                        case ESystemField.CARDTYPE:
+                        case ESystemField.sys_cardTypeId:
 
                             if (systemData.value == null || (int)systemData.value == 0)
                             {
@@ -479,7 +479,7 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.PHOTO:
+                        case ESystemField.sys_pictureData:
 
                             if (systemData.value != null)
                             {
@@ -513,7 +513,7 @@ namespace NorvaLix.src.Database
                                 systemData.displayValue = "";
                             }
                             break;
-                        case ESystemField.SIGNATURE:
+                        case ESystemField.sys_signature:
 
                             if (systemData.value != null)
                             {
@@ -547,7 +547,7 @@ namespace NorvaLix.src.Database
                                 systemData.displayValue = "";
                             }
                             break;
-                        case ESystemField.PRINTJOB:
+                        case ESystemField.sys_createUserId:
                             //check if value == null 
                             if (systemData.value == null || (int)systemData.value == 0)
                             {
@@ -555,7 +555,7 @@ namespace NorvaLix.src.Database
                             }
                             else
                             {
-                                string statement_printjob = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.PRINTSERVER__NAME, dBConfiguration.schema, DB_Tables.PRINTSERVER, DB_ColumnNames.PRINTSERVER__INDEX, (int)systemData.value);
+                                string statement_printjob = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.USERNAME, dBConfiguration.schema, DB_Tables.SYSTEM_USER, DB_ColumnNames.USER_ID, (int)systemData.value);
                                 List<object> printserverName = database.SingleSelect(statement_printjob);
                                 if (printserverName.Count == 1 && printserverName[0] != null)
                                 {
@@ -567,16 +567,16 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.LOCATION:
+                        case ESystemField.sys_createDate:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.CARDPRODUCTIONSTATE:
+                        case ESystemField.sys_UID1:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.LASTMODIFIED:
+                        case ESystemField.sys_UID2:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.PRINTSERVER:
+                        case ESystemField.sys_printUserId:
                             //check if value == null
                             if (systemData.value == null || (int)systemData.value == 0)
                             {
@@ -584,7 +584,7 @@ namespace NorvaLix.src.Database
                             }
                             else
                             {
-                                string statement_printserver = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.PRINTSERVER__NAME, dBConfiguration.schema, DB_Tables.PRINTSERVER, DB_ColumnNames.PRINTSERVER__INDEX, (int)systemData.value);
+                                string statement_printserver = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.USERNAME, dBConfiguration.schema, DB_Tables.SYSTEM_USER, DB_ColumnNames.USER_ID, (int)systemData.value);
                                 List<object> printserverName = database.SingleSelect(statement_printserver);
                                 if (printserverName.Count == 1 && printserverName[0] != null)
                                 {
@@ -596,20 +596,20 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.CARDPOSITION:
+                        case ESystemField.sys_printDateTime:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.PRINTER:
+                        case ESystemField.sys_mail:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.PRINTER_NAME:
+                        case ESystemField.sys_updateUserId:
                             if (systemData.value == null || (int)systemData.value == 0)
                             {
                                 systemData.displayValue = "";
                             }
                             else
                             {
-                                string statement_printer = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.PRINTSERVER__NAME, dBConfiguration.schema, DB_Tables.PRINTSERVER, DB_ColumnNames.PRINTSERVER__INDEX, (int)systemData.value);
+                                string statement_printer = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.USERNAME, dBConfiguration.schema, DB_Tables.SYSTEM_USER, DB_ColumnNames.USER_ID, (int)systemData.value);
                                 List<object> printserverName = database.SingleSelect(statement_printer);
                                 if (printserverName.Count == 1 && printserverName[0] != null)
                                 {
@@ -621,20 +621,20 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.ISSUINGOFFICE:
+                        case ESystemField.sys_updateDate:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.ISSUINGOFFICENAME:
+                        case ESystemField.sys_expiryDate:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.ISSUINGCONTROLLER:
+                        case ESystemField.sys_encodingUserId:
                             if (systemData.value == null || (int)systemData.value == 0)
                             {
                                 systemData.displayValue = "";
                             }
                             else
                             {
-                                string statement_controller = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.PRINTSERVER__NAME, dBConfiguration.schema, DB_Tables.PRINTSERVER, DB_ColumnNames.PRINTSERVER__INDEX, (int)systemData.value);
+                                string statement_controller = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};", DB_ColumnNames.USERNAME, dBConfiguration.schema, DB_Tables.SYSTEM_USER, DB_ColumnNames.USER_ID, (int)systemData.value);
                                 List<object> printserverName = database.SingleSelect(statement_controller);
                                 if (printserverName.Count == 1 && printserverName[0] != null)
                                 {
@@ -646,10 +646,10 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.REASON:
+                        case ESystemField.sys_encodingDateTime:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
-                        case ESystemField.VALIDITY:
+                        case ESystemField.sys_photoTakenDateTime:
                             systemData.displayValue = systemData.value == null ? "" : systemData.value.ToString();
                             break;
 
@@ -858,7 +858,7 @@ namespace NorvaLix.src.Database
                 // A system card type column linked to a customer column counts as a card type
                 // filter only when the linked customer filter is of type OTHER.
                 // isCustomerTableFilter is then set.
-                if (field.systemColumn != null && field.systemColumn.systemField == ESystemField.CARDTYPE)
+                if (field.systemColumn != null && field.systemColumn.systemField == ESystemField.sys_cardTypeId)
                 {
                     if (field.linkedToCustomer && field.customerColumnLink != null && !field.customerColumnLink.Equals(""))
                     {

@@ -38,10 +38,10 @@ namespace NorvaLix.src.Database
                     {
                         switch (systemField.systemField)
                         {
-                        case ESystemField.CARDID:
-                        case ESystemField.CARDHOLDERNAME:
-                        case ESystemField.CARDHOLDERSURNAME:
-                        case ESystemField.CARDHOLDERID:
+                        case ESystemField.sys_cardId:
+                        case ESystemField.sys_mail:
+                        case ESystemField.sys_UID1:
+                        case ESystemField.sys_UID2:
                             text = text + string.Format("[{0}].[{1}] LIKE '%{2}%' OR ", DB_Tables.CUSTOMER_DATA, systemField.systemFieldName, EscStr(searchData.searchTerm));
                             break;
                         }

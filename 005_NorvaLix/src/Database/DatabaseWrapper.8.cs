@@ -214,7 +214,7 @@ namespace NorvaLix.src.Database
                 foreach (SystemDBData sdbd in customerData.systemDataList)
                 {
                     string value = "";
-                    if (sdbd.column.systemField == ESystemField.PHOTO_IMAGE || sdbd.column.systemField == ESystemField.SIGNATURE)
+                    if (sdbd.column.systemField == ESystemField.sys_pictureData || sdbd.column.systemField == ESystemField.sys_signature)
                     {
                         if (sdbd.value != null)
                             value = "[BLOB]";

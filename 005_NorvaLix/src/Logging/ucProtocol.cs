@@ -255,7 +255,7 @@ namespace NorvaLix.src.Logging
                     && !column.name.Equals(Col_Protocol.ACTION_TIME.ToString())
                     )
                 {
-                    if (!column.name.Equals(Col_ProtocolCardtype.CARDTYPE.ToString()))
+                    if (!column.name.Equals(Col_ProtocolCardtype.CARDTYPE_ID.ToString()))
                     {
                         continue;
                     }
@@ -683,7 +683,7 @@ namespace NorvaLix.src.Logging
                             break;
                     }
                 }
-                else if (elm.customerColumn.name.Equals(Col_ProtocolCardtype.CARDTYPE.ToString()))
+                else if (elm.customerColumn.name.Equals(Col_ProtocolCardtype.CARDTYPE_ID.ToString()))
                 {
                     text = systemDB.GetCardtypeName(elm.protocolValue);
                 }

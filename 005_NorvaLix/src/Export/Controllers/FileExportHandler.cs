@@ -121,8 +121,8 @@ namespace NorvaLix.src.Export.Controllers
                             else
                             {
                                 //picture and barcode are stored as byte[] and will cause an unreadable string if not careful
-                                if (c.systemField == DRAROTIA.Core.Enums.ESystemField.PICTURE ||
-                                    c.systemField == DRAROTIA.Core.Enums.ESystemField.BARCODE)
+                                if (c.systemField == DRAROTIA.Core.Enums.ESystemField.sys_pictureData ||
+                                    c.systemField == DRAROTIA.Core.Enums.ESystemField.sys_signature)
                                 {
                                     dataString += "BLOB" + sep;
                                     break;
@@ -160,7 +160,7 @@ namespace NorvaLix.src.Export.Controllers
                         // the image export for this record.
                         SystemDBData picture = customerRecord.
                                                systemDataList.
-                                               Where(x => x.column.systemField == DRAROTIA.Core.Enums.ESystemField.PICTURE).
+                                               Where(x => x.column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_pictureData).
                                                ToList().
                                                First();
                         if(picture.value != null)

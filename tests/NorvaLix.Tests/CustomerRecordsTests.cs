@@ -1,0 +1,240 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using DRAROTIA.Core.Enums;
+using DRAROTIA.Core.Models;
+using NorvaLix;
+using NorvaLix.src.Configuration;
+using NorvaLix.src.Database;
+using NorvaLix.src.DataStructures;
+using NorvaLix.src.ImgProc;
+using Xunit;
+
+namespace NorvaLix.Tests
+{
+    /// <summary>
+    /// A system database with a customer table in the same database, set up the way the database
+    /// settings do on a first start: the table with its key (MSSQLConnection "new table"), two
+    /// text columns (field management), the table's mapping row (MSSQLSystemConnection) read back
+    /// as at login, and one card type of the administrator's group.
+    /// </summary>
+    public class CustomerTableFixture
+    {
+        public readonly DBConfiguration config = TestSystemDatabase.Config("NorvaLixRecords");
+        public readonly string table = "Kunden";
+        public readonly SystemConfiguration sysConfig;
+        public readonly IDO360_CardType card = new IDO360_CardType { name = "Mitarbeiter" };
+
+        public CustomerTableFixture()
+        {
+            // The program's configuration names the same database for customers and system data.
+            IDO360_DBConfig programConfig = new IDO360_DBConfig();
+            programConfig.systemDBConfig = config;
+            programConfig.customerDBConfig = config;
+            programConfig.customerTable = table;
+            TestSystemDatabase.KeepingConfigFile(() =>
+            {
+                ConfigWrapper.WriteFileConfig(programConfig, ConfigWrapper.currentConfigName);
+                TestSystemDatabase.Create(config);
+            });
+
+            DatabaseWrapper db = new DatabaseWrapper(config);
+            sysConfig = db.GetSystemConfiguration();
+            sysConfig.customerTable = table;
+            sysConfig.customerPrimaryKey = "ID";
+            sysConfig.extraTableConfig.schemaName = "dbo";
+            frmMainApp.SetSysConfig(sysConfig);
+            frmMainApp.currentUser = db.GetUser("admin");
+
+            db.CreateNewTable(table, "ID", "dbo.");
+            db.CreateNewColumn("Name", "NVARCHAR(250)", table);
+            db.CreateNewColumn("Vorname", "NVARCHAR(250)", table);
+            db.SaveCustomerMappingValues(sysConfig);
+            // As at login: the table's mapping id becomes the active table.
+            SystemConfiguration loggedIn = sysConfig;
+            db.GetMappingForSysCon(table, ref loggedIn);
+
+            IDO360_CardType newCard = card;
+            db.CreateNewCardType(ref newCard);
+        }
+
+        /// <summary>
+        /// Puts the program's shared state back to this database: other tests of the collection
+        /// change it.
+        /// </summary>
+        public DatabaseWrapper Use()
+        {
+            frmMainApp.SetSysConfig(sysConfig);
+            DatabaseWrapper db = new DatabaseWrapper(config);
+            frmMainApp.currentUser = db.GetUser("admin");
+            return db;
+        }
+    }
+
+    [Collection("System database")]
+    public class CustomerRecordsTests : IClassFixture<CustomerTableFixture>
+    {
+        private readonly CustomerTableFixture fixture;
+        private readonly DatabaseWrapper db;
+
+        public CustomerRecordsTests(CustomerTableFixture fixture)
+        {
+            this.fixture = fixture;
+            db = fixture.Use();
+        }
+
+        /// <summary>
+        /// Saves a new record as the editor's save button does in create mode and returns its key.
+        /// </summary>
+        private string Save(string name, string mail, long cardId, int cardtype, string cardtypeName, string picture = "")
+        {
+            SystemConfiguration sysConfig = frmMainApp.GetSysConfig();
+            CCustomerData cData = db.InitCustomerDataObject(sysConfig);
+            DatabaseWrapper.MatchSystemColumnConfigs(db.GetColumnConfigurations(), ref cData.systemDataList);
+            foreach (CustomerField column in db.GetCustomerColumns(sysConfig.customerTable, false, ""))
+            {
+                cData.customerDataList.Add(new CustomerDBData { column = column, value = column.name == "Name" ? name : column.name == "Vorname" ? "Erika" : null });
+            }
+            DatabaseWrapper.SetMail(mail, ref cData);
+            DatabaseWrapper.SetCardId(cardId, ref cData);
+            DatabaseWrapper.SetCreated(frmMainApp.GetCurrentUser(), DateTime.Now, ref cData);
+            DatabaseWrapper.SetPicture(picture, ref cData);
+            DatabaseWrapper.SetSignature("", ref cData);
+            DatabaseWrapper.SetCardtype(cardtype, ref cData, cardtypeName);
+            DatabaseWrapper.MapCustomerToSystemAtUpdate(ref cData);
+
+            db.CreateNewCustomerEntry(ref cData);
+            Assert.False(string.IsNullOrEmpty(cData.primaryKeyValue));
+            db.InsertCustomerSystemData(cData, true, false, false);
+            return cData.primaryKeyValue;
+        }
+
+        /// <summary>
+        /// The ids the record list shows, found as the list's loader finds them.
+        /// </summary>
+        private List<string> ListIds(DbSearchRequest search, List<DbFilterElement> filterList)
+        {
+            SystemConfiguration sysConfig = frmMainApp.GetSysConfig();
+            bool stop = false;
+            string term = search.searchTerm;
+            search.searchTerm = "";
+            db.Connect();
+            List<string> customerIDs = db.FilterCustomerData(sysConfig, search, filterList, ref stop, "", true);
+            List<string> systemIDs = db.FilterSystemData(sysConfig, search, filterList, ref stop, "", true);
+            List<string> finalList = DatabaseWrapper.GetFinalSearchResult(systemIDs, customerIDs, filterList, stop,
+                db.GetAllCustomerIDs(sysConfig), db.GetAllSystemIDs(sysConfig), false);
+            search.searchTerm = term;
+            List<string> ids = db.SearchCustomerData(sysConfig, search, finalList).Union(db.SearchSystemData(search, finalList)).ToList();
+            db.Disconnect();
+            return ids;
+        }
+
+        private static SystemDBData Field(CCustomerData data, ESystemField field)
+        {
+            return data.systemDataList.Single(d => d.column.systemField == field);
+        }
+
+        [Fact]
+        public void NewRecord_IsSavedWithItsSystemData_AndReadBack()
+        {
+            string photo;
+            using (Bitmap bitmap = new Bitmap(4, 6))
+            {
+                photo = ImgProcWrapper.GetImageString(bitmap, "");
+            }
+            string id = Save("Mustermann", "erika@example.org", 4711, fixture.card.cardTypeId, fixture.card.name, photo);
+
+            // Read back as the editor shows a record.
+            SystemConfiguration sysConfig = frmMainApp.GetSysConfig();
+            CCustomerData cData = db.InitCustomerDataObject(sysConfig, db.GetSystemFields());
+            DatabaseWrapper.MatchSystemColumnConfigs(db.GetColumnConfigurations(), ref cData.systemDataList);
+            cData.primaryKeyValue = id;
+            foreach (CustomerField column in db.GetCustomerColumns(sysConfig.customerTable, false, ""))
+            {
+                cData.customerDataList.Add(new CustomerDBData { column = column });
+            }
+            db.GetCustomerEntryData(ref cData);
+            db.GetSystemEntryData(ref cData);
+            DatabaseWrapper.MapCustomerValuesToSystem(ref cData, db.GetLayouts(true, false, false), db.GetUsers());
+
+            Assert.Equal("Mustermann", cData.customerDataList.Single(c => c.column.name == "Name").value);
+            Assert.Equal("erika@example.org", Field(cData, ESystemField.sys_mail).value);
+            Assert.Equal("4711", Convert.ToString(Field(cData, ESystemField.sys_cardId).value));
+            Assert.Equal(fixture.card.cardTypeId, cData.cardtype);
+            Assert.Equal(fixture.card.name, Field(cData, ESystemField.sys_cardTypeId).displayValue);
+            Assert.Equal("admin", Field(cData, ESystemField.sys_createUserId).displayValue);
+            Assert.NotNull(Field(cData, ESystemField.sys_createDate).value);
+            using (Image saved = Image.FromStream(new MemoryStream((byte[])Field(cData, ESystemField.sys_pictureData).value)))
+            {
+                Assert.Equal(6, saved.Height);
+            }
+            Assert.Null(Field(cData, ESystemField.sys_printDateTime).value);
+        }
+
+        [Fact]
+        public void RecordList_ShowsSavedRecords_AndTheCardTypeFilterAndTheSearchNarrowIt()
+        {
+            string withCard = Save("Listig", "a@example.org", 100, fixture.card.cardTypeId, fixture.card.name);
+            string without = Save("Ohnekarte", "b@example.org", 0, 0, "");
+
+            List<string> all = ListIds(new DbSearchRequest { searchTerm = "" }, new List<DbFilterElement>());
+            Assert.Contains(withCard, all);
+            Assert.Contains(without, all);
+
+            DbFilterElement cardFilter = new DbFilterElement
+            {
+                systemColumn = db.GetSystemFields().Single(f => f.systemField == ESystemField.sys_cardTypeId),
+                filterType = DbFilterElementType.CARDTYPE,
+                condition = DbFilterCondition.VALUE,
+                cardTypeIds = new List<int> { fixture.card.cardTypeId }
+            };
+            List<string> filtered = ListIds(new DbSearchRequest { searchTerm = "" }, new List<DbFilterElement> { cardFilter });
+            Assert.Contains(withCard, filtered);
+            Assert.DoesNotContain(without, filtered);
+
+            // The search box runs over the shown columns, the e-mail system field among them.
+            DbSearchRequest search = new DbSearchRequest { searchTerm = "a@example" };
+            search.searchColumns.AddRange(db.GetCustomerColumns(frmMainApp.GetSysConfig().customerTable, false, ""));
+            search.searchColumns.AddRange(db.GetSystemFields());
+            List<string> found = ListIds(search, new List<DbFilterElement>());
+            Assert.Contains(withCard, found);
+            Assert.DoesNotContain(without, found);
+
+            // The page's rows, as the grid fetches them for the shown columns.
+            SystemConfiguration sysConfig = frmMainApp.GetSysConfig();
+            List<SystemField> systemColumns = db.GetSystemFields().Where(f => f.systemField == ESystemField.sys_cardTypeId || f.systemField == ESystemField.sys_mail || f.systemField == ESystemField.sys_cardId).ToList();
+            List<CustomerField> customerColumns = db.GetCustomerColumns(sysConfig.customerTable, false, "");
+            db.Connect();
+            List<List<object>> systemRows = db.GetSystemEntryList(new List<string> { withCard }, systemColumns, db.GetLayouts(true, false, true), db.GetUsers());
+            List<List<object>> customerRows = db.GetCustomerEntryList(new List<string> { withCard }, customerColumns);
+            db.Disconnect();
+
+            Assert.Equal(withCard, Convert.ToString(systemRows.Single()[0]));
+            Assert.Equal(fixture.card.name, systemRows.Single()[1 + systemColumns.FindIndex(f => f.systemField == ESystemField.sys_cardTypeId)]);
+            Assert.Equal("a@example.org", systemRows.Single()[1 + systemColumns.FindIndex(f => f.systemField == ESystemField.sys_mail)]);
+            Assert.Equal("100", Convert.ToString(systemRows.Single()[1 + systemColumns.FindIndex(f => f.systemField == ESystemField.sys_cardId)]));
+            Assert.Contains("Listig", customerRows.Single());
+        }
+
+        [Fact]
+        public void DeletedRecord_LeavesTheCustomerTableAndTheSystemTable()
+        {
+            string id = Save("Weg", "weg@example.org", 200, fixture.card.cardTypeId, fixture.card.name);
+
+            // As the list's delete action does, after its protocol entry.
+            db.Connect();
+            db.DeleteCustomerEntry(id);
+            db.DeleteSystemReference(id);
+            db.Disconnect();
+
+            SystemConfiguration sysConfig = frmMainApp.GetSysConfig();
+            db.Connect();
+            Assert.DoesNotContain(id, db.GetAllCustomerIDs(sysConfig));
+            Assert.DoesNotContain(id, db.GetAllSystemIDs(sysConfig));
+            db.Disconnect();
+            Assert.DoesNotContain(id, ListIds(new DbSearchRequest { searchTerm = "" }, new List<DbFilterElement>()));
+        }
+    }
+}
