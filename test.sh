@@ -11,4 +11,4 @@ data=$(mktemp -d)
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "$NORVALIX_TEST_SQL_PORT" "$data" sa "$NORVALIX_TEST_SQL_PASSWORD" > "$data/server.log" 2>&1 &
 server=$!
 trap 'kill $server 2>/dev/null; rm -rf "$data"' EXIT
-xvfb-run -a dotnet test NorvaLix.sln --no-build -nologo -v q
+timeout 1200 xvfb-run -a dotnet test NorvaLix.sln --no-build -nologo -v q
