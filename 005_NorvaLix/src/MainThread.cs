@@ -384,8 +384,8 @@ namespace NorvaLix
                     }
                     // First() throws if the record has no PRIMARYKEY system field; that field is
                     // assumed to always be present.
-                    string primarykeyColumn = customerData.systemDataList.Where(x => x.column.systemField == ESystemField.PRIMARYKEY).ToList().First().displayValue;
-                    string primarykeyCurrentColumn = customerData.systemDataList.Where(x => x.column.systemField == ESystemField.PRIMARYKEY).ToList().First().column.systemFieldName;
+                    string primarykeyColumn = customerData.systemDataList.Where(x => x.column.systemField == ESystemField.sys_pictureData).ToList().First().displayValue;
+                    string primarykeyCurrentColumn = customerData.systemDataList.Where(x => x.column.systemField == ESystemField.sys_pictureData).ToList().First().column.systemFieldName;
                     bool flag5 = true;
                     // The non-printing side is passed as an empty layout string; which print path
                     // is used depends on frmMainApp.useLayoutEditor.
@@ -1198,7 +1198,7 @@ namespace NorvaLix
                 {
                     try
                     {
-                        customerCardId = BigInteger.Parse(customerData.systemDataList.Where(x => x.column.systemField == ESystemField.CARDNUMBER).ToList().First().value.ToString());
+                        customerCardId = BigInteger.Parse(customerData.systemDataList.Where(x => x.column.systemField == ESystemField.sys_cardId).ToList().First().value.ToString());
                     }
                     catch (Exception e)
                     {
@@ -1621,7 +1621,7 @@ namespace NorvaLix
             }
             foreach(SystemDBData data in customerData.systemDataList)
             {
-                if(data.column.systemField==ESystemField.CARDNUMBER)
+                if(data.column.systemField==ESystemField.sys_cardId)
                 {
                     string numStr = "";
                     try

@@ -409,7 +409,7 @@ namespace NorvaLix
 
             foreach(SystemDBData sData in customerData.systemDataList)
             {
-                if(sData.column.systemField == ESystemField.ValidTo)
+                if(sData.column.systemField == ESystemField.sys_expiryDate)
                 {
                     if(!string.IsNullOrEmpty(sData.column.configuration.mapToColumn))
                     {

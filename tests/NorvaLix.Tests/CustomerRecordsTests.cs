@@ -90,6 +90,11 @@ namespace NorvaLix.Tests
         /// </summary>
         private string Save(string name, string mail, long cardId, int cardtype, string cardtypeName, string picture = "")
         {
+            return Save(db, name, mail, cardId, cardtype, cardtypeName, picture);
+        }
+
+        internal static string Save(DatabaseWrapper db, string name, string mail, long cardId, int cardtype, string cardtypeName, string picture = "")
+        {
             SystemConfiguration sysConfig = frmMainApp.GetSysConfig();
             CCustomerData cData = db.InitCustomerDataObject(sysConfig);
             DatabaseWrapper.MatchSystemColumnConfigs(db.GetColumnConfigurations(), ref cData.systemDataList);

@@ -68,9 +68,10 @@ namespace NorvaLix.Tests
 
         /// <summary>
         /// Runs a screen action that starts a BackgroundWorker and returns the worker's completion
-        /// once its work is done, without running the completion handler.
+        /// once its work is done, without running the completion handler. Without anyResult a
+        /// completion counts only with a result or an error.
         /// </summary>
-        public static RunWorkerCompletedEventArgs RunWorker(Action start)
+        public static RunWorkerCompletedEventArgs RunWorker(Action start, bool anyResult = false)
         {
             SynchronizationContext before = SynchronizationContext.Current;
             PostedWork posted = new PostedWork();
@@ -86,7 +87,7 @@ namespace NorvaLix.Tests
             RunWorkerCompletedEventArgs completed;
             while (posted.completed.TryTake(out completed, TimeSpan.FromSeconds(60)))
             {
-                if (completed.Error != null || completed.Result != null)
+                if (anyResult || completed.Error != null || completed.Result != null)
                     return completed;
             }
             throw new TimeoutException("The worker did not complete.");
@@ -147,6 +148,11 @@ namespace NorvaLix.Tests
         /// A record read as the export and the editor read it.
         /// </summary>
         private CCustomerData Read(string id)
+        {
+            return Read(db, id);
+        }
+
+        internal static CCustomerData Read(DatabaseWrapper db, string id)
         {
             SystemConfiguration sysConfig = frmMainApp.GetSysConfig();
             CCustomerData data = db.InitCustomerDataObject(sysConfig, db.GetSystemFields());

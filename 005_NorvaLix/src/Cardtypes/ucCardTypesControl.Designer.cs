@@ -80,7 +80,7 @@ namespace NorvaLix.src.Cardtypes
             DatabaseWrapper db = new DatabaseWrapper(Configuration.ConfigWrapper.GetConfigData().systemDBConfig);
             foreach (SystemField s in db.GetSystemFields())
             {
-                if (s.systemField == DRAROTIA.Core.Enums.ESystemField.Cardtype)
+                if (s.systemField == DRAROTIA.Core.Enums.ESystemField.sys_cardTypeId)
                 {
                     this.cardtypeField = s; break;
                 }

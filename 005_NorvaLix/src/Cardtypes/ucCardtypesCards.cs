@@ -327,7 +327,7 @@ namespace NorvaLix.src.Cardtypes {
             // several matches, the last one wins.
             counters = db.GetCustomerCounter(frmMainApp.GetSysConfig());
             foreach (var sysField in systemColumns) {
-                if (sysField.systemField == ESystemField.CUSTOMER_ID && !string.IsNullOrEmpty(sysField.configuration.mapToColumn)) {
+                if (sysField.systemField == ESystemField.sys_cardTypeId && !string.IsNullOrEmpty(sysField.configuration.mapToColumn)) {
                     foreach (var custField in customerColumns) {
                         if (sysField.configuration.mapToColumn.Equals(custField.name)) {
                             counters = custDb.GetCustomerCounterFromTable(custField, cards, frmMainApp.GetSysConfig());

@@ -457,13 +457,13 @@ namespace NorvaLix.src.CustomerData
             {
                 return values;
             }
-            // Keys must be unique. A customer column whose name equals the primary key column or a
-            // system field name makes Add throw.
+            // The editor's record also holds the primary key column; a customer column of a name
+            // already present keeps one entry. A system field name equal to a column makes Add throw.
             values.Add(currentRecord.primaryKeyColumn, currentRecord.primaryKeyValue);
             foreach (CustomerDBData customerData in currentRecord.customerDataList)
             {
                 string value = customerData.value?.ToString() ?? string.Empty;
-                values.Add(customerData.column.name, value);
+                values[customerData.column.name] = value;
             }
             foreach (SystemDBData systemData in currentRecord.systemDataList)
             {

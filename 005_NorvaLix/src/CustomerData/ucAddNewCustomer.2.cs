@@ -128,8 +128,8 @@ namespace NorvaLix.src.CustomerData
                             // back. Other system fields that match are passed over, and the search
                             // goes on to earlier entries.
                             if (((SystemDBData)savedCustomerData[i]).column.systemField ==
-                                ESystemField.OriginalFileName || ((SystemDBData)savedCustomerData[i]).column.systemField ==
-                                ESystemField.date_FileModified || ((SystemDBData)savedCustomerData[i]).column.systemField == ESystemField.date_FileCreate)
+                                ESystemField.sys_mail || ((SystemDBData)savedCustomerData[i]).column.systemField ==
+                                ESystemField.sys_cardId || ((SystemDBData)savedCustomerData[i]).column.systemField == ESystemField.sys_expiryDate)
                             {
                                 if (String.IsNullOrEmpty(val))
                                 {
@@ -144,7 +144,7 @@ namespace NorvaLix.src.CustomerData
                                 // After the text value is set, the creation date is stored as a
                                 // DateTime when it parses and stays as text when it does not. The
                                 // display value always keeps the text.
-                                if (((SystemDBData)savedCustomerData[i]).column.systemField == ESystemField.date_FileCreate && !String.IsNullOrEmpty(val))
+                                if (((SystemDBData)savedCustomerData[i]).column.systemField == ESystemField.sys_expiryDate && !String.IsNullOrEmpty(val))
                                 {
                                     try
                                     {
@@ -281,7 +281,7 @@ namespace NorvaLix.src.CustomerData
                     SystemField sysField = (SystemField)field;
                     // Change timestamp, image and change note never get an input here. System
                     // fields match by their enum name, while customer fields match by column name.
-                    if (!(sysField.systemField == ESystemField.ChangeTimestamp || sysField.systemField == ESystemField.Image || sysField.systemField == ESystemField.ChangeNote) && sysField.systemField.ToString().Equals(elem))
+                    if (!(sysField.systemField == ESystemField.ChangeTimestamp || sysField.systemField == ESystemField.sys_pictureData || sysField.systemField == ESystemField.ChangeNote) && sysField.systemField.ToString().Equals(elem))
                     {
                         // A hidden field ends the search with nothing added. The caller may then
                         // still find it in the all-fields list.
@@ -298,7 +298,7 @@ namespace NorvaLix.src.CustomerData
                         newUcTextbox.Enter += new EventHandler(Box_Enter);
                         // Among system fields only the file name and the file dates can be edited.
                         // All other system fields are shown read-only.
-                        if (sysField.systemField == ESystemField.OriginalFileName || sysField.systemField == ESystemField.date_FileModified || sysField.systemField == ESystemField.date_FileCreate)
+                        if (sysField.systemField == ESystemField.sys_mail || sysField.systemField == ESystemField.sys_cardId || sysField.systemField == ESystemField.sys_expiryDate)
                         {
                             newUcTextbox.Enabled = true;
                         }
@@ -321,7 +321,7 @@ namespace NorvaLix.src.CustomerData
 
                         // Only these data types get an input control. A customer field of any
                         // other type is skipped without adding a control.
-                        if (custField.type == DB_DataType.String || custField.type == DB_DataType.Int ||
+                        if (custField.type == DB_DataType.String || custField.type == DB_DataType.WString || custField.type == DB_DataType.Int ||
                             custField.type == DB_DataType.Float || custField.type == DB_DataType.Double ||
                             custField.type == DB_DataType.Bool || custField.type == DB_DataType.DateTime ||
                             custField.type == DB_DataType.ID)
@@ -459,7 +459,7 @@ namespace NorvaLix.src.CustomerData
                         SystemField systemField = (SystemField)field;
                         // Unlike the card area, the change note is not excluded here, so it
                         // appears as a read-only box when it is off the card.
-                        if (systemField.systemField != ESystemField.ChangeTimestamp && systemField.systemField != ESystemField.Image)
+                        if (systemField.systemField != ESystemField.ChangeTimestamp && systemField.systemField != ESystemField.sys_pictureData)
                         {
                             ucTextbox newUcTextbox = new ucTextbox();
                             newUcTextbox.SetHint(systemField.localeName, DatabaseWrapper.CheckColumnRequired(GetSelectedLayoutID(), systemField.configuration));
@@ -470,7 +470,7 @@ namespace NorvaLix.src.CustomerData
                             newUcTextbox.Tag = systemField;
                             newUcTextbox.InitCustomerControl(this);
                             newUcTextbox.Enter += new EventHandler(Box_Enter);
-                            if (systemField.systemField == ESystemField.OriginalFileName || systemField.systemField == ESystemField.date_FileModified || systemField.systemField == ESystemField.date_FileCreate)
+                            if (systemField.systemField == ESystemField.sys_mail || systemField.systemField == ESystemField.sys_cardId || systemField.systemField == ESystemField.sys_expiryDate)
                             {
                                 newUcTextbox.Enabled = true;
                             }
@@ -484,7 +484,7 @@ namespace NorvaLix.src.CustomerData
                     else
                     {
                         CustomerField custField = (CustomerField)field;
-                        if (custField.type == DB_DataType.String || custField.type == DB_DataType.Int ||
+                        if (custField.type == DB_DataType.String || custField.type == DB_DataType.WString || custField.type == DB_DataType.Int ||
                             custField.type == DB_DataType.Float || custField.type == DB_DataType.Double ||
                             custField.type == DB_DataType.Bool || custField.type == DB_DataType.DateTime ||
                             custField.type == DB_DataType.ID)
@@ -897,7 +897,7 @@ namespace NorvaLix.src.CustomerData
             {
                 // Only the first image entry is checked. A required image fails while the
                 // placeholder picture is still shown.
-                if (elem is SystemDBData && ((SystemDBData)elem).column.systemField == ESystemField.Image)
+                if (elem is SystemDBData && ((SystemDBData)elem).column.systemField == ESystemField.sys_pictureData)
                 {
                     if (DatabaseWrapper.CheckColumnRequired(GetSelectedLayoutID(), ((SystemDBData)elem).column.configuration) && usingPlaceholderImage)
                     {

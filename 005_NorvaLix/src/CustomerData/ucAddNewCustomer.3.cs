@@ -49,7 +49,7 @@ namespace NorvaLix.src.CustomerData
                 {
                     // Only the first PHOTO column is considered; every branch ends the loop once
                     // it is found.
-                    if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.PHOTO)
+                    if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.sys_pictureData)
                     {
                         if (string.IsNullOrEmpty(((ColValueObject) as SystemDBData).displayValue) && ((ColValueObject) as SystemDBData).value != null)
                         {
@@ -136,12 +136,12 @@ namespace NorvaLix.src.CustomerData
                                 cData.customerDataList.Add((CustomerDBData) ColValueObject);
                             }
 
-							if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.EMAIL)
+							if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.sys_mail)
 							{								
 								DatabaseWrapper.SetMail(((ColValueObject) as SystemDBData).displayValue, ref cData);
 							}
 
-							if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.CARDID)
+							if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.sys_cardId)
 							{
 								int cardid = 0;
 								try
@@ -324,7 +324,7 @@ namespace NorvaLix.src.CustomerData
 								
 								if (autoNumSuccess)
 								{
-									if (!string.IsNullOrEmpty(DatabaseWrapper.GetMappingColumnName(cData, ESystemField.CARDID)))
+									if (!string.IsNullOrEmpty(DatabaseWrapper.GetMappingColumnName(cData, ESystemField.sys_cardId)))
 									{
 										DatabaseWrapper.MapCustomerToSystemAtUpdate(ref cData);
 										customerDB.UpdateCustomerEntry(cData);
@@ -434,11 +434,11 @@ namespace NorvaLix.src.CustomerData
                             {
                                 cData.customerDataList.Add((CustomerDBData) ColValueObject);
                             }
-							if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.EMAIL)
+							if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.sys_mail)
 							{
 								DatabaseWrapper.SetMail(((ColValueObject) as SystemDBData).displayValue, ref cData);
 							}
-							if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.CARDID)
+							if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.sys_cardId)
 							{
 								BigInteger cardid = 0;
 								try
@@ -786,7 +786,7 @@ namespace NorvaLix.src.CustomerData
         {
             foreach (object ColValueObject in savedCustomerData)
             {
-                if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.PHOTO)
+                if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.sys_pictureData)
                 {
                     (ColValueObject as SystemDBData).displayValue = selectedImgString; 
 					(ColValueObject as SystemDBData).value = currentImgBytes;
@@ -810,7 +810,7 @@ namespace NorvaLix.src.CustomerData
                     SystemField sf = (SystemField)c.Tag;
                     string val = "";
 
-                    if (sf.systemField == ESystemField.CARDID)
+                    if (sf.systemField == ESystemField.sys_cardId)
                     {
                         if (c is ucCombobox)
                             val = ((ucCombobox) c).GetText();
@@ -828,7 +828,7 @@ namespace NorvaLix.src.CustomerData
 					SystemField sf = (SystemField)c.Tag;
 					string val = "";
 
-					if (sf.systemField == ESystemField.CARDID)
+					if (sf.systemField == ESystemField.sys_cardId)
 					{
 						if (c is ucCombobox)
 							val = ((ucCombobox)c).GetText();
@@ -857,7 +857,7 @@ namespace NorvaLix.src.CustomerData
 					SystemField sf = (SystemField)c.Tag;
 					string val = "";
 
-					if (sf.systemField == ESystemField.CARDID)
+					if (sf.systemField == ESystemField.sys_cardId)
 					{
 						if (c is ucCombobox)
 							val = ((ucCombobox)c).GetText();
@@ -876,7 +876,7 @@ namespace NorvaLix.src.CustomerData
 					SystemField sf = (SystemField)c.Tag;
 					string val = "";
 
-					if (sf.systemField == ESystemField.CARDID)
+					if (sf.systemField == ESystemField.sys_cardId)
 					{
 						if (c is ucCombobox)
 							val = ((ucCombobox)c).GetText();

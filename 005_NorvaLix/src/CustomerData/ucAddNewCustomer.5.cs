@@ -59,7 +59,7 @@ namespace NorvaLix.src.CustomerData
             {
                 // The column name must match the enum name exactly, case included. An empty list
                 // gives false.
-                if (name.Equals(ESystemField.CustomerSignature.ToString()))
+                if (name.Equals(ESystemField.sys_signature.ToString()))
                 {
                     hasSignature = true;
                     break;
@@ -415,7 +415,7 @@ namespace NorvaLix.src.CustomerData
                     object tag = control.Tag;
                     if (tag is SystemField)
                     {
-                        if ((tag as SystemField).systemField == ESystemField.CardID)
+                        if ((tag as SystemField).systemField == ESystemField.sys_cardId)
                         {
                             (control as ucTextbox).SetText(cardId.ToString());  // update also in "db" (savedCustomerData) in this method below
                             updated = true;
@@ -431,7 +431,7 @@ namespace NorvaLix.src.CustomerData
                         object tag = control.Tag;
                         if (tag is SystemField)
                         {
-                            if ((tag as SystemField).systemField == ESystemField.CardID)
+                            if ((tag as SystemField).systemField == ESystemField.sys_cardId)
                             {
                                 (control as ucTextbox).SetText(cardId.ToString());  // update also in "db" (savedCustomerData) in this method below
                                 updated = true;
@@ -449,7 +449,7 @@ namespace NorvaLix.src.CustomerData
                     // box is never edited again.
                     if (db_Obj is SystemDBData)
                     {
-                        if ((db_Obj as SystemDBData).column.systemField == ESystemField.CardID)
+                        if ((db_Obj as SystemDBData).column.systemField == ESystemField.sys_cardId)
                         {
                             (db_Obj as SystemDBData).value             = cardId;
                             (db_Obj as SystemDBData).displayValue = cardId.ToString();

@@ -350,7 +350,7 @@ namespace NorvaLix.src.CustomerData
             bool manual = sysConfig.autoNumTrigger == AutoNumTrigger.MANUAL;
             foreach (Control c in flowCarddata.Controls.Cast<Control>().Concat(flowPrioFields.Controls.Cast<Control>()))
             {
-                if (c.Tag is SystemField && ((SystemField)c.Tag).systemField == ESystemField.CARDID)
+                if (c.Tag is SystemField && ((SystemField)c.Tag).systemField == ESystemField.sys_cardId)
                     c.Enabled = manual;
             }
         }
@@ -722,13 +722,13 @@ namespace NorvaLix.src.CustomerData
                         SystemDBData s = (SystemDBData)o;
                         data.systemDataList.Add(s);
                         columns.Add(s.column);
-                        values.Add(s.column.systemField == ESystemField.customerSignature ? signature : s.value);
-                        if (photo == null && s.column.systemField == ESystemField.PHOTO)
+                        values.Add(s.column.systemField == ESystemField.sys_signature ? signature : s.value);
+                        if (photo == null && s.column.systemField == ESystemField.sys_pictureData)
                             photo = s;
                     }
                 }
 
-                string photoColumn = frmMainApp.useLayoutEditor ? (photo != null ? photo.column.systemFieldName : "") : ESystemField.PHOTO.ToString();
+                string photoColumn = frmMainApp.useLayoutEditor ? (photo != null ? photo.column.systemFieldName : "") : ESystemField.sys_pictureData.ToString();
                 string photoString = (!usingPlaceholderImage && currentImgBytes != null) ? Convert.ToBase64String(currentImgBytes) : "";
                 List<string> imageColumns = new List<string>() { photoColumn };
                 foreach (CustomerDBData image in customerImages)

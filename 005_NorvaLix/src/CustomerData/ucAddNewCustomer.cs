@@ -37,7 +37,7 @@ namespace NorvaLix.src.CustomerData
             //Gets wallet picture related db column name
             foreach (object o in savedCustomerData)
             {
-                if (o is SystemDBData && ((SystemDBData)o).column.systemField == DRAROTIA.Core.Enums.ESystemField.customerImage)
+                if (o is SystemDBData && ((SystemDBData)o).column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_pictureData)
                 {
                     sysPictureColumnName = ((SystemDBData)o).column.configuration.mapToColumn;
                     break;
@@ -369,7 +369,7 @@ namespace NorvaLix.src.CustomerData
             {
                 foreach (ColumnConfiguration col in columnConfigs) //checks if customer picture is required
                 {
-                    if (col.name.Equals(DRAROTIA.Core.Enums.ESystemField.customerImage.ToString()))
+                    if (col.name.Equals(DRAROTIA.Core.Enums.ESystemField.sys_pictureData.ToString()))
                     {
                         if (DatabaseWrapper.CheckColumnRequired(GetSelectedLayoutID(), col))
                             tab_SysImage.Text += " *";
@@ -385,7 +385,7 @@ namespace NorvaLix.src.CustomerData
             {
                 // Only the first customerImage entry is used. A null value or unreadable bytes
                 // show the placeholder and clear currentImgBytes.
-                if (data is SystemDBData tempData && ((SystemDBData)data).column.systemField == DRAROTIA.Core.Enums.ESystemField.customerImage)
+                if (data is SystemDBData tempData && ((SystemDBData)data).column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_pictureData)
                 {
                     sysImageFound = true;
                     if (((SystemDBData)data).value != null)
@@ -436,7 +436,7 @@ namespace NorvaLix.src.CustomerData
 
             foreach (object data in customerData) //Signature
             {
-                if (data is SystemDBData tempData && ((SystemDBData)data).column.systemField == DRAROTIA.Core.Enums.ESystemField.customerSignature)
+                if (data is SystemDBData tempData && ((SystemDBData)data).column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_signature)
                 {
                     if (((SystemDBData)data).value != null)
                     {
@@ -575,7 +575,7 @@ namespace NorvaLix.src.CustomerData
                 {
                     // The signature is never added as a field, because it is shown as an image,
                     // not as an input control.
-                    if (item.systemField != DRAROTIA.Core.Enums.ESystemField.customerSignature)
+                    if (item.systemField != DRAROTIA.Core.Enums.ESystemField.sys_signature)
                         allFields.Add(item);
                 }
 
@@ -622,7 +622,7 @@ namespace NorvaLix.src.CustomerData
                 //adds all visible system fields to displayedFields
                 foreach (var item in currentSystemFields)
                 {
-                    if (item.systemField != DRAROTIA.Core.Enums.ESystemField.customerSignature)
+                    if (item.systemField != DRAROTIA.Core.Enums.ESystemField.sys_signature)
                         displayedFields.Add(item); //add all visible system fields to list
                 }
 
@@ -906,9 +906,9 @@ namespace NorvaLix.src.CustomerData
                 // This compares the column with itself, so it is always true.
                 if (tempData.column.systemField == ((SystemField)tempCol).systemField)
                 {
-                    if (tempData.column.systemField == DRAROTIA.Core.Enums.ESystemField.cardDesign ||
-                        tempData.column.systemField == DRAROTIA.Core.Enums.ESystemField.contractId ||
-                        tempData.column.systemField == DRAROTIA.Core.Enums.ESystemField.lastPrintOrEncode)
+                    if (tempData.column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_mail ||
+                        tempData.column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_cardId ||
+                        tempData.column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_expiryDate)
                     {
                         if (string.IsNullOrEmpty(val))
                         {
@@ -924,7 +924,7 @@ namespace NorvaLix.src.CustomerData
                         // lastPrintOrEncode first gets the raw string as both value and
                         // displayValue. Then only value is replaced by the parsed DateTime, while
                         // displayValue keeps the text that was typed.
-                        if (tempData.column.systemField == DRAROTIA.Core.Enums.ESystemField.lastPrintOrEncode && !string.IsNullOrEmpty(val))
+                        if (tempData.column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_expiryDate && !string.IsNullOrEmpty(val))
                         {
                             try
                             {
@@ -988,9 +988,9 @@ namespace NorvaLix.src.CustomerData
                 }
                 else if (savedCustomerData[j] is SystemDBData && tempCol is SystemField && ((SystemDBData)savedCustomerData[j]).column.systemField == ((SystemField)tempCol).systemField)
                 {
-                    if (((SystemDBData)savedCustomerData[j]).column.systemField == DRAROTIA.Core.Enums.ESystemField.cardDesign ||
-                       ((SystemDBData)savedCustomerData[j]).column.systemField == DRAROTIA.Core.Enums.ESystemField.contractId ||
-                       ((SystemDBData)savedCustomerData[j]).column.systemField == DRAROTIA.Core.Enums.ESystemField.lastPrintOrEncode)
+                    if (((SystemDBData)savedCustomerData[j]).column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_mail ||
+                       ((SystemDBData)savedCustomerData[j]).column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_cardId ||
+                       ((SystemDBData)savedCustomerData[j]).column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_expiryDate)
                     {
                         if (string.IsNullOrEmpty(val))
                         {
@@ -1004,7 +1004,7 @@ namespace NorvaLix.src.CustomerData
                         }
                         // Only value is turned into a DateTime; displayValue stays the raw string
                         // set just above.
-                        if (((SystemDBData)savedCustomerData[j]).column.systemField == DRAROTIA.Core.Enums.ESystemField.lastPrintOrEncode && !string.IsNullOrEmpty(val))
+                        if (((SystemDBData)savedCustomerData[j]).column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_expiryDate && !string.IsNullOrEmpty(val))
                         {
                             try
                             {

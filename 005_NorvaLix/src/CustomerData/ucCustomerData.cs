@@ -664,7 +664,7 @@ namespace NorvaLix.src.CustomerData
                 string column = "";
                 foreach (SystemDBData data in customerData.systemDataList)
                 {
-                    if (data.column.systemField == ESystemField.CARDTYPE)
+                    if (data.column.systemField == ESystemField.sys_cardTypeId)
                     {
                         if (string.IsNullOrEmpty(data.column.configuration.mapToColumn))
                         {
@@ -1028,7 +1028,7 @@ namespace NorvaLix.src.CustomerData
                             {
                                 if (systemColumns[i].systemField.ToString().Equals(name))
                                 {
-                                    if (systemColumns[i].systemField == ESystemField.PHOTO)
+                                    if (systemColumns[i].systemField == ESystemField.sys_pictureData)
                                     {
                                         // sysData[0] is the primary key here too, so the value of
                                         // systemColumns[i] sits at i + 1.
@@ -1076,7 +1076,7 @@ namespace NorvaLix.src.CustomerData
                         {
                             if (systemColumns[i].systemField.ToString().Equals(name))
                             {
-                                if (systemColumns[i].systemField == ESystemField.PHOTO)
+                                if (systemColumns[i].systemField == ESystemField.sys_pictureData)
                                 {
                                     Bitmap img = new Bitmap(OvalImage(Resources.Portrait_Placeholder), new Size(35, 35));
                                     newData.Add(img);
@@ -1434,7 +1434,7 @@ namespace NorvaLix.src.CustomerData
                         // switched off and linked to that column. An equivalent filter on the
                         // customer column takes its place, and a VALUE condition gets the card
                         // type name instead of its id.
-                        if (sf.systemField == ESystemField.CARDTYPE)
+                        if (sf.systemField == ESystemField.sys_cardTypeId)
                         {
                             if (!string.IsNullOrEmpty(sf.configuration.mapToColumn))
                             {
@@ -1704,7 +1704,7 @@ namespace NorvaLix.src.CustomerData
                             {
                                 if (systemColumns[i].systemField.ToString().Equals(name))
                                 {
-                                    if (systemColumns[i].systemField == ESystemField.PHOTO)
+                                    if (systemColumns[i].systemField == ESystemField.sys_pictureData)
                                     {
                                         if (sysData[i + 1] != null)
                                         {
@@ -1750,7 +1750,7 @@ namespace NorvaLix.src.CustomerData
                         {
                             if (systemColumns[i].systemField.ToString().Equals(name))
                             {
-                                if (systemColumns[i].systemField == ESystemField.PHOTO)
+                                if (systemColumns[i].systemField == ESystemField.sys_pictureData)
                                 {
                                     Bitmap img = new Bitmap(OvalImage(Resources.Portrait_Placeholder), new Size(35, 35));
                                     newData.Add(img);
@@ -1841,7 +1841,7 @@ namespace NorvaLix.src.CustomerData
                 }
                 foreach (SystemField sysCol in systemFields)
                 {
-                    if (sysCol.systemFieldName.Equals(visible))
+                    if (sysCol.systemField.ToString().Equals(visible))
                     {
                         columns.Add(sysCol);
                         break;
@@ -1964,7 +1964,7 @@ namespace NorvaLix.src.CustomerData
                 {
                     if (element is SystemField)
                     {
-                        if (((SystemField)element).systemField == ESystemField.PHOTO)
+                        if (((SystemField)element).systemField == ESystemField.sys_pictureData)
                         {
                             DataGridViewImageColumn imageColumn = new DataGridViewImageColumn();
                             try
@@ -2238,7 +2238,7 @@ namespace NorvaLix.src.CustomerData
                     {
                         // Same card type conversion as in Pager_DoWork. Only the CARDTYPE system
                         // field with a mapped customer column is handled.
-                        if (sf.systemField != ESystemField.CARDTYPE || string.IsNullOrEmpty(sf.configuration.mapToColumn))
+                        if (sf.systemField != ESystemField.sys_cardTypeId || string.IsNullOrEmpty(sf.configuration.mapToColumn))
                         {
                             continue;
                         }
@@ -3651,7 +3651,7 @@ namespace NorvaLix.src.CustomerData
                 // and only when they are mapped there.
                 DatabaseWrapper.MatchSystemColumnConfigs(colConfig, ref currentData.systemDataList);
 
-                string column = DatabaseWrapper.GetMappingColumnName(currentData, ESystemField.CARDTYPE);
+                string column = DatabaseWrapper.GetMappingColumnName(currentData, ESystemField.sys_cardTypeId);
                 if (!string.IsNullOrEmpty(column))
                 {
                     foreach (CustomerField customerField in customerColumns)
@@ -3665,7 +3665,7 @@ namespace NorvaLix.src.CustomerData
                         }
                     }
                 }
-                string column2 = DatabaseWrapper.GetMappingColumnName(currentData, ESystemField.CARDNUMBER);
+                string column2 = DatabaseWrapper.GetMappingColumnName(currentData, ESystemField.sys_cardId);
                 if (!string.IsNullOrEmpty(column2))
                 {
                     foreach (CustomerField customerField in customerColumns)
@@ -3692,7 +3692,7 @@ namespace NorvaLix.src.CustomerData
                 BigInteger cardId = 0;
                 foreach (SystemDBData d in currentData.systemDataList)
                 {
-                    if (d.column.systemField == ESystemField.CARDID)
+                    if (d.column.systemField == ESystemField.sys_cardId)
                     {
                         try
                         {
@@ -3804,7 +3804,7 @@ namespace NorvaLix.src.CustomerData
                 IDO360_CardType type = systemDB.GetCardtype(cardtypeId, false, 0, false, true);
                 // First throws when there is no PHOTO field. The catch then leaves both sides
                 // blank.
-                SystemDBData photoDB = currentData.systemDataList.Where(x => x.column.systemField == ESystemField.PHOTO).ToList().First();
+                SystemDBData photoDB = currentData.systemDataList.Where(x => x.column.systemField == ESystemField.sys_pictureData).ToList().First();
                 string base64 = "";
                 if (photoDB.value != null)
                 {

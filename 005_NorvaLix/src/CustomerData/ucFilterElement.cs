@@ -350,7 +350,7 @@ namespace NorvaLix.src.CustomerData
             {
                 SaveProtocolFilter();
             }
-            else if (filterElement.systemColumn != null && filterElement.systemColumn.systemField == ESystemField.FieldCardTypeID)
+            else if (filterElement.systemColumn != null && filterElement.systemColumn.systemField == ESystemField.sys_cardTypeId)
             {
                 // "Without" and "with" take precedence over the card type boxes; ids are only
                 // collected when neither is checked.
@@ -828,7 +828,7 @@ namespace NorvaLix.src.CustomerData
                         case ESystemField.FieldRevisionStatusID:
                             break;
 
-                        case ESystemField.FieldCardTypeID:
+                        case ESystemField.sys_cardTypeId:
 
                             CheckBox cbNUll = new CheckBox();
                             cbNUll.Font = itemFont;
@@ -903,9 +903,9 @@ namespace NorvaLix.src.CustomerData
 
                         // These system date fields share the customer date layout: without, with,
                         // specific date, from and to, each date box followed by its picker.
-                        case ESystemField.FieldValidTo:
+                        case ESystemField.sys_expiryDate:
                         case ESystemField.FieldVoidDate:
-                        case ESystemField.FieldPersonalizationDate:
+                        case ESystemField.sys_printDateTime:
                         case ESystemField.FieldDispatchDate:
                             CheckBox cbNUllDate = new CheckBox();
                             cbNUllDate.AutoSize = false;

@@ -167,7 +167,7 @@ namespace NorvaLix.src.CustomerData
             foreach (ucFilterElement ele in flowFilterControl.Controls)
             {
                 DbFilterElement fl = ele.filterElement;
-                if (fl.systemColumn != null && fl.systemColumn.systemField == DRAROTIA.Core.Enums.ESystemField.CARDTYPE)
+                if (fl.systemColumn != null && fl.systemColumn.systemField == DRAROTIA.Core.Enums.ESystemField.sys_cardTypeId)
                 {
                     ele.FillFilterElements(filterElement, cardtypes);
                     break;

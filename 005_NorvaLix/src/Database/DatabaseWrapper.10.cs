@@ -23,7 +23,7 @@ namespace NorvaLix.src.Database
             try
             {
                 foreach (SystemDBData systemDBData in from x in data.systemDataList
-                                                      where x.column.systemField == ESystemField.SYSTEM_FIELD_CARD_ID
+                                                      where x.column.systemField == ESystemField.sys_cardId
                                                       select x)
                 {
                     // A null or empty mapping means the card id is not kept in a customer column.
@@ -73,7 +73,7 @@ namespace NorvaLix.src.Database
                 {
                     switch (systemDBData.column.systemField)
                     {
-                        case ESystemField.SYSTEM_FIELD_CARD_ID:
+                        case ESystemField.sys_cardId:
                         case ESystemField.SYSTEM_FIELD_PRINTER:
                             foreach (CustomerDBData customerDBData in data.customerDataList)
                             {
@@ -103,7 +103,7 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.SYSTEM_FIELD_CARD_TYPE:
+                        case ESystemField.sys_cardTypeId:
                             foreach (CustomerDBData customerDBData in data.customerDataList)
                             {
                                 if (customerDBData.column.name.Equals(systemDBData.column.configuration.mapToColumn))
@@ -142,9 +142,9 @@ namespace NorvaLix.src.Database
                             }
                             break;
                         case ESystemField.SYSTEM_FIELD_PRODUCTION_DATE:
-                        case ESystemField.SYSTEM_FIELD_PRINT_DATE:
+                        case ESystemField.sys_printDateTime:
                         case ESystemField.SYSTEM_FIELD_ISSUE_DATE:
-                        case ESystemField.SYSTEM_FIELD_EXPIRY_DATE:
+                        case ESystemField.sys_expiryDate:
                             foreach (CustomerDBData customerDBData in data.customerDataList)
                             {
                                 if (customerDBData.column.name.Equals(systemDBData.column.configuration.mapToColumn))
@@ -161,8 +161,8 @@ namespace NorvaLix.src.Database
                                 }
                             }
                             break;
-                        case ESystemField.SYSTEM_FIELD_IMAGE:
-                        case ESystemField.SYSTEM_FIELD_SIGNATURE:
+                        case ESystemField.sys_pictureData:
+                        case ESystemField.sys_signature:
                         case ESystemField.SYSTEM_FIELD_COUNTRY:
                         case ESystemField.SYSTEM_FIELD_CUSTOMER_COUNTRY:
                         case ESystemField.SYSTEM_FIELD_CVV:
@@ -246,7 +246,7 @@ namespace NorvaLix.src.Database
             bool result = false;
             foreach (SystemDBData systemDBData in data.systemDataList)
             {
-                if (!(string.IsNullOrEmpty(systemDBData.column.configuration.mapToColumn) ? "" : systemDBData.column.configuration.mapToColumn).Equals("") && systemDBData.column.systemField == ESystemField.SYSTEM_FIELD_CARD_TYPE)
+                if (!(string.IsNullOrEmpty(systemDBData.column.configuration.mapToColumn) ? "" : systemDBData.column.configuration.mapToColumn).Equals("") && systemDBData.column.systemField == ESystemField.sys_cardTypeId)
                 {
                     foreach (CustomerDBData customerDBData in data.customerDataList)
                     {
@@ -382,7 +382,7 @@ namespace NorvaLix.src.Database
             bool result = false;
             foreach (SystemField systemField in systemFields)
             {
-                if (systemField.systemField == ESystemField.SYSTEM_FIELD_CARD_TYPE && !(string.IsNullOrEmpty(systemField.configuration.mapToColumn) ? "" : systemField.configuration.mapToColumn).Equals(""))
+                if (systemField.systemField == ESystemField.sys_cardTypeId && !(string.IsNullOrEmpty(systemField.configuration.mapToColumn) ? "" : systemField.configuration.mapToColumn).Equals(""))
                 {
                     result = true;
                     column = systemField.configuration.mapToColumn;

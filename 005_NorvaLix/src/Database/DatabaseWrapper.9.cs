@@ -615,7 +615,7 @@ namespace NorvaLix.src.Database
                     {
                         // A null value is shown as "0" and stored as 0. Text that is not an
                         // integer also gives 0. For example, "12" gives 12 and "x" gives 0.
-                        case ESystemField.RepeatCount:
+                        case ESystemField.sys_printCount:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -650,7 +650,7 @@ namespace NorvaLix.src.Database
                             }
                         // The card number is parsed as BigInteger so that numbers longer than a
                         // long fit. Empty or unparsable text gives null.
-                        case ESystemField.CardNumber:
+                        case ESystemField.sys_cardId:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -687,7 +687,7 @@ namespace NorvaLix.src.Database
                         // kept equal to it. Text is matched against card type names exactly.
                         // Anything else is treated as a card type id. A value that matches no card
                         // type leaves 0.
-                        case ESystemField.CardType:
+                        case ESystemField.sys_cardTypeId:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -750,12 +750,12 @@ namespace NorvaLix.src.Database
                         // A DATETIME column is copied as it is. Any other column is parsed with
                         // DateTime.Parse using the current culture. Empty or unparsable text gives
                         // null.
-                        case ESystemField.DispatchDate:
-                        case ESystemField.PrintDate:
-                        case ESystemField.LogN:
-                        case ESystemField.LogOk:
-                        case ESystemField.CreationDate:
-                        case ESystemField.ExpiryDate:
+                        case ESystemField.sys_updateDate:
+                        case ESystemField.sys_printDateTime:
+                        case ESystemField.sys_photoTakenDateTime:
+                        case ESystemField.sys_encodingDateTime:
+                        case ESystemField.sys_createDate:
+                        case ESystemField.sys_expiryDate:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -799,10 +799,10 @@ namespace NorvaLix.src.Database
                         // A null value gives null and "". A non-null value that matches no user
                         // falls back to user id 1 with display name "admin". Text is matched on
                         // the user name and anything else on the user id.
-                        case ESystemField.Responsible:
-                        case ESystemField.DispatchOfficer:
-                        case ESystemField.PrintOfficer:
-                        case ESystemField.PrinterUsed:
+                        case ESystemField.sys_createUserId:
+                        case ESystemField.sys_updateUserId:
+                        case ESystemField.sys_printUserId:
+                        case ESystemField.sys_encodingUserId:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -860,8 +860,8 @@ namespace NorvaLix.src.Database
                         // Binary columns keep their bytes and show them as Base64. Text columns
                         // are read as Base64 and turned into bytes. Invalid Base64 gives null
                         // while the text stays as the display value.
-                        case ESystemField.FileName:
-                        case ESystemField.ImageDataId:
+                        case ESystemField.sys_pictureData:
+                        case ESystemField.sys_signature:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -895,9 +895,9 @@ namespace NorvaLix.src.Database
                             }
                         // These fields carry text only. An empty or non-string value gives null
                         // and "".
-                        case ESystemField.DispatchNote:
-                        case ESystemField.ImageDataSign:
-                        case ESystemField.ImageDataExtra:
+                        case ESystemField.sys_mail:
+                        case ESystemField.sys_UID1:
+                        case ESystemField.sys_UID2:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -942,7 +942,7 @@ namespace NorvaLix.src.Database
                 {
                     switch (sData.column.systemField)
                     {
-                        case ESystemField.RepeatCount:
+                        case ESystemField.sys_printCount:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -963,7 +963,7 @@ namespace NorvaLix.src.Database
                                 }
                                 break;
                             }
-                        case ESystemField.CardNumber:
+                        case ESystemField.sys_cardId:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -992,7 +992,7 @@ namespace NorvaLix.src.Database
                                 }
                                 break;
                             }
-                        case ESystemField.CardType:
+                        case ESystemField.sys_cardTypeId:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -1016,8 +1016,8 @@ namespace NorvaLix.src.Database
                                 }
                                 break;
                             }
-                        case ESystemField.FileName:
-                        case ESystemField.ImageDataId:
+                        case ESystemField.sys_pictureData:
+                        case ESystemField.sys_signature:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -1038,10 +1038,10 @@ namespace NorvaLix.src.Database
                                 }
                                 break;
                             }
-                        case ESystemField.Responsible:
-                        case ESystemField.DispatchOfficer:
-                        case ESystemField.PrintOfficer:
-                        case ESystemField.PrinterUsed:
+                        case ESystemField.sys_createUserId:
+                        case ESystemField.sys_updateUserId:
+                        case ESystemField.sys_printUserId:
+                        case ESystemField.sys_encodingUserId:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -1062,11 +1062,11 @@ namespace NorvaLix.src.Database
                                 }
                                 break;
                             }
-                        case ESystemField.DispatchDate:
-                        case ESystemField.PrintDate:
-                        case ESystemField.LogN:
-                        case ESystemField.LogOk:
-                        case ESystemField.ExpiryDate:
+                        case ESystemField.sys_updateDate:
+                        case ESystemField.sys_printDateTime:
+                        case ESystemField.sys_photoTakenDateTime:
+                        case ESystemField.sys_encodingDateTime:
+                        case ESystemField.sys_expiryDate:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {
@@ -1088,9 +1088,9 @@ namespace NorvaLix.src.Database
                                 }
                                 break;
                             }
-                        case ESystemField.DispatchNote:
-                        case ESystemField.ImageDataSign:
-                        case ESystemField.ImageDataExtra:
+                        case ESystemField.sys_mail:
+                        case ESystemField.sys_UID1:
+                        case ESystemField.sys_UID2:
                             {
                                 foreach (CustomerDBData cData in data.customerDataList)
                                 {

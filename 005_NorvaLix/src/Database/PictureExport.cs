@@ -61,7 +61,7 @@ namespace NorvaLix.src.Database
 
                         foreach (SystemDBData field in customerData.systemDataList)
                         {
-                            if (field.column.systemField == DRAROTIA.Core.Enums.ESystemField.Picture)
+                            if (field.column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_pictureData)
                             {
                                 // Placeholders are system field enum names, the primary key
                                 // column, or customer column names. System fields use

@@ -197,7 +197,7 @@ namespace NorvaLix.src.Database
             // Only the first Picture field is handled, and every branch below returns.
             foreach (SystemDBData data in customerData.systemDataList)
             {
-                if (data.column.systemField == DRAROTIA.Core.Enums.ESystemField.Picture)
+                if (data.column.systemField == DRAROTIA.Core.Enums.ESystemField.sys_pictureData)
                 {
                     //the image is in the db and should be saved to the file too
                     if (this.pictureConfig.pictureNameInDBField)

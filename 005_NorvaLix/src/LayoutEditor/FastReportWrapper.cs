@@ -639,7 +639,7 @@ namespace NorvaLix.src.LayoutEditor
                                     switch (dbc_t)
                                     {
 
-                                        case ESystemField.systemField_portraitImage:
+                                        case ESystemField.sys_pictureData:
                                             dataTable.Columns.Add((columns[i] as NorvaLix.src.Database.SystemField).systemField.ToString(), typeof(byte[]));
                                             using (var stream = new MemoryStream())
                                             {
@@ -647,7 +647,7 @@ namespace NorvaLix.src.LayoutEditor
                                                 layoutData.Add(stream.ToArray());
                                             }
                                             break;
-                                        case ESystemField.systemField_customerSignatureImage:
+                                        case ESystemField.sys_signature:
                                             dataTable.Columns.Add((columns[i] as NorvaLix.src.Database.SystemField).systemField.ToString(), typeof(byte[]));
                                             using (var stream = new MemoryStream())
                                             {

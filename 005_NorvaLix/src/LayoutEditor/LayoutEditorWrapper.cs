@@ -433,7 +433,7 @@ namespace NorvaLix.src.LayoutEditor
                     if (varFields[i].varFieldType == EVarFieldType.EVFT_CARDID)
                     {
                         // First throws if customerData has no CUSTOMERNO system field.
-                        varFields[i].value = (customerData.systemDataList.Where(x => x.column.systemField == ESystemField.CUSTOMERNO).ToList().First().displayValue);
+                        varFields[i].value = (customerData.systemDataList.Where(x => x.column.systemField == ESystemField.sys_cardId).ToList().First().displayValue);
                     }
                     else
                         if (varFields[i].varFieldType == EVarFieldType.EVFT_DB)

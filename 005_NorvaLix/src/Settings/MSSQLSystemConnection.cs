@@ -215,7 +215,7 @@ namespace NorvaLix.src.Settings
         /// </summary>
         public bool SettingsChanged()
         {
-            bool retVal = false;
+            bool retVal = true;
             this.SetMsSqlSystemConfig();
             string currentConfig = JsonConvert.SerializeObject(this.tempSystemDB);
             if (currentConfig.Equals(this.loadedConfig))

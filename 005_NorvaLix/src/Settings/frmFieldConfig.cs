@@ -336,25 +336,25 @@ namespace NorvaLix.src.Settings
                 {
                     // For the image fields, the per-card-type required rule can be edited.
                     case ESystemField.BILDDATEI:
-                    case ESystemField.FOTO:
-                    case ESystemField.SIGNATURBILD:
+                    case ESystemField.sys_pictureData:
+                    case ESystemField.sys_signature:
                         dgvFields.Rows[dgvFields.Rows.Count - 1].Cells["FRequiredCardtypeList"].Tag = false;
                         break;
                     // For these fields, required flags cannot be set at all.
                     case ESystemField.ID:
-                    case ESystemField.DATENSATZ_ZULETZT_BEARBEITET_AM:
+                    case ESystemField.sys_updateDate:
                     case ESystemField.BENUTZERNAME_DES_LETZTEN_AUFTRAGSSCHRITTES:
                     case ESystemField.UHRZEIT_DES_LETZTEN_AUFTRAGSSCHRITTES:
                     case ESystemField.ARBEITSSCHRITTCODE_DES_LETZTEN_AUFTRAGSSCHRITTES:
                     case ESystemField.ARBEITSSCHRITTNAME_DES_LETZTEN_AUFTRAGSSCHRITTES:
                     case ESystemField.BATCHNUMMER:
                     case ESystemField.NOTIZ_FUER_NAECHSTE_GUELTIGKEITSVERLAENGERUNG:
-                    case ESystemField.ZULETZT_DRUCKJOB_ABGESENDET_AM:
+                    case ESystemField.sys_printDateTime:
                     case ESystemField.ZULETZT_DRUCKJOB_ABGESENDET_AN_DRUCKERNAME:
-                    case ESystemField.KARTENNUMMER:
+                    case ESystemField.sys_cardId:
                     case ESystemField.DRUCKER_STATUS:
                     case ESystemField.SIGNATURSTATUS:
-                    case ESystemField.KARTENDRUCKVERSUCHE:
+                    case ESystemField.sys_printCount:
                         dgvFields.Rows[dgvFields.Rows.Count - 1].Cells["FRequired"].ReadOnly = true;
                         dgvFields.Rows[dgvFields.Rows.Count - 1].Cells["FRequiredCardtype"].ReadOnly = true;
                         break;
@@ -455,18 +455,18 @@ namespace NorvaLix.src.Settings
                         // flags (see InitGDV), so their read-only flags come from the grid.
                         switch (s.systemField)
                         {
-                            case ESystemField.DATENSATZ_ZULETZT_BEARBEITET_AM:
+                            case ESystemField.sys_updateDate:
                             case ESystemField.BENUTZERNAME_DES_LETZTEN_AUFTRAGSSCHRITTES:
                             case ESystemField.UHRZEIT_DES_LETZTEN_AUFTRAGSSCHRITTES:
                             case ESystemField.ARBEITSSCHRITTCODE_DES_LETZTEN_AUFTRAGSSCHRITTES:
                             case ESystemField.ARBEITSSCHRITTNAME_DES_LETZTEN_AUFTRAGSSCHRITTES:
                             case ESystemField.BATCHNUMMER:
-                            case ESystemField.ZULETZT_DRUCKJOB_ABGESENDET_AM:
+                            case ESystemField.sys_printDateTime:
                             case ESystemField.ZULETZT_DRUCKJOB_ABGESENDET_AN_DRUCKERNAME:
-                            case ESystemField.KARTENNUMMER:
+                            case ESystemField.sys_cardId:
                             case ESystemField.DRUCKER_STATUS:
                             case ESystemField.SIGNATURSTATUS:
-                            case ESystemField.KARTENDRUCKVERSUCHE:
+                            case ESystemField.sys_printCount:
                                 s.configuration.isBlocked = true;
                                 s.configuration.UIReadonly = true;
                                 break;
