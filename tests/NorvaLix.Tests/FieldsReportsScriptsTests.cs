@@ -444,9 +444,18 @@ namespace NorvaLix.Tests
         [Fact]
         public void ReleaseNotes_GiveTheShippedNotes_AndTheWindowShowsOne()
         {
-            // The program runs in its own folder.
+            // The handler checks and reads the shipped file under its Windows path, relative to the
+            // folder the program runs in. Under Mono's path mapping the check finds a file of that
+            // very name and the read finds lib/internal/version, so the test's folder holds both.
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lib", "internal", "version", "ReleaseNotes.json");
+            string shippedText = File.ReadAllText(shipped);
             string before = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "lib", "internal", "version"));
+            File.Copy(shipped, Path.Combine(folder, "lib", "internal", "version", "ReleaseNotes.json"));
+            // Mono maps this process's own file calls, so a plain cp writes the file of that name.
+            System.Diagnostics.Process.Start("cp", "\"" + shipped + "\" \"" + Path.Combine(folder, @"lib\internal\version\ReleaseNotes.json") + "\"").WaitForExit();
+            Environment.CurrentDirectory = folder;
             ReleaseNoteHandler handler;
             try
             {
@@ -455,16 +464,17 @@ namespace NorvaLix.Tests
             finally
             {
                 Environment.CurrentDirectory = before;
+                Directory.Delete(folder, true);
             }
 
-            JArray shipped = JArray.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lib", "internal", "version", "ReleaseNotes.json")));
-            Assert.Equal(shipped.Select(n => (string)n["Version"]), handler.Notes.Select(n => n.Version));
-            ReleaseNote note = handler.GetByVersion((string)shipped[0]["Version"]);
+            JArray notes = JArray.Parse(shippedText);
+            Assert.Equal(notes.Select(n => (string)n["Version"]), handler.Notes.Select(n => n.Version));
+            ReleaseNote note = handler.GetByVersion((string)notes[0]["Version"]);
             using (frmReleaseNotes form = new frmReleaseNotes(note))
             {
                 Screens.Call(form, "frmReleaseNotes_Load", form, EventArgs.Empty);
                 Assert.Equal("Release Notes: " + note.Version + " (" + note.Date.ToString("dd.MM.yyyy") + ")", form.Text);
-                Assert.Contains((string)shipped[0]["Contents"]["DE"]["NeueFeatures"], Screens.Get<RichTextBox>(form, "richTextBox1").Text);
+                Assert.Contains((string)notes[0]["Contents"]["DE"]["NeueFeatures"], Screens.Get<RichTextBox>(form, "richTextBox1").Text);
             }
         }
 

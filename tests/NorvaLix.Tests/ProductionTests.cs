@@ -90,7 +90,7 @@ namespace NorvaLix.Tests
         /// until done holds, and then for settle milliseconds more, so the screen's later work
         /// runs here too. Returns the noted windows and errors in message handlers.
         /// </summary>
-        private static List<string> Watching(Action action, Func<Form, bool> answer, Func<bool> done = null, int settle = 0)
+        internal static List<string> Watching(Action action, Func<Form, bool> answer, Func<bool> done = null, int settle = 0)
         {
             List<string> noted = new List<string>();
             ThreadExceptionEventHandler onError = (s, e) => noted.Add(e.Exception.ToString());
