@@ -121,18 +121,29 @@ namespace NorvaLix.Tests
         /// </summary>
         private List<string> ListIds(DbSearchRequest search, List<DbFilterElement> filterList)
         {
+            return ListIds(new DatabaseWrapper(fixture.config), db, search, filterList);
+        }
+
+        /// <summary>
+        /// As the list's loader finds them, with the customer table in customerDB and the system
+        /// table in systemDB (two wrappers, as the loader has, even over the same database).
+        /// </summary>
+        internal static List<string> ListIds(DatabaseWrapper customerDB, DatabaseWrapper systemDB, DbSearchRequest search, List<DbFilterElement> filterList)
+        {
             SystemConfiguration sysConfig = frmMainApp.GetSysConfig();
             bool stop = false;
             string term = search.searchTerm;
             search.searchTerm = "";
-            db.Connect();
-            List<string> customerIDs = db.FilterCustomerData(sysConfig, search, filterList, ref stop, "", true);
-            List<string> systemIDs = db.FilterSystemData(sysConfig, search, filterList, ref stop, "", true);
+            systemDB.Connect();
+            customerDB.Connect();
+            List<string> customerIDs = customerDB.FilterCustomerData(sysConfig, search, filterList, ref stop, "", true);
+            List<string> systemIDs = systemDB.FilterSystemData(sysConfig, search, filterList, ref stop, "", true);
             List<string> finalList = DatabaseWrapper.GetFinalSearchResult(systemIDs, customerIDs, filterList, stop,
-                db.GetAllCustomerIDs(sysConfig), db.GetAllSystemIDs(sysConfig), false);
+                customerDB.GetAllCustomerIDs(sysConfig), systemDB.GetAllSystemIDs(sysConfig), false);
             search.searchTerm = term;
-            List<string> ids = db.SearchCustomerData(sysConfig, search, finalList).Union(db.SearchSystemData(search, finalList)).ToList();
-            db.Disconnect();
+            List<string> ids = customerDB.SearchCustomerData(sysConfig, search, finalList).Union(systemDB.SearchSystemData(search, finalList)).ToList();
+            systemDB.Disconnect();
+            customerDB.Disconnect();
             return ids;
         }
 

@@ -529,18 +529,18 @@ namespace NorvaLix.src.Database
             {
                 using (OracleCommand command = new OracleCommand(query, OracleConnection))
                 {
-                    // The user filter parameters are added before the element parameters.
+                    foreach (OracleParameter oParam in filterValues)
+                    {
+                        command.Parameters.Add(oParam);
+                    }
+
+                    // The user filter parameters are added after the element parameters.
                     if (filter.isSet && !filter.CustomerColumnValue.Equals("null", StringComparison.OrdinalIgnoreCase))
                     {
                         foreach (OracleParameter oParam in userFilterParameter)
                         {
                             command.Parameters.Add(oParam);
                         }
-                    }
-
-                    foreach (OracleParameter oParam in filterValues)
-                    {
-                        command.Parameters.Add(oParam);
                     }
 
                     using (OracleDataReader reader = command.ExecuteReader())
