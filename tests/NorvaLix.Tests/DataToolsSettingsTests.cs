@@ -640,7 +640,7 @@ namespace NorvaLix.Tests
         /// <summary>
         /// The program's user settings (Properties.Settings.Default).
         /// </summary>
-        private static ApplicationSettingsBase UserSettings()
+        internal static ApplicationSettingsBase UserSettings()
         {
             return (ApplicationSettingsBase)typeof(frmMainApp).Assembly.GetType("NorvaLix.Properties.Settings")
                 .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
