@@ -62,7 +62,7 @@ namespace NorvaLix.Tests
         #region card types (E)
 
         /// <summary>The card-type view of the main window, as its top-bar button sets it up.</summary>
-        private static ucCardTypesControl View(frmMainApp app)
+        internal static ucCardTypesControl View(frmMainApp app)
         {
             ucCardTypesControl view = Screens.Get<ucCardTypesControl>(app, "ucCardTypesControl1");
             view.InitControl(app);
@@ -73,7 +73,7 @@ namespace NorvaLix.Tests
         /// The view's editor after open has started its load (SetPage(EDIT)) and the load has come
         /// back.
         /// </summary>
-        private static ucEditCardtype Open(ucCardTypesControl view, Action open)
+        internal static ucEditCardtype Open(ucCardTypesControl view, Action open)
         {
             RunWorkerCompletedEventArgs loaded = Screens.RunWorker(open);
             ucEditCardtype editor = Screens.Get<ucEditCardtype>(view, "createNewCardType");
@@ -95,7 +95,7 @@ namespace NorvaLix.Tests
         /// The view's save (Ctrl+S) up to the end of the editor's worker; returns the worker's
         /// message, null when the card type was saved.
         /// </summary>
-        private static string Save(ucCardTypesControl view, ucEditCardtype editor)
+        internal static string Save(ucCardTypesControl view, ucEditCardtype editor)
         {
             RunWorkerCompletedEventArgs done = Screens.RunWorker(view.SaveCard, true);
             Assert.Null(done.Error);
