@@ -696,15 +696,24 @@ namespace NorvaLix.src.CustomerData
 
         private async void btnAddNewPicture_Click(object sender, EventArgs e)
         {
+            await TakePicture(PictureCaptureSettings.CaptureMode.IMAGE);
+        }
+
+        /// <summary>
+        /// Takes the picture of the selected tab through the capture dialog in the given mode
+        /// (camera, or a file for btnAddPhotoAlt).
+        /// </summary>
+        private async Task TakePicture(PictureCaptureSettings.CaptureMode mode)
+        {
 			// Tab 0 is the front photo and uses currentRatio. Tab n uses additionalRatios[n - 1],
 			// so that list must hold an entry for every extra tab.
 			if (tabControl1.SelectedIndex == 0)//front
 			{
-				InitPictureCaptureSettings(PictureCaptureSettings.CaptureMode.IMAGE, currentRatio);
+				InitPictureCaptureSettings(mode, currentRatio);
 			}
 			else//other
 			{
-                InitPictureCaptureSettings(PictureCaptureSettings.CaptureMode.IMAGE, additionalRatios[tabControl1.SelectedIndex -1]);
+                InitPictureCaptureSettings(mode, additionalRatios[tabControl1.SelectedIndex -1]);
             }            
 
             try

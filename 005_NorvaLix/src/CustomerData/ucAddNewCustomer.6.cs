@@ -570,68 +570,7 @@ namespace NorvaLix.src.CustomerData
         /// </summary>
         private async void btnAddPhotoAlt_Click(object sender, EventArgs e)
         {
-            if (tabControl1.SelectedIndex == 0)
-                InitPictureCaptureSettings(PictureCaptureSettings.CaptureMode.FILE, currentRatio);
-            else
-                InitPictureCaptureSettings(PictureCaptureSettings.CaptureMode.FILE, additionalRatios[tabControl1.SelectedIndex - 1]);
-
-            try
-            {
-                using (PictureCapture capture = new PictureCapture())
-                {
-                    capture.ShowDialog();
-
-                    SaveCurrentTrackerValues();
-
-                    if (!string.IsNullOrEmpty(PictureCaptureSettings.Default.ResultImageBase64))
-                    {
-                        byte[] byteData = null;
-
-                        string removedBgString = await RemoveBackgroundImage();
-                        if (!string.IsNullOrEmpty(removedBgString))
-                            byteData = Convert.FromBase64String(removedBgString);
-                        else
-                            byteData = Convert.FromBase64String(PictureCaptureSettings.Default.ResultImageBase64);
-
-                        using (MemoryStream imgStream = new MemoryStream(byteData))
-                        {
-                            Image img = Image.FromStream(imgStream);
-
-                            int index = tabControl1.SelectedIndex;
-                            if (index == 0)
-                            {
-                                PhotoEditedCalled = true;
-                                pbCustomerPicture.Image = img;
-                                selectedImgString = PictureCaptureSettings.Default.ResultImageBase64;
-                                currentImgBytes = byteData;
-
-                                btnDeletePhoto.Enabled = true;
-                                usingPlaceholderImage = false;
-                                SaveCustomerImage();
-                            }
-                            else
-                            {
-                                try
-                                {
-                                    (tabControl1.TabPages[index].Controls[0].Controls[0] as PictureBox).Image = img;
-                                }
-                                catch (Exception) { }
-                            }
-
-                            if (!pnSave.Enabled)
-                            {
-                                pnSave.Enabled = true;
-                                isInEdit = true;
-                            }
-                        }
-                    }
-                }
-            }
-            catch (Exception)
-            {
-            }
-
-            DisplayLayoutPreview();
+            await TakePicture(PictureCaptureSettings.CaptureMode.FILE);
         }
 
         /// <summary>
