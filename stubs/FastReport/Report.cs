@@ -200,6 +200,8 @@ namespace FastReport
                 printDocument.PrinterSettings = printerSettings;
                 printDocument.DocumentName = FileName ?? "";
                 printDocument.OriginAtMargins = false;
+                // Mono sizes the whole job by the default page settings alone: the first page's paper.
+                printDocument.DefaultPageSettings.PaperSize = new PaperSize(pages[0].Name, (int)Math.Round(pages[0].PaperWidth / 25.4f * 100f), (int)Math.Round(pages[0].PaperHeight / 25.4f * 100f));
                 printDocument.QueryPageSettings += (sender, e) =>
                 {
                     ReportPage page = pages[index];

@@ -34,6 +34,9 @@ namespace NorvaLix.Tests
         private const string CardLayout = "<?xml version=\"1.0\" encoding=\"utf-8\"?><Report ScriptLanguage=\"CSharp\"><Dictionary/>"
             + "<ReportPage Name=\"Page1\" PaperWidth=\"85.6\" PaperHeight=\"54\" LeftMargin=\"0\" TopMargin=\"0\" RightMargin=\"0\" BottomMargin=\"0\"/></Report>";
 
+        /// <summary>The print queue that .ci/run sets up as the card printer.</summary>
+        private const string PrinterQueue = "NorvaLix-Card";
+
         private readonly CustomerTableFixture fixture;
         private readonly DatabaseWrapper db;
 
@@ -145,7 +148,7 @@ namespace NorvaLix.Tests
         /// printer of the hardware settings. When the job waits after a failure or has ended, the
         /// user closes the window.
         /// </summary>
-        private static Production Produce(List<string> ids, IDO360_CardType card, bool kioskMode, int printerType)
+        private static Production Produce(List<string> ids, IDO360_CardType card, bool kioskMode, int printerType, string printerName = "")
         {
             // The hardware settings lie in the common documents folder plus the brand's folder;
             // Mono has none of the first, so the brand's folder alone puts them in a temporary one.
@@ -155,8 +158,7 @@ namespace NorvaLix.Tests
             frmMainApp.softwareBrand.CommonDirectory = dir;
             try
             {
-                // No printer is installed here: the Windows printer has no queue to print to.
-                new HardwareConfig().SaveHardwareSettings(new HardwareSettings { printerType = printerType });
+                new HardwareConfig().SaveHardwareSettings(new HardwareSettings { printerType = printerType, printerName = printerName });
                 Production result = new Production { closedByItself = true };
                 using (frmMainThread form = new frmMainThread(ids, card, kioskMode))
                 {
@@ -184,7 +186,37 @@ namespace NorvaLix.Tests
             }
         }
 
-        // D, B7: a print that the Windows print system refuses
+        // D, B7: each record is printed on the Windows printer's queue (.ci/run sets it up), and
+        // the print is written to the record and the protocol once the queue has taken the job.
+        [Fact]
+        public void Print_OnTheWindowsPrintersQueue_MarksEachRecordPrinted_AndLogsThePrint()
+        {
+            IDO360_CardType card = NewCardType("Karte", printFront: true);
+            List<string> ids = new List<string> { Save(Unique("Karte"), 0, card), Save(Unique("Karte"), 0, card) };
+            Func<int> jobs = () =>
+            {
+                ProcessStartInfo lpstat = new ProcessStartInfo("lpstat", "-W completed -o " + PrinterQueue) { RedirectStandardOutput = true, UseShellExecute = false };
+                return Process.Start(lpstat).StandardOutput.ReadToEnd().Split('\n').Count(l => l.StartsWith(PrinterQueue + "-"));
+            };
+            int jobsBefore = jobs();
+
+            Production job = Produce(ids, db.GetCardtype(card.cardTypeId, false, 0, true, true), false, (int)PrinterType.Windows_Printer, PrinterQueue);
+
+            Assert.True(job.closedByItself);
+            Assert.Equal(jobsBefore + 2, jobs());
+            foreach (string id in ids)
+            {
+                CCustomerData data = Read(id);
+                Assert.Equal(1, Convert.ToInt32(Value(data, ESystemField.sys_printCount)));
+                Assert.NotNull(Value(data, ESystemField.sys_printDateTime));
+                Assert.Equal(frmMainApp.GetCurrentUser().userId, Convert.ToInt32(Value(data, ESystemField.sys_printUserId)));
+                Assert.True(SpinWait.SpinUntil(() => db.GetProtocolEntryList(frmMainApp.GetSysConfig().activeTableID)
+                    .Any(e => e.customerId == id && e.userAction == UserAction.PRINT && e.desc == ProtocolDesc.Print_OK && e.result == 1), 10000));
+            }
+        }
+
+        // D, B7: a print that the print system refuses (the printer of the settings is not
+        // installed)
         [Fact]
         public void Print_WithoutAnInstalledPrinter_ListsTheRecordAsFailed_AndLeavesItUnprinted()
         {
@@ -192,7 +224,7 @@ namespace NorvaLix.Tests
             string id = Save(Unique("Druck"), 0, card);
 
             // As the list's print action hands the record's card type over.
-            Production job = Produce(new List<string> { id }, db.GetCardtype(card.cardTypeId, false, 0, true, true), false, (int)PrinterType.Windows_Printer);
+            Production job = Produce(new List<string> { id }, db.GetCardtype(card.cardTypeId, false, 0, true, true), false, (int)PrinterType.Windows_Printer, "NorvaLix-None");
 
             Assert.Equal(new[] { id + ": " + LocaleWrapper.GetMsg(localeComponent.Thread_PrintFail) }, job.failed);
             Assert.False(job.closedByItself);

@@ -962,7 +962,6 @@ namespace NorvaLix.src.LayoutEditor
             _environmentSettings.ReportSettings.ShowProgress = false;
 
             PrinterSettings customPrinterSettings = new PrinterSettings();
-            customPrinterSettings.PrinterName = printerName;
 
             List<object> columns = new List<object>();
             List<object> customerValues = new List<object>();
@@ -995,6 +994,8 @@ namespace NorvaLix.src.LayoutEditor
 
             try
             {
+                // Under Mono a printer that is not installed throws here already.
+                customPrinterSettings.PrinterName = printerName;
                 if (!String.IsNullOrEmpty(layoutF))
                 {
                     // With offset on, older layouts that have no MainContainer get their left and
