@@ -193,6 +193,9 @@ namespace FastReport
         /// </summary>
         public void PrintPrepared(PrinterSettings printerSettings)
         {
+            // Windows refuses a printer that is not installed (or no name); Mono would print to nowhere.
+            if (!printerSettings.IsValid)
+                throw new InvalidPrinterException(printerSettings);
             List<ReportPage> pages = preparedPages;
             int index = 0;
             using (PrintDocument printDocument = new PrintDocument())

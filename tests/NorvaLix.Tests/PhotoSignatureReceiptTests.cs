@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DRAROTIA.Core.Enums;
 using IDOPictureCapture;
@@ -215,13 +216,7 @@ namespace NorvaLix.Tests
             return grid;
         }
 
-        private static int PrintErrorsLogged()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "NorvaLixTestLog");
-            return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.log").Sum(f => File.ReadAllLines(f).Count(l => l.Contains("[PrintReport] --> Print Report:"))) : 0;
-        }
-
-        // B10: only printed records are offered a receipt; with no printer the error is logged.
+        // B10: only printed records are offered a receipt; with no printer the failed print is logged.
         [Fact]
         public void Receipt_IsOnlyForPrintedRecords_AndItsPrintIsLogged()
         {
@@ -246,12 +241,12 @@ namespace NorvaLix.Tests
                 Assert.Equal(new List<string> { printed }, check.Result);
 
                 DoWorkEventArgs print = new DoWorkEventArgs(check.Result);
-                int logged = PrintErrorsLogged();
                 Screens.Call(grid, "PrintReportWorker_DoWork1", grid, print);
-                // No report printer can be chosen here: the error goes to the error log and no
-                // receipt is counted as handed to printing.
-                Assert.Equal(0, print.Result);
-                Assert.Equal(logged + 1, PrintErrorsLogged());
+                // No report printer is chosen in the hardware settings: the receipt is handed to
+                // printing, which fails, and the protocol says so.
+                Assert.Equal(1, print.Result);
+                Assert.True(SpinWait.SpinUntil(() => db.GetProtocolEntryList(frmMainApp.GetSysConfig().activeTableID)
+                    .Any(e => e.customerId == printed && e.userAction == UserAction.PRINT_REPORT && e.desc == ProtocolDesc.Print_FAIL), 10000));
             }
         }
 
