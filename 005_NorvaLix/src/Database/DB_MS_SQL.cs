@@ -2937,7 +2937,7 @@ namespace NorvaLix.src.Database
         }
 
         // Zerlegt eine kommagetrennte Werteliste (Zahlen oder 'Text' bzw. N'Text') in einzelne Werte.
-        private static List<string> SplitValueList(string list)
+        internal static List<string> SplitValueList(string list)
         {
             List<string> items = new List<string>();
             int i = 0;
