@@ -30,6 +30,7 @@ namespace NorvaLix.src.Database
     public class DB_MS_ACCESS : DBBase
     {
         private OleDbConnection oleDbConnection;
+        private string connectError;
 
         public DB_MS_ACCESS(DBConfiguration dbConfig) : base(dbConfig)
         {
@@ -66,6 +67,7 @@ namespace NorvaLix.src.Database
 
         public override void Connect()
         {
+            connectError = null;
             try
             {
                 oleDbConnection = new OleDbConnection(GetConnectionString(databaseConfiguration.dbName));
@@ -74,7 +76,24 @@ namespace NorvaLix.src.Database
             catch (Exception ex)
             {
                 ErrorLog.CreateEntry("Access Connect", ex.Message, LogType.ERROR);
+                connectError = ex.Message;
                 oleDbConnection = null;
+            }
+        }
+
+        /// <summary>
+        /// The open connection. Without one, the error of the failed open is thrown, so that the
+        /// callers show the provider's error rather than a null reference.
+        /// </summary>
+        private OleDbConnection Connection
+        {
+            get
+            {
+                if (oleDbConnection == null)
+                {
+                    throw new InvalidOperationException(connectError ?? "The Access database is not connected.");
+                }
+                return oleDbConnection;
             }
         }
 
@@ -171,7 +190,7 @@ namespace NorvaLix.src.Database
 
             try
             {
-                DataTable tables = oleDbConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+                DataTable tables = Connection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
                 foreach (DataRow row in tables.Rows)
                 {
                     tableList.Add(row["TABLE_NAME"].ToString());
@@ -188,7 +207,7 @@ namespace NorvaLix.src.Database
         {
             try
             {
-                DataTable tables = oleDbConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, tableName, "TABLE" });
+                DataTable tables = Connection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, tableName, "TABLE" });
                 return tables.Rows.Count > 0;
             }
             catch (Exception)
@@ -232,7 +251,7 @@ namespace NorvaLix.src.Database
 
         private OleDbCommand CreateCommand(string query, params object[] values)
         {
-            OleDbCommand command = oleDbConnection.CreateCommand();
+            OleDbCommand command = Connection.CreateCommand();
             command.CommandText = query;
             foreach (object item in values)
             {
@@ -285,7 +304,7 @@ namespace NorvaLix.src.Database
         /// </summary>
         private void ExecuteWithParams(string errorText, string query, params object[] values)
         {
-            OleDbTransaction transaction = oleDbConnection.BeginTransaction();
+            OleDbTransaction transaction = Connection.BeginTransaction();
             try
             {
                 OleDbCommand command = CreateCommand(query, values);
@@ -316,7 +335,7 @@ namespace NorvaLix.src.Database
         /// </summary>
         private object InsertWithParams(string query, params object[] values)
         {
-            OleDbTransaction transaction = oleDbConnection.BeginTransaction();
+            OleDbTransaction transaction = Connection.BeginTransaction();
             try
             {
                 OleDbCommand command = CreateCommand(query, values);
@@ -376,10 +395,10 @@ namespace NorvaLix.src.Database
 
         public override bool ExecQueryWithRes(string query)
         {
-            OleDbTransaction transaction = oleDbConnection.BeginTransaction();
+            OleDbTransaction transaction = Connection.BeginTransaction();
             try
             {
-                OleDbCommand command = oleDbConnection.CreateCommand();
+                OleDbCommand command = Connection.CreateCommand();
                 command.Transaction = transaction;
                 foreach (string statement in SplitStatements(query))
                 {
@@ -421,7 +440,7 @@ namespace NorvaLix.src.Database
         /// </summary>
         public override void CreateSystemDBTables()
         {
-            OleDbCommand command = oleDbConnection.CreateCommand();
+            OleDbCommand command = Connection.CreateCommand();
 
             foreach (DB_Tables table in Enum.GetValues(typeof(DB_Tables)))
             {
@@ -465,7 +484,7 @@ namespace NorvaLix.src.Database
 
             try
             {
-                DataTable schemaColumns = oleDbConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, customerTable, null });
+                DataTable schemaColumns = Connection.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, customerTable, null });
 
                 foreach (DataRow item in schemaColumns.Select("", "ORDINAL_POSITION"))
                 {
@@ -544,7 +563,7 @@ namespace NorvaLix.src.Database
 
             // Access names the index of an unnamed UNIQUE itself; it is the unique index that
             // holds both columns.
-            DataTable indexes = oleDbConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Indexes, new object[] { null, null, null, null, tableName });
+            DataTable indexes = Connection.GetOleDbSchemaTable(OleDbSchemaGuid.Indexes, new object[] { null, null, null, null, tableName });
             string constraintName = indexes.Rows.Cast<DataRow>()
                 .Where(row => Convert.ToBoolean(row["UNIQUE"]) && !Convert.ToBoolean(row["PRIMARY_KEY"]))
                 .Where(row => row["COLUMN_NAME"].ToString() == column1Name || row["COLUMN_NAME"].ToString() == column2Name)
@@ -1123,7 +1142,7 @@ namespace NorvaLix.src.Database
             bool nextFree = true;
             int activeTableID = frmMainApp.GetSysConfig().activeTableID;
 
-            using (OleDbTransaction transaction = oleDbConnection.BeginTransaction())
+            using (OleDbTransaction transaction = Connection.BeginTransaction())
             {
                 try
                 {
@@ -1220,7 +1239,7 @@ namespace NorvaLix.src.Database
             bool nextFree = true;
             int activeTableID = frmMainApp.GetSysConfig().activeTableID;
 
-            using (OleDbTransaction transaction = oleDbConnection.BeginTransaction())
+            using (OleDbTransaction transaction = Connection.BeginTransaction())
             {
                 try
                 {
@@ -1303,7 +1322,7 @@ namespace NorvaLix.src.Database
 
             try
             {
-                DataTable keys = oleDbConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Primary_Keys, new object[] { null, null, tableName });
+                DataTable keys = Connection.GetOleDbSchemaTable(OleDbSchemaGuid.Primary_Keys, new object[] { null, null, tableName });
                 pk = keys.Rows[0]["COLUMN_NAME"].ToString();
             }
             catch (Exception)
