@@ -14,6 +14,7 @@ if ! listening; then
   nohup dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "$SQL_PORT" "$SQL_DATA" "$SQL_USER" "$SQL_PASSWORD" > "$SQL_DATA/server.log" 2>&1 &
   for _ in $(seq 50); do listening && break; sleep 0.2; done
 fi
+export FONTCONFIG_FILE=$PWD/fonts.conf
 cd 005_NorvaLix/bin/Debug/net48
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a mono NorvaLix.exe; else exec mono NorvaLix.exe; fi

@@ -4,6 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+export FONTCONFIG_FILE=$PWD/fonts.conf
 dotnet build NorvaLix.sln -nologo -v q
 export NORVALIX_TEST_SQL_PORT=${NORVALIX_TEST_SQL_PORT:-14330}
 export NORVALIX_TEST_SQL_PASSWORD=Test-Secret-1
