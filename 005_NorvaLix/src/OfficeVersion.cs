@@ -9,7 +9,7 @@ namespace NorvaLix {
             var minor = "0";
 
             // Version info text file
-            string versionFile = @"lib\internal\version\version.txt";
+            string versionFile = Path.Combine("lib", "internal", "version", "version.txt");
 
             // Relative path, so it resolves against the current working directory, not necessarily
             // the executable's folder.

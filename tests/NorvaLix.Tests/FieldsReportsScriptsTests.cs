@@ -444,17 +444,9 @@ namespace NorvaLix.Tests
         [Fact]
         public void ReleaseNotes_GiveTheShippedNotes_AndTheWindowShowsOne()
         {
-            // The handler checks and reads the shipped file under its Windows path, relative to the
-            // folder the program runs in. Under Mono's path mapping the check finds a file of that
-            // very name and the read finds lib/internal/version, so the test's folder holds both.
-            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lib", "internal", "version", "ReleaseNotes.json");
-            string shippedText = File.ReadAllText(shipped);
+            // The program runs in its own folder, as the start command runs it.
+            string folder = Path.GetDirectoryName(typeof(frmMainApp).Assembly.Location);
             string before = Environment.CurrentDirectory;
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(folder, "lib", "internal", "version"));
-            File.Copy(shipped, Path.Combine(folder, "lib", "internal", "version", "ReleaseNotes.json"));
-            // Mono maps this process's own file calls, so a plain cp writes the file of that name.
-            System.Diagnostics.Process.Start("cp", "\"" + shipped + "\" \"" + Path.Combine(folder, @"lib\internal\version\ReleaseNotes.json") + "\"").WaitForExit();
             Environment.CurrentDirectory = folder;
             ReleaseNoteHandler handler;
             try
@@ -464,10 +456,9 @@ namespace NorvaLix.Tests
             finally
             {
                 Environment.CurrentDirectory = before;
-                Directory.Delete(folder, true);
             }
 
-            JArray notes = JArray.Parse(shippedText);
+            JArray notes = JArray.Parse(File.ReadAllText(Path.Combine(folder, "lib", "internal", "version", "ReleaseNotes.json")));
             Assert.Equal(notes.Select(n => (string)n["Version"]), handler.Notes.Select(n => n.Version));
             ReleaseNote note = handler.GetByVersion((string)notes[0]["Version"]);
             using (frmReleaseNotes form = new frmReleaseNotes(note))

@@ -105,7 +105,7 @@ namespace NorvaLix.src.Settings
                 // loaded, or no path is set, the catch clears Tag to "" and the bundled image is
                 // shown.
                 lbFileName.Tag = Properties.Settings.Default.SplashFile;
-                i = Image.FromFile(Properties.Settings.Default.SplashFile);
+                i = Image.FromFile(Properties.Settings.Default.SplashFile.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
             }
             catch (Exception)

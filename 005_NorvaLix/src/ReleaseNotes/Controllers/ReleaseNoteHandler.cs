@@ -14,7 +14,7 @@ namespace NorvaLix.src.ReleaseNotes.Controllers {
         /// Relative path, so it is resolved against the process working directory rather than the
         /// executable's folder.
         /// </summary>
-        private readonly string _filePath = @"lib\internal\version\ReleaseNotes.json";
+        private readonly string _filePath = Path.Combine("lib", "internal", "version", "ReleaseNotes.json");
         public List<ReleaseNote> Notes { get; private set; } = new List<ReleaseNote>();
         public ReleaseNoteHandler() { Load(); }
         private void Load() {
