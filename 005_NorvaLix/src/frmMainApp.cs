@@ -553,6 +553,9 @@ namespace NorvaLix
       splash = new frmSplashScreen(false);
       // ShowDialog blocks Load until the splash is closed.
       splash.ShowDialog();
+      // The database settings of a first start end the program, which has closed this window.
+      if (IsDisposed)
+        return;
 
       // The saved WindowState value 0 means Normal. Any other value opens the window maximized.
       if (Settings.Default.WindowState == 0)
