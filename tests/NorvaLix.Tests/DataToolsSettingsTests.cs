@@ -674,6 +674,38 @@ namespace NorvaLix.Tests
             }
         }
 
+        // A1
+        [Fact]
+        public void FirstStart_UpgradeStep_LeavesTheSettingsAtTheirDefaults()
+        {
+            ApplicationSettingsBase settings = UserSettings();
+            Dictionary<string, object> before = settings.Properties.Cast<SettingsProperty>().ToDictionary(p => p.Name, p => settings[p.Name]);
+            try
+            {
+                // Nothing stored yet, as on a first start, where the main window's closing saves
+                // the settings before the splash's upgrade step runs.
+                foreach (SettingsProperty property in settings.Properties)
+                {
+                    settings.PropertyValues.Remove(property.Name);
+                    settings.PropertyValues.Add(new SettingsPropertyValue(property));
+                }
+                settings.Save();
+                using (frmSplashScreen splash = new frmSplashScreen(true))
+                {
+                    Screens.Call(splash, "UpgradeUserConfig");
+                }
+                settings.Reload();
+                Assert.False((bool)settings["UPGRADE_REQUIRED"]);
+                Assert.Equal("DE", settings["ApplicationLanguage"]);
+            }
+            finally
+            {
+                foreach (KeyValuePair<string, object> setting in before)
+                    settings[setting.Key] = setting.Value;
+                settings.Save();
+            }
+        }
+
         [Fact]
         public void WithoutALicence_TheProgramStaysInDemoMode()
         {
