@@ -226,13 +226,27 @@ namespace NorvaLix.Tests
         public void ProtocolOfACardType_ListsOnlyItsEntries()
         {
             IDO360_CardType card = NewCardType("Schueler");
-            SkyProtocolEntry own = Protocol(UserAction.PRINT, "Schuelerausweis", card.cardTypeId);
-            SkyProtocolEntry other = Protocol(UserAction.PRINT, "anderer Ausweis");
+            Protocol(UserAction.PRINT, "Schuelerausweis", card.cardTypeId);
+            Protocol(UserAction.PRINT, "anderer Ausweis");
 
-            List<List<object>> rows = ProtocolRows(ProtocolFilters(card.cardTypeId), "");
+            // The log screen as the card type's menu opens it: its load, its columns, its query
+            // with the filters it set up, and the rows it is handed.
+            List<Dictionary<string, string>> rows;
+            using (frmMainApp app = new frmMainApp())
+            {
+                ucProtocol screen = GetField<ucProtocol>(app, "ucProtocol");
+                screen.InitComponent(card.cardTypeId);
+                Screens.RunWorker(() => screen.LoadConfiguration(app), true);
+                Invoke(screen, "InitDgv");
+                screen.ProcessMessage(ProtocolRows(GetField<List<DbFilterElement>>(screen, "filterList"), ""));
+                rows = Screens.ByHeader(GetField<DataGridView>(screen, "dgvProtocolData"));
+            }
 
-            Assert.Contains(rows, r => r[1].Equals(own.entryId));
-            Assert.DoesNotContain(rows, r => r[1].Equals(other.entryId));
+            // Its creation and its print, each value under its header, and no raw column name
+            // (MAPPING_ID) as a header.
+            Assert.All(rows, r => Assert.Equal(card.name, r["Ausweistyp"]));
+            Assert.Contains(rows, r => r["Aktion"] == UserActionWrapper.GetDisplayValue(UserAction.PRINT) && r["Benutzer"] == "admin" && r["Ergebnis"] == "OK" && r["SW"] == "1.0");
+            Assert.DoesNotContain(rows[0].Keys, h => h.Contains("_"));
         }
 
         // F1: the date filter

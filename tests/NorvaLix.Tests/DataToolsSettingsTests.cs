@@ -56,6 +56,13 @@ namespace NorvaLix.Tests
             }
         }
 
+        /// <summary>A grid's rows as the user reads them: column header text → cell text.</summary>
+        public static List<Dictionary<string, string>> ByHeader(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => grid.Columns.Cast<DataGridViewColumn>().ToDictionary(c => c.HeaderText, c => Convert.ToString(r.Cells[c.Index].Value))).ToList();
+        }
+
         /// <summary>
         /// Makes the configuration in memory name this database for customers and system data,
         /// as the login does with a connection profile.

@@ -37,6 +37,11 @@ namespace NorvaLix.src.Logging
         private List<List<object>> displayedDataList;
         System.Windows.Forms.Timer protTimer;
         private List<int> selectedIds = new List<int>();
+        /// <summary>
+        /// The PROTOCOL columns in the order of a row's elements 1 to 11 (see SetDgvEntry);
+        /// CARDTYPE_NAME is named CARDTYPE by InitDgv.
+        /// </summary>
+        private static readonly string[] rowColumns = { "PROTOCOL_ID", "CARDTYPE", "CARDTYPE_VERSION", "ACTION_ID", "USER_ID", "ACTION_TIME", "SUCCESS", "MESSAGE", "REFERENCE", "CLIENT_NAME", "ENTRY_ID" };
 
         private List<BigInteger> IdList;
         private int preSetId;
@@ -330,7 +335,7 @@ namespace NorvaLix.src.Logging
             dgvProtocolData.Columns.Add(spacerColumn);
 
             // The sys_ and data_ fields serve only as search columns, and the ID column is never
-            // displayed.
+            // displayed, nor a column without a value in the row (MAPPING_ID, DYNAMIC_DATA).
             foreach (CustomerField column in ProtocolColumns)
             {
                 // Hide DESC column for now
@@ -338,6 +343,7 @@ namespace NorvaLix.src.Logging
                     || column.name.StartsWith("data_")
                     || column.name.StartsWith("sys_")
                     || column.name.Equals(Col_Protocol.PROTOCOL_ID.ToString())
+                    || Array.IndexOf(rowColumns, column.name) < 0
                 )
                 {
                     continue;
@@ -365,13 +371,12 @@ namespace NorvaLix.src.Logging
 
 
         /// <summary>
-        /// Column index i reads element i of the row list, so the grid column order must match the
-        /// row layout from SetDgvEntry. Users reordering columns changes only DisplayIndex, not
-        /// ColumnIndex.
+        /// A column reads the row element of its PROTOCOL column (rowColumns), whatever its
+        /// position; the spacer column reads element 0.
         /// </summary>
         private void DgvProtocolData_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            e.Value = displayedDataList[e.RowIndex][e.ColumnIndex];
+            e.Value = displayedDataList[e.RowIndex][Array.IndexOf(rowColumns, dgvProtocolData.Columns[e.ColumnIndex].Name) + 1];
         }
 
         #region Thread und View Handling
@@ -475,7 +480,7 @@ namespace NorvaLix.src.Logging
         /// <summary>
         /// Row layout: 0 spacer, 1 entry id, 2 card type, 3 version, 4 action, 5 user, 6 date, 7
         /// result, 8 description, 9 customer id, 10 software version, 11 database version.
-        /// DisplayDetailsData reads cells 1 and 9 by position.
+        /// DisplayDetailsData reads elements 1 and 9 by position.
         /// </summary>
         void SetDgvEntry(SkyProtocolEntry entry)
         {
@@ -768,11 +773,11 @@ namespace NorvaLix.src.Logging
             {
 
                 DataGridViewRow r = dgvProtocolData.SelectedRows[0];
-                // Cell 1 holds the entry id and cell 9 the customer id, per the row layout in
-                // SetDgvEntry.
-                BigInteger id = BigInteger.Parse(r.Cells[1].Value.ToString());
+                // Row element 1 holds the entry id and element 9 the customer id, per the row
+                // layout in SetDgvEntry.
+                BigInteger id = BigInteger.Parse(displayedDataList[r.Index][1].ToString());
                 // A non-string value becomes null here and is treated as no customer id.
-                string customerId = r.Cells[9].Value as string;
+                string customerId = displayedDataList[r.Index][9] as string;
 
                 string customerIdString = "";
                 if (!string.IsNullOrEmpty(customerId))
