@@ -158,7 +158,7 @@ namespace NorvaLix.Tests
             Protocol(UserAction.PRINT, card);
             Protocol(UserAction.EDIT_CARDTYPE, other);
 
-            List<List<string>> rows = null;
+            List<Dictionary<string, string>> rows = null;
             using (frmMainApp app = new frmMainApp())
             using (frmCardHistory history = new frmCardHistory(card.cardTypeId, CardtypeEditorSettingsTests.View(app)))
             {
@@ -166,14 +166,14 @@ namespace NorvaLix.Tests
                 {
                     if (f != history)
                         return false;
-                    rows = Rows(Screens.Get<DataGridView>(history, "dgvProtocolOverview"));
+                    rows = Screens.ByHeader(Screens.Get<DataGridView>(history, "dgvProtocolOverview"));
                     f.Close();
                     return true;
                 }, () => rows != null));
             }
 
-            Assert.Equal(new[] { UserAction.CREATE_CARDTYPE, UserAction.EDIT_CARDTYPE }.Select(UserActionWrapper.GetDisplayValue).OrderBy(a => a), rows.Select(r => r[2]).OrderBy(a => a));
-            Assert.All(rows, r => Assert.Equal("admin", r[3]));
+            Assert.Equal(new[] { UserAction.CREATE_CARDTYPE, UserAction.EDIT_CARDTYPE }.Select(UserActionWrapper.GetDisplayValue).OrderBy(a => a), rows.Select(r => r["Aktion"]).OrderBy(a => a));
+            Assert.All(rows, r => Assert.Equal("admin", r["Benutzer"]));
         }
 
         // E14

@@ -236,8 +236,6 @@ namespace NorvaLix.src.Logging
             List<object> data = new List<object>();
             data.Add("");
             data.Add(entry.date.ToString());
-            string userAction = UserActionWrapper.GetDisplayValue(entry.userAction);
-            data.Add(userAction);
             string user = "";
             // A user ID with no match leaves the cell empty.
             foreach (var x in users)
@@ -249,6 +247,8 @@ namespace NorvaLix.src.Logging
                 }
             }
             data.Add(user);
+            string userAction = UserActionWrapper.GetDisplayValue(entry.userAction);
+            data.Add(userAction);
 
             string cardTypeVersion = entry.cardtypeVer.ToString();
             data.Add(cardTypeVersion);
