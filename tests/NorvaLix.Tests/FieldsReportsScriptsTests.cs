@@ -153,6 +153,28 @@ namespace NorvaLix.Tests
             Assert.Null(StoredConfig(name));
         }
 
+        // H1: the "Liste" cell opens the picklist of the clicked field, whichever row was selected.
+        [Fact]
+        public void ListCell_OpensThePicklistOfTheClickedField()
+        {
+            string edited = null;
+            using (frmFieldConfig form = LoadedFieldConfig())
+            {
+                DataGridView grid = Screens.Get<DataGridView>(form, "dgvFields");
+                Row(form, "Name").Selected = true;
+                DataGridViewCellEventArgs click = new DataGridViewCellEventArgs(grid.Columns["FListButton"].Index, Row(form, "Vorname").Index);
+                Assert.Empty(ProductionTests.Watching(() => Screens.Call(form, "dgvFields_CellClick", grid, click), f =>
+                {
+                    if (!(f is frmEditPreDef))
+                        return false;
+                    edited = Screens.Get<CustomerField>(f, "field").name;
+                    f.Close();
+                    return true;
+                }));
+            }
+            Assert.Equal("Vorname", edited);
+        }
+
         #endregion
 
         #region H2 receipt reports

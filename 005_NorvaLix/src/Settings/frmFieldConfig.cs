@@ -765,14 +765,14 @@ namespace NorvaLix.src.Settings
                 // A true Tag means no list for this row, so the click is ignored.
                 if ((bool)((DataGridViewButtonCell)dgvFields.Rows[e.RowIndex].Cells["FListButton"]).Tag)
                     return;
-                // SelectedRows[0] is used as the clicked row. With FullRowSelect and single
-                // selection, clicking a cell selects its row first.
-                CustomerField c = (CustomerField)dgvFields.SelectedRows[0].Tag;
+                // The clicked row, not SelectedRows[0]: under Mono CellClick comes before the
+                // click has selected its row.
+                CustomerField c = (CustomerField)dgvFields.Rows[e.RowIndex].Tag;
                 frmEditPreDef frm = new frmEditPreDef(c);
                 frm.ShowDialog();
                 var listIconHasDropdownConfig = (c.configuration.AdvancedDropdownConfig.Mode != DropdownMode.DISABLED);
                 react = listIconHasDropdownConfig ? false : true;
-                dgvFields.SelectedRows[0].Cells["FList"].Value = listIconHasDropdownConfig;
+                dgvFields.Rows[e.RowIndex].Cells["FList"].Value = listIconHasDropdownConfig;
             }
             // The card-type dialog edits requiredCardtypes on the field object. The checkbox then
             // shows whether at least one card type is listed.
