@@ -584,6 +584,47 @@ namespace NorvaLix.Tests
             }
         }
 
+        /// <summary>
+        /// Opens "Pflichtfelder" as the database settings' button does (its load, then the dialog
+        /// shown by the settings window), notes the key field it shows, chooses the given one and
+        /// presses OK.
+        /// </summary>
+        private string ReqFieldsKey(string table, string choose)
+        {
+            string shown = null;
+            using (frmDatabaseSettings settings = new frmDatabaseSettings())
+            using (frmReqFields form = new frmReqFields(config, config, table))
+            {
+                RunWorkerCompletedEventArgs loaded = Screens.RunWorker(() => form.Sub(settings), true);
+                Assert.Empty(ProductionTests.Watching(() => Screens.Call(form, "Worker_RunWorkerCompleted", form, loaded), f =>
+                {
+                    if (f != form)
+                        return false;
+                    ComboBox key = Screens.Get<ComboBox>(f, "cbPK");
+                    shown = (string)key.SelectedItem;
+                    key.SelectedItem = choose;
+                    Assert.Null(Screens.RunWorker(() => Screens.Call(f, "btnOK_Click", f, EventArgs.Empty), true).Error);
+                    f.Close();
+                    return true;
+                }));
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void RequiredFields_KeyFieldIsKept_AndShownAgain()
+        {
+            string table = "Pflicht" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            db.CreateNewTable(table, "ID", "dbo.");
+            db.CreateNewColumn("Ausweisnummer", "NVARCHAR(50)", table);
+
+            Assert.Equal("ID", ReqFieldsKey(table, "Ausweisnummer"));
+            Assert.Equal("Ausweisnummer", ReqFieldsKey(table, "Ausweisnummer"));
+            SystemConfiguration mapping = new SystemConfiguration();
+            db.GetMappingForSysCon(table, ref mapping);
+            Assert.Equal("Ausweisnummer", mapping.customerPrimaryKey);
+        }
+
         [Fact]
         public void CloudServiceSettings_AreSavedToTheSystemDatabase()
         {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using DRAROTIA.Core.Models;
 using NorvaLix.src.Configuration;
 using NorvaLix.src.Database;
 using NorvaLix.src.Language;
@@ -14,6 +15,10 @@ namespace NorvaLix.src.Settings
         List<string> elements = new List<string>();
         List<CustomerField> customerColumnList;
         List<SystemField> reqFieldsList;
+        /// <summary>
+        /// The table's stored mapping, as the program reads it; its primary key is the key field.
+        /// </summary>
+        SystemConfiguration mapping = new SystemConfiguration();
 
         DBConfiguration customerDBConfig;
         DBConfiguration systemDBConfig;
@@ -89,6 +94,7 @@ namespace NorvaLix.src.Settings
             cbPrinted.Items.AddRange(elements.ToArray());
             cbPrintedBy.Items.AddRange(elements.ToArray());
             cbEmailAddr.Items.AddRange(elements.ToArray());
+            cbPK.SelectedItem = mapping.customerPrimaryKey;
             // Notify runs even when DoWork threw, since e.Error is not checked; the combo boxes
             // then get no new items.
             this.frmDatabaseSettings.Notify(this);
@@ -99,6 +105,8 @@ namespace NorvaLix.src.Settings
             DatabaseWrapper cdb = new DatabaseWrapper(this.customerDBConfig);
             List<CustomerField> cl = cdb.GetCustomerColumns(tablename);
             DatabaseWrapper sdb = new DatabaseWrapper(this.systemDBConfig);
+            mapping = new SystemConfiguration { customerTable = tablename };
+            sdb.GetMappingForSysCon(tablename, ref mapping);
 
             // Built on the worker thread; the UI thread reads it only after DoWork has finished.
             elements = new List<string>();
@@ -118,7 +126,8 @@ namespace NorvaLix.src.Settings
             worker.DoWork += Save_DoWork;
             worker.RunWorkerCompleted += Save_RunWorkerCompleted;
 
-            worker.RunWorkerAsync();
+            // The choice is read here, on the UI thread, and handed to the worker.
+            worker.RunWorkerAsync(cbPK.SelectedItem);
           
 
         }
@@ -135,7 +144,8 @@ namespace NorvaLix.src.Settings
         {
             
             DatabaseWrapper sdb = new DatabaseWrapper(this.systemDBConfig);
-
+            mapping.customerPrimaryKey = e.Argument as string;
+            sdb.SaveCustomerMappingValues(mapping);
         }
     }
 }
