@@ -765,8 +765,8 @@ namespace NorvaLix.src.Settings
                 // A true Tag means no list for this row, so the click is ignored.
                 if ((bool)((DataGridViewButtonCell)dgvFields.Rows[e.RowIndex].Cells["FListButton"]).Tag)
                     return;
-                // The clicked row, not SelectedRows[0]: under Mono CellClick comes before the
-                // click has selected its row.
+                // The clicked row (here and for the card-type list below), not SelectedRows[0]: under
+                // Mono CellClick comes before the click has selected its row.
                 CustomerField c = (CustomerField)dgvFields.Rows[e.RowIndex].Tag;
                 frmEditPreDef frm = new frmEditPreDef(c);
                 frm.ShowDialog();
@@ -780,18 +780,18 @@ namespace NorvaLix.src.Settings
             {
                 if ((bool)((DataGridViewButtonCell)dgvFields.Rows[e.RowIndex].Cells["FRequiredCardtypeList"]).Tag)
                     return;
-                frmCardtypesList frm = new frmCardtypesList(dgvFields.SelectedRows[0].Tag, cards);
+                frmCardtypesList frm = new frmCardtypesList(dgvFields.Rows[e.RowIndex].Tag, cards);
                 frm.ShowDialog();
                 var l = false;
-                if (dgvFields.SelectedRows[0].Tag is CustomerField)
+                if (dgvFields.Rows[e.RowIndex].Tag is CustomerField)
                 {
-                    l = ((CustomerField)dgvFields.SelectedRows[0].Tag).configuration.requiredCardtypes.Count > 0;
+                    l = ((CustomerField)dgvFields.Rows[e.RowIndex].Tag).configuration.requiredCardtypes.Count > 0;
                 }
                 else
                 {
-                    l = ((SystemField)dgvFields.SelectedRows[0].Tag).configuration.requiredCardtypes.Count > 0;
+                    l = ((SystemField)dgvFields.Rows[e.RowIndex].Tag).configuration.requiredCardtypes.Count > 0;
                 }
-                dgvFields.SelectedRows[0].Cells["FRequiredCardtype"].Value = l;
+                dgvFields.Rows[e.RowIndex].Cells["FRequiredCardtype"].Value = l;
             }
         }
 
