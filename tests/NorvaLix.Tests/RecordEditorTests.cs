@@ -34,7 +34,7 @@ namespace NorvaLix.Tests
         }
 
         [Fact]
-        public void NewRecord_TypedIntoTheEditorAndSaved_KeepsItsFieldMailAndCardId()
+        public void NewRecordAfterNeu_TypedWithAnotherCardTypeAndSaved_KeepsItsFieldMailAndCardId()
         {
             // A field added as the field management adds it.
             db.CreateNewColumn("Ort", "NVARCHAR(250)", fixture.table);
@@ -54,13 +54,18 @@ namespace NorvaLix.Tests
                 };
                 watch.Start();
 
-                // As the main window opens it for a new record.
+                // As the main window opens it for a new record; then "Neu" starts the next one,
+                // past its record-limit check.
                 editor.SetSubscription(null);
                 editor.InitUserControl();
+                editor.InitUserControl(true);
                 List<ucTextbox> boxes = All(editor).OfType<ucTextbox>().ToList();
                 boxes.First(b => b.Tag is CustomerField f && f.name == "Ort").SetText("Musterstadt");
                 boxes.First(b => b.Tag is SystemField f && f.systemField == ESystemField.sys_mail).SetText("editor@example.org");
                 boxes.First(b => b.Tag is SystemField f && f.systemField == ESystemField.sys_cardId).SetText("4712");
+                // Another card type rebuilds the fields with what was typed.
+                ComboBox layouts = Screens.Get<ComboBox>(editor, "cbLayoutNames");
+                layouts.SelectedIndex = layouts.FindStringExact(fixture.card.name);
 
                 typeof(ucAddNewCustomer).GetMethod("SaveCustomer_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(editor, new object[] { editor, EventArgs.Empty });
@@ -84,6 +89,7 @@ namespace NorvaLix.Tests
             Assert.Equal("Musterstadt", cData.customerDataList.Single(c => c.column.name == "Ort").value);
             Assert.Equal("editor@example.org", cData.systemDataList.Single(d => d.column.systemField == ESystemField.sys_mail).value);
             Assert.Equal("4712", Convert.ToString(cData.systemDataList.Single(d => d.column.systemField == ESystemField.sys_cardId).value));
+            Assert.Equal(fixture.card.cardTypeId, cData.cardtype);
         }
     }
 }

@@ -769,6 +769,10 @@ namespace NorvaLix.src.CustomerData
             }
             else//when changing between pages
             {
+                // The typed values need an empty entry for each displayed field, as the load
+                // above adds them.
+                foreach (var item in displayedFields)
+                    savedCustomerData.Add(item is CustomerField ? (object)new CustomerDBData() { column = (CustomerField)item } : new SystemDBData() { column = (SystemField)item });
                 InitLayoutData();
                 InitPrioFields();
                 SetCardIdEnabledState();
