@@ -31,6 +31,8 @@ namespace NorvaLix.src.CustomerData
             this.btnEncode = new System.Windows.Forms.Button();
             this.pnHistory = new System.Windows.Forms.Panel();
             this.btnHistory = new System.Windows.Forms.Button();
+            this.pnNew = new System.Windows.Forms.Panel();
+            this.btnNew = new System.Windows.Forms.Button();
             this.pnBackPreview = new System.Windows.Forms.Panel();
             this.lbBack = new System.Windows.Forms.Label();
             this.pnFrontPreview = new System.Windows.Forms.Panel();
@@ -58,6 +60,7 @@ namespace NorvaLix.src.CustomerData
             this.pnPrint.SuspendLayout();
             this.pnEncode.SuspendLayout();
             this.pnHistory.SuspendLayout();
+            this.pnNew.SuspendLayout();
             this.pnFilter.SuspendLayout();
             this.pnSelectFilter.SuspendLayout();
             this.pnNavigationOverview.SuspendLayout();
@@ -131,10 +134,11 @@ namespace NorvaLix.src.CustomerData
             this.pnButtons.Controls.Add(this.pnPrint);
             this.pnButtons.Controls.Add(this.pnEncode);
             this.pnButtons.Controls.Add(this.pnHistory);
+            this.pnButtons.Controls.Add(this.pnNew);
             this.pnButtons.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnButtons.Location = new System.Drawing.Point(10, 424);
             this.pnButtons.Name = "pnButtons";
-            this.pnButtons.Size = new System.Drawing.Size(300, 96);
+            this.pnButtons.Size = new System.Drawing.Size(300, 138);
             this.pnButtons.TabIndex = 4;
             // 
             // pnEdit
@@ -244,6 +248,33 @@ namespace NorvaLix.src.CustomerData
             this.btnHistory.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnHistory.UseVisualStyleBackColor = true;
             this.btnHistory.Click += new System.EventHandler(this.btnHistory_Click);
+            // 
+            // pnNew
+            // 
+            this.pnNew.Controls.Add(this.btnNew);
+            this.pnNew.Location = new System.Drawing.Point(3, 87);
+            this.pnNew.Name = "pnNew";
+            this.pnNew.Padding = new System.Windows.Forms.Padding(12, 3, 12, 5);
+            this.pnNew.Size = new System.Drawing.Size(140, 36);
+            this.pnNew.TabIndex = 4;
+            this.pnNew.Paint += new System.Windows.Forms.PaintEventHandler(this.pnButton_Paint);
+            // 
+            // btnNew
+            // 
+            this.btnNew.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnNew.FlatAppearance.BorderSize = 0;
+            this.btnNew.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.btnNew.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.btnNew.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnNew.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnNew.Location = new System.Drawing.Point(12, 3);
+            this.btnNew.Name = "btnNew";
+            this.btnNew.Size = new System.Drawing.Size(116, 28);
+            this.btnNew.TabIndex = 0;
+            this.btnNew.Text = "  Neu";
+            this.btnNew.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnNew.UseVisualStyleBackColor = true;
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             // 
             // pnBackPreview
             // 
@@ -467,6 +498,7 @@ namespace NorvaLix.src.CustomerData
             this.pnPrint.ResumeLayout(false);
             this.pnEncode.ResumeLayout(false);
             this.pnHistory.ResumeLayout(false);
+            this.pnNew.ResumeLayout(false);
             this.pnFilter.ResumeLayout(false);
             this.pnSelectFilter.ResumeLayout(false);
             this.pnNavigationOverview.ResumeLayout(false);
@@ -496,6 +528,8 @@ namespace NorvaLix.src.CustomerData
         private System.Windows.Forms.Button btnEncode;
         private System.Windows.Forms.Panel pnHistory;
         private System.Windows.Forms.Button btnHistory;
+        private System.Windows.Forms.Panel pnNew;
+        private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Panel pnBackPreview;
         private System.Windows.Forms.Label lbBack;
         private System.Windows.Forms.Panel pnFrontPreview;

@@ -66,6 +66,7 @@ namespace NorvaLix.src.CustomerData
             btnPrint.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Btn_Print);
             btnEncode.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Code);
             btnHistory.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Txt_History);
+            btnNew.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Txt_New);
             lbFront.Text = LocaleWrapper.GetMsg(localeComponent.Front);
             lbBack.Text = LocaleWrapper.GetMsg(localeComponent.Back);
 
@@ -76,6 +77,7 @@ namespace NorvaLix.src.CustomerData
             btnPrint.Image = SVGImporter.GetBitmap(Resources.print_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20, 0);
             btnEncode.Image = SVGImporter.GetBitmap(Resources.chip, ColorCodes.Black, 20, 0);
             btnHistory.Image = SVGImporter.GetBitmap(Resources.history_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20, 0);
+            btnNew.Image = SVGImporter.GetBitmap(Resources.add_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20, 0);
 
             EnableButtons(false);
 
@@ -317,6 +319,7 @@ namespace NorvaLix.src.CustomerData
         {
             ucCustomerData1.UpdateUserRights();
             pnEdit.Visible = frmMainApp.GetCurrentUser().userRole.editData;
+            pnNew.Visible = frmMainApp.GetCurrentUser().userRole.editData;
         }
 
         public void UpdateLicense(bool licenced)
@@ -656,6 +659,14 @@ namespace NorvaLix.src.CustomerData
         private void btnHistory_Click(object sender, EventArgs e)
         {
             ucCustomerData1.HistoryClicked();
+        }
+
+        /// <summary>
+        /// A new record through the main window's navigation, with its checks and record limit.
+        /// </summary>
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            mainApp.Navigate(NAVIGATION.ADD_CUSTOMER);
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)
