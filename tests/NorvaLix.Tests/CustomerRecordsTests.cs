@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -7,6 +8,7 @@ using DRAROTIA.Core.Enums;
 using DRAROTIA.Core.Models;
 using NorvaLix;
 using NorvaLix.src.Configuration;
+using NorvaLix.src.CustomerData;
 using NorvaLix.src.Database;
 using NorvaLix.src.DataStructures;
 using NorvaLix.src.ImgProc;
@@ -232,6 +234,41 @@ namespace NorvaLix.Tests
             Assert.Equal("a@example.org", systemRows.Single()[1 + systemColumns.FindIndex(f => f.systemField == ESystemField.sys_mail)]);
             Assert.Equal("100", Convert.ToString(systemRows.Single()[1 + systemColumns.FindIndex(f => f.systemField == ESystemField.sys_cardId)]));
             Assert.Contains("Listig", customerRows.Single());
+        }
+
+        // B1: records saved while the list showed a short page, e.g. in the editor, are all
+        // loaded when the list comes back and reloads its ids.
+        [Fact]
+        public void RecordList_ReloadedWithMoreRecords_LoadsEveryRowItCounts()
+        {
+            IDO360_CardType card = new IDO360_CardType { name = "Zeilen" + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            db.CreateNewCardType(ref card);
+            Save("Zeile", "z@example.org", 0, card.cardTypeId, card.name);
+            DbFilterElement onlyThese = new DbFilterElement
+            {
+                systemColumn = db.GetSystemFields().Single(f => f.systemField == ESystemField.sys_cardTypeId),
+                filterType = DbFilterElementType.CARDTYPE,
+                condition = DbFilterCondition.VALUE,
+                cardTypeIds = new List<int> { card.cardTypeId }
+            };
+            using (ucCustomerData grid = new ucCustomerData())
+            {
+                // As the list view configures the grid; a load finds the ids, then fetches a page.
+                grid.LoadConfiguration(null, new List<DbFilterElement> { onlyThese });
+                Screens.Set(grid, "search", new DbSearchRequest { searchTerm = "" });
+                Screens.Set(grid, "currentShownElements", new List<object>(db.GetSystemFields()));
+                Func<bool, int> load = clearList =>
+                {
+                    Screens.Call(grid, "getCustomerData_DoWork", grid, new DoWorkEventArgs(new List<object> { "", clearList }));
+                    RunWorkerCompletedEventArgs page = Screens.RunWorker(() => Screens.Call(grid, "getCustomerData_RunWorkerCompleted", grid, new RunWorkerCompletedEventArgs(clearList, null, false)));
+                    return ((List<List<object>>)page.Result).Count;
+                };
+                Assert.Equal(1, load(true));
+
+                Save("Zeile", "z@example.org", 0, card.cardTypeId, card.name);
+                Save("Zeile", "z@example.org", 0, card.cardTypeId, card.name);
+                Assert.Equal(3, load(false));
+            }
         }
 
         [Fact]

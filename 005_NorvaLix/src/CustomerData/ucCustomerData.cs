@@ -2361,7 +2361,9 @@ namespace NorvaLix.src.CustomerData
             // configured with it.
             AdjustElemsToSize();
             // A fresh list re-subscribes and reconfigures the page control with the new total.
-            // Otherwise only the total is updated and the current range reloaded.
+            // Otherwise only the total is updated and the current page reloaded in the range the
+            // page control gives for it: the last range ended at the old total when that was short
+            // of a page.
             if (clearList)
             {
                 ucPageInfo.Subscribe(SUBSCRIBER.CUSTOMER_DATA, this);
@@ -2369,7 +2371,7 @@ namespace NorvaLix.src.CustomerData
                 return;
             }
             ucPageInfo.UpdateConfiguration(customerIDs.Count);
-            PAGE_CHANGED(from, to);
+            ucPageInfo.SendPageUpdate();
         }
 
         /// <summary>
