@@ -355,7 +355,10 @@ namespace NorvaLix
 
         private void GenerateData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            generalProgress.Close();
+            // Both forms are modal and this one is disabled while the progress shows: their dialog
+            // results end them, where Close is refused for a disabled form or while another modal
+            // form is the active one.
+            generalProgress.DialogResult = DialogResult.OK;
 
             string result = e.Result as string;
 
@@ -368,7 +371,7 @@ namespace NorvaLix
 
             // Tells the caller that records were created and its list should be reloaded.
             loadIDs = true;
-            Close();
+            DialogResult = DialogResult.OK;
         }
         #endregion
 
