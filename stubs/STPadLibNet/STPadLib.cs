@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading;
 
 namespace signotec.STPadLibNet
 {
@@ -286,7 +287,12 @@ namespace signotec.STPadLibNet
             get { return signing; }
         }
 
-        /// <summary>Starts taking a signature and shows the pad window.</summary>
+        /// <summary>
+        /// Starts taking a signature and shows the pad window. The program starts it while its
+        /// modal wait dialog is being shown, before that dialog's loop disables every window
+        /// open at that moment; so the window is shown from that loop, and takes clicks while the
+        /// dialog waits, as the pad takes the pen.
+        /// </summary>
         public void SignatureStart()
         {
             CheckOpen();
@@ -297,7 +303,14 @@ namespace signotec.STPadLibNet
                 window = new PadWindow(this);
             }
             RefreshWindow();
-            window.Show();
+            PadWindow shown = window;
+            SynchronizationContext.Current.Post(state =>
+            {
+                if (window == shown)
+                {
+                    shown.Show();
+                }
+            }, null);
         }
 
         /// <summary>Ends the signature and returns how many pen points it has.</summary>
