@@ -44,7 +44,7 @@ namespace NorvaLix.src
             this.customerIDs = customerIDs ?? new List<string>();
             this.protocolRows = protocolRows ?? new List<List<object>>();
 
-            lbFile.Text = LocaleWrapper.GetMsg(localeComponent.Import_File);
+            lbFile.Text = LocaleWrapper.GetMsg(localeComponent.FileName);
             lbSeparator.Text = LocaleWrapper.GetMsg(localeComponent.Import_Separator);
             chbHeader.Text = LocaleWrapper.GetMsg(localeComponent.Import_FirstRowFieldNames);
             lbColumns.Text = LocaleWrapper.GetMsg(localeComponent.AllFields);
