@@ -2560,5 +2560,219 @@ namespace NorvaLix.src.Database
         {
             return new List<List<object>>();
         }
+
+        /// <summary>
+        /// The picture as the back ends store it: a one-byte marker when pictures are kept in
+        /// files, otherwise the picture, scaled down when it is larger than 1000 pixels.
+        /// </summary>
+        protected static byte[] GetPictureData(byte[] byteImage)
+        {
+            if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile) // Bild vom Cardtyp aus Datei laden
+            {
+                return new byte[] { 0x01 };
+            }
+
+            // Resize image if larger than 1000 pixels
+            try
+            {
+                using (System.IO.MemoryStream stream = new System.IO.MemoryStream(byteImage))
+                {
+                    System.Drawing.Image origImage = System.Drawing.Image.FromStream(stream);
+                    if (origImage.Width > 1000 || origImage.Height > 1000)
+                    {
+                        using (System.Drawing.Image tempImg = RoundedImageWrapper.ScaleImage(origImage, 600, 800))
+                        {
+                            using (System.IO.MemoryStream tempStream = new System.IO.MemoryStream())
+                            {
+                                tempImg.Save(tempStream, System.Drawing.Imaging.ImageFormat.Png);
+                                byteImage = tempStream.ToArray();
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception) { }
+            return byteImage;
+        }
+
+        /// <summary>
+        /// Turns a row of the customer table (the key first, then the fields' values) into the
+        /// values the list shows.
+        /// </summary>
+        protected static void ToDisplayedValues(List<object> row, List<CustomerField> fields)
+        {
+            row[0] = row[0].ToString();
+
+            for (int i = 0; i < fields.Count; i++)
+            {
+                switch (fields[i].type)
+                {
+                    case DB_DataType.Bytearray:
+                        continue;
+                    case DB_DataType.Autoinc:
+                    case DB_DataType.Bigint:
+                        if (row[i + 1] != null)
+                        {
+                            try
+                            {
+                                BigInteger bi = BigInteger.Parse(row[i + 1].ToString());
+                                row[i + 1] = bi;
+                            }
+                            catch (Exception) { }
+                        }
+                        break;
+
+                    case DB_DataType.Boolean:
+                    case DB_DataType.Integer:
+                    case DB_DataType.Unknown:
+                        if (row[i + 1] != null)
+                        {
+                            try
+                            {
+                                int bi = int.Parse(row[i + 1].ToString());
+                                row[i + 1] = bi;
+                            }
+                            catch (Exception) { }
+                        }
+                        break;
+
+                    case DB_DataType.String:
+                    case DB_DataType.Memo:
+                    case DB_DataType.WChar:
+                    case DB_DataType.WString:
+                        if (row[i + 1] != null)
+                        {
+                            row[i + 1] = row[i + 1].ToString();
+                        }
+                        break;
+
+                    case DB_DataType.DateTime:
+                        if (row[i + 1] != null)
+                        {
+                            row[i + 1] = ((DateTime)row[i + 1]).ToString();
+                        }
+                        break;
+
+                    case DB_DataType.Bool:
+                        if (row[i + 1] != null)
+                        {
+                            row[i + 1] = row[i + 1].ToString();
+                        }
+                        break;
+                }
+
+                if (row[i + 1] != null)
+                {
+                    string value = row[i + 1].ToString();
+                    row[i + 1] = DatabaseWrapper.GetDisplayedValue(value, fields[i].configuration);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Turns the rows of the system data (the key first, then the fields' values) into the
+        /// values the list shows: card type and user names, pictures from their files.
+        /// </summary>
+        protected static void ToSystemValues(List<List<object>> ret, List<SystemField> fields, List<IDO360_CardType> cards, List<IDO360_User> users)
+        {
+            PictureFromFileWrapper picFileWrapper = new PictureFromFileWrapper(frmMainApp.GetSysConfig().pictureConfig);
+            if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile)
+            {
+                picFileWrapper.Connect();
+            }
+            foreach (List<object> elem in ret)
+            {
+                for (int i = 0; i < fields.Count; i++)
+                {
+                    switch (fields[i].systemField)
+                    {
+                        case ESystemField.sys_cardId:
+                            if (elem[i + 1] != null)
+                            {
+                                try
+                                {
+                                    elem[i + 1] = System.Convert.ToInt64(elem[i + 1]);
+                                }
+                                catch (Exception)
+                                {
+                                    elem[i + 1] = 0;
+                                }
+                            }
+                            else
+                            {
+                                elem[i + 1] = 0;
+                            }
+                            break;
+                        case ESystemField.sys_cardTypeId:
+                            if (elem[i + 1] != null)
+                            {
+                                try
+                                {
+                                    elem[i + 1] = cards.Where(x => x.cardTypeId == (int)elem[i + 1]).ToList().First().name;
+                                }
+                                catch (Exception)
+                                {
+                                    elem[i + 1] = "";
+                                }
+                            }
+                            break;
+
+                        case ESystemField.sys_pictureData:
+                            try
+                            {
+                                if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile) // Cardtype-Bild aus Datei laden
+                                {
+                                    elem[i + 1] = picFileWrapper.GetImageBytes(System.Convert.ToString(elem[0]));
+                                }
+                            }
+                            catch (Exception) { }
+                            break;
+
+                        case ESystemField.sys_updateUserId:
+                        case ESystemField.sys_encodingUserId:
+                        case ESystemField.sys_createUserId:
+                        case ESystemField.sys_printUserId:
+                            if (elem[i + 1] != null)
+                            {
+                                try
+                                {
+                                    elem[i + 1] = users.Where(x => x.userId == (int)elem[i + 1]).ToList().First().userName;
+                                }
+                                catch (Exception)
+                                {
+                                    elem[i + 1] = "";
+                                }
+                            }
+                            break;
+
+                        case ESystemField.sys_signature:
+                            break;
+
+                        default:
+                            if (elem[i + 1] != null)
+                            {
+                                try
+                                {
+                                    elem[i + 1] = elem[i + 1].ToString();
+                                }
+                                catch (Exception)
+                                {
+                                    elem[i + 1] = "";
+                                }
+                            }
+                            else
+                            {
+                                elem[i + 1] = "";
+                            }
+                            break;
+                    }
+                }
+            }
+
+            if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile)
+            {
+                picFileWrapper.Disconnect();
+            }
+        }
     }
 }

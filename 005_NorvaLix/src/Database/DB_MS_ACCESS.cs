@@ -1021,39 +1021,6 @@ namespace NorvaLix.src.Database
             }
         }
 
-        /// <summary>
-        /// The picture as stored: a one-byte marker when pictures are kept in files, otherwise the
-        /// picture, scaled down when it is larger than 1000 pixels.
-        /// </summary>
-        private static byte[] GetPictureData(byte[] byteImage)
-        {
-            if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile)
-            {
-                return new byte[] { 0x01 };
-            }
-
-            try
-            {
-                using (MemoryStream stream = new MemoryStream(byteImage))
-                {
-                    Image origImage = Image.FromStream(stream);
-                    if (origImage.Width > 1000 || origImage.Height > 1000)
-                    {
-                        using (Image tempImg = RoundedImageWrapper.ScaleImage(origImage, 600, 800))
-                        {
-                            using (MemoryStream tempStream = new MemoryStream())
-                            {
-                                tempImg.Save(tempStream, ImageFormat.Png);
-                                byteImage = tempStream.ToArray();
-                            }
-                        }
-                    }
-                }
-            }
-            catch (Exception) { }
-            return byteImage;
-        }
-
         public override void InsertCustomerReferenceData(CCustomerData entry, bool isMatchingInit = false)
         {
             string customerReference = entry.primaryKeyValue?.ToString() ?? "";
@@ -1176,25 +1143,7 @@ namespace NorvaLix.src.Database
                     BigInteger newMax = 0;
                     if (cardIDData.Count > 0)
                         newMax = cardIDData.Max();
-
-                    if (newMax < to && newMax >= from)
-                    {
-                        newMax++;
-                    }
-                    else if (newMax < from)
-                    {
-                        newMax = from;
-                    }
-                    else
-                    {
-                        nextFree = false;
-                    }
-
-                    if (nextFree)
-                    {
-                        DatabaseWrapper.SetCardId(newMax, ref customerData);
-                        nextFree = SetCardIdOnReference(transaction, newMax, customerData, activeTableID);
-                    }
+                    nextFree = TakeNextCardId(transaction, newMax, from, to, ref customerData, activeTableID);
 
                     transaction.Commit();
                 }
@@ -1209,10 +1158,26 @@ namespace NorvaLix.src.Database
         }
 
         /// <summary>
-        /// Writes the card number on the record's system data row; false when the record has none.
+        /// Takes the number after newMax, the highest in use, within the card type's range (from
+        /// itself when the highest lies below it) and writes it on the record's system data row;
+        /// false when the range is used up or the record has no such row.
         /// </summary>
-        private bool SetCardIdOnReference(OleDbTransaction transaction, BigInteger newMax, CCustomerData customerData, int activeTableID)
+        private bool TakeNextCardId(OleDbTransaction transaction, BigInteger newMax, BigInteger from, BigInteger to, ref CCustomerData customerData, int activeTableID)
         {
+            if (newMax < to && newMax >= from)
+            {
+                newMax++;
+            }
+            else if (newMax < from)
+            {
+                newMax = from;
+            }
+            else
+            {
+                return false;
+            }
+            DatabaseWrapper.SetCardId(newMax, ref customerData);
+
             OleDbCommand command = CreateCommand($"SELECT {CustomerTableReference.CUSTOMER_REF_ID} FROM {DB_Tables.CUSTOMER_DATA} " +
                 $"WHERE {CustomerTableReference.CUSTOMER_MAPPING_ID}=? AND {CustomerTableReference.CUSTOMER_TABLE_ID}=?;",
                 activeTableID, customerData.primaryKeyValue?.ToString() ?? "");
@@ -1251,25 +1216,7 @@ namespace NorvaLix.src.Database
                     object res = command.ExecuteScalar();
 
                     BigInteger newMax = (res != null && res != DBNull.Value) ? BigInteger.Parse(res.ToString()) : 0;
-
-                    if (newMax < to && newMax >= from)
-                    {
-                        newMax++;
-                    }
-                    else if (newMax < from)
-                    {
-                        newMax = from;
-                    }
-                    else
-                    {
-                        nextFree = false;
-                    }
-
-                    if (nextFree)
-                    {
-                        DatabaseWrapper.SetCardId(newMax, ref customerData);
-                        nextFree = SetCardIdOnReference(transaction, newMax, customerData, activeTableID);
-                    }
+                    nextFree = TakeNextCardId(transaction, newMax, from, to, ref customerData, activeTableID);
                     transaction.Commit();
                 }
                 catch (Exception)
@@ -1720,59 +1667,7 @@ namespace NorvaLix.src.Database
             {
                 foreach (List<object> row in ReadRows(CreateCommand(selectStatement, IDs.ToArray())))
                 {
-                    row[0] = row[0].ToString();
-
-                    for (int i = 0; i < fields.Count; i++)
-                    {
-                        switch (fields[i].type)
-                        {
-                            case DB_DataType.Bytearray:
-                                continue;
-                            case DB_DataType.Autoinc:
-                            case DB_DataType.Bigint:
-                                if (row[i + 1] != null)
-                                {
-                                    try
-                                    {
-                                        row[i + 1] = BigInteger.Parse(row[i + 1].ToString());
-                                    }
-                                    catch (Exception) { }
-                                }
-                                break;
-
-                            case DB_DataType.Boolean:
-                            case DB_DataType.Integer:
-                            case DB_DataType.Unknown:
-                                if (row[i + 1] != null)
-                                {
-                                    try
-                                    {
-                                        row[i + 1] = int.Parse(row[i + 1].ToString());
-                                    }
-                                    catch (Exception) { }
-                                }
-                                break;
-
-                            case DB_DataType.DateTime:
-                                if (row[i + 1] != null)
-                                {
-                                    row[i + 1] = ((DateTime)row[i + 1]).ToString();
-                                }
-                                break;
-
-                            default:
-                                if (row[i + 1] != null)
-                                {
-                                    row[i + 1] = row[i + 1].ToString();
-                                }
-                                break;
-                        }
-
-                        if (row[i + 1] != null)
-                        {
-                            row[i + 1] = DatabaseWrapper.GetDisplayedValue(row[i + 1].ToString(), fields[i].configuration);
-                        }
-                    }
+                    ToDisplayedValues(row, fields);
                     ret.Add(row);
                 }
             }
@@ -1832,70 +1727,7 @@ namespace NorvaLix.src.Database
                 ret.Add(new List<object>(row));
             }
 
-            PictureFromFileWrapper picFileWrapper = new PictureFromFileWrapper(frmMainApp.GetSysConfig().pictureConfig);
-            if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile)
-            {
-                picFileWrapper.Connect();
-            }
-            foreach (List<object> elem in ret)
-            {
-                for (int i = 0; i < fields.Count; i++)
-                {
-                    switch (fields[i].systemField)
-                    {
-                        case ESystemField.sys_cardId:
-                            try
-                            {
-                                elem[i + 1] = (elem[i + 1] == null) ? 0 : Convert.ToInt64(elem[i + 1]);
-                            }
-                            catch (Exception)
-                            {
-                                elem[i + 1] = 0;
-                            }
-                            break;
-
-                        case ESystemField.sys_cardTypeId:
-                            if (elem[i + 1] != null)
-                            {
-                                elem[i + 1] = cards.FirstOrDefault(x => x.cardTypeId == Convert.ToInt32(elem[i + 1]))?.name ?? "";
-                            }
-                            break;
-
-                        case ESystemField.sys_pictureData:
-                            try
-                            {
-                                if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile) // the picture from its file
-                                {
-                                    elem[i + 1] = picFileWrapper.GetImageBytes(Convert.ToString(elem[0]));
-                                }
-                            }
-                            catch (Exception) { }
-                            break;
-
-                        case ESystemField.sys_updateUserId:
-                        case ESystemField.sys_encodingUserId:
-                        case ESystemField.sys_createUserId:
-                        case ESystemField.sys_printUserId:
-                            if (elem[i + 1] != null)
-                            {
-                                elem[i + 1] = users.FirstOrDefault(x => x.userId == Convert.ToInt32(elem[i + 1]))?.userName ?? "";
-                            }
-                            break;
-
-                        case ESystemField.sys_signature:
-                            break;
-
-                        default:
-                            elem[i + 1] = (elem[i + 1] == null) ? "" : elem[i + 1].ToString();
-                            break;
-                    }
-                }
-            }
-
-            if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile)
-            {
-                picFileWrapper.Disconnect();
-            }
+            ToSystemValues(ret, fields, cards, users);
             return ret;
         }
     }

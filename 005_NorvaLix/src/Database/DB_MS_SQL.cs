@@ -1943,36 +1943,7 @@ namespace NorvaLix.src.Database
                             {
                                 if (item.value != null)
                                 {
-                                    if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile) // Bild vom Cardtyp aus Datei laden
-                                    {
-                                        byte[] dummyImage = new byte[] { 0x01 };
-                                        sqlCommand.Parameters.AddWithValue("@" + item.column.systemField.ToString(), dummyImage);
-                                    }
-                                    else // Bild vom Cardtyp aus Datenbank laden
-                                    {
-                                        byte[] byteImage = (byte[])item.value;
-                                        // Resize image if larger than 1000 pixels
-                                        try
-                                        {
-                                            using (MemoryStream stream = new MemoryStream(byteImage))
-                                            {
-                                                Image origImage = Image.FromStream(stream);
-                                                if (origImage.Width > 1000 || origImage.Height > 1000)
-                                                {
-                                                    using (Image tempImg = RoundedImageWrapper.ScaleImage(origImage, 600, 800))
-                                                    {
-                                                        using (MemoryStream tempStream = new MemoryStream())
-                                                        {
-                                                            tempImg.Save(tempStream, ImageFormat.Png);
-                                                            byteImage = tempStream.ToArray();
-                                                        }
-                                                    }
-                                                }
-                                            }
-                                        }
-                                        catch (Exception) { }
-                                        sqlCommand.Parameters.AddWithValue("@" + item.column.systemField.ToString(), byteImage);
-                                    }
+                                    sqlCommand.Parameters.AddWithValue("@" + item.column.systemField.ToString(), GetPictureData((byte[])item.value));
                                 }
                                 break;
                             }
@@ -3408,72 +3379,7 @@ namespace NorvaLix.src.Database
                             row.Add((reader.GetValue(i) == DBNull.Value) ? null : reader.GetValue(i));
                         }
 
-                        row[0] = row[0].ToString();
-
-                        for (int i = 0; i < fields.Count; i++)
-                        {
-                            switch (fields[i].type)
-                            {
-                                case DB_DataType.Bytearray:
-                                    continue;
-                                case DB_DataType.Autoinc:
-                                case DB_DataType.Bigint:
-                                    if (row[i + 1] != null)
-                                    {
-                                        try
-                                        {
-                                            BigInteger bi = BigInteger.Parse(row[i + 1].ToString());
-                                            row[i + 1] = bi;
-                                        }
-                                        catch (Exception) { }
-                                    }
-                                    break;
-
-                                case DB_DataType.Boolean:
-                                case DB_DataType.Integer:
-                                case DB_DataType.Unknown:
-                                    if (row[i + 1] != null)
-                                    {
-                                        try
-                                        {
-                                            int bi = int.Parse(row[i + 1].ToString());
-                                            row[i + 1] = bi;
-                                        }
-                                        catch (Exception) { }
-                                    }
-                                    break;
-
-                                case DB_DataType.String:
-                                case DB_DataType.Memo:
-                                case DB_DataType.WChar:
-                                case DB_DataType.WString:
-                                    if (row[i + 1] != null)
-                                    {
-                                        row[i + 1] = row[i + 1].ToString();
-                                    }
-                                    break;
-
-                                case DB_DataType.DateTime:
-                                    if (row[i + 1] != null)
-                                    {
-                                        row[i + 1] = ((DateTime)row[i + 1]).ToString();
-                                    }
-                                    break;
-
-                                case DB_DataType.Bool:
-                                    if (row[i + 1] != null)
-                                    {
-                                        row[i + 1] = row[i + 1].ToString();
-                                    }
-                                    break;
-                            }
-
-                            if (row[i + 1] != null)
-                            {
-                                string value = row[i + 1].ToString();
-                                row[i + 1] = DatabaseWrapper.GetDisplayedValue(value, fields[i].configuration);
-                            }
-                        }
+                        ToDisplayedValues(row, fields);
                         ret.Add(row);
                     }
                 }
@@ -3555,104 +3461,7 @@ namespace NorvaLix.src.Database
 
             List<List<object>> ret = this.Select(selectStatement);
 
-            PictureFromFileWrapper picFileWrapper = new PictureFromFileWrapper(frmMainApp.GetSysConfig().pictureConfig);
-            if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile)
-            {
-                picFileWrapper.Connect();
-            }
-            foreach (List<object> elem in ret)
-            {
-                for (int i = 0; i < fields.Count; i++)
-                {
-                    switch (fields[i].systemField)
-                    {
-                        case ESystemField.sys_cardId:
-                            if (elem[i + 1] != null)
-                            {
-                                try
-                                {
-                                    elem[i + 1] = System.Convert.ToInt64(elem[i + 1]);
-                                }
-                                catch (Exception)
-                                {
-                                    elem[i + 1] = 0;
-                                }
-                            }
-                            else
-                            {
-                                elem[i + 1] = 0;
-                            }
-                            break;
-                        case ESystemField.sys_cardTypeId:
-                            if (elem[i + 1] != null)
-                            {
-                                try
-                                {
-                                    elem[i + 1] = cards.Where(x => x.cardTypeId == (int)elem[i + 1]).ToList().First().name;
-                                }
-                                catch (Exception)
-                                {
-                                    elem[i + 1] = "";
-                                }
-                            }
-                            break;
-
-                        case ESystemField.sys_pictureData:
-                            try
-                            {
-                                if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile) // Cardtype-Bild aus Datei laden
-                                {
-                                    elem[i + 1] = picFileWrapper.GetImageBytes(System.Convert.ToString(elem[0]));
-                                }
-                            }
-                            catch (Exception) { }
-                            break;
-
-                        case ESystemField.sys_updateUserId:
-                        case ESystemField.sys_encodingUserId:
-                        case ESystemField.sys_createUserId:
-                        case ESystemField.sys_printUserId:
-                            if (elem[i + 1] != null)
-                            {
-                                try
-                                {
-                                    elem[i + 1] = users.Where(x => x.userId == (int)elem[i + 1]).ToList().First().userName;
-                                }
-                                catch (Exception)
-                                {
-                                    elem[i + 1] = "";
-                                }
-                            }
-                            break;
-
-                        case ESystemField.sys_signature:
-                            break;
-
-                        default:
-                            if (elem[i + 1] != null)
-                            {
-                                try
-                                {
-                                    elem[i + 1] = elem[i + 1].ToString();
-                                }
-                                catch (Exception)
-                                {
-                                    elem[i + 1] = "";
-                                }
-                            }
-                            else
-                            {
-                                elem[i + 1] = "";
-                            }
-                            break;
-                    }
-                }
-            }
-
-            if (frmMainApp.GetSysConfig().pictureConfig.picturesInFile)
-            {
-                picFileWrapper.Disconnect();
-            }
+            ToSystemValues(ret, fields, cards, users);
             try
             {
                 ret = ret.OrderBy(row => IDs.IndexOf(row[0].ToString())).ToList();
