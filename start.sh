@@ -17,4 +17,7 @@ fi
 export FONTCONFIG_FILE=$PWD/fonts.conf
 cd 005_NorvaLix/bin/Debug/net48
 export MONO_IOMAP=all
+# Dates and numbers follow the system's culture; where the system sets none (C or POSIX), the program gets the
+# German one of its screens. A user's own LANG or LC_ALL stays as it is.
+if [ -z "${LC_ALL:-}" ]; then case "${LANG:-C}" in C|C.*|POSIX) export LANG=de_DE.UTF-8 ;; esac; fi
 if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a mono NorvaLix.exe; else exec mono NorvaLix.exe; fi
