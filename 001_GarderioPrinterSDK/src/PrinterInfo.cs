@@ -645,6 +645,7 @@ namespace Garderio.PrinterSDK
 			// follow the native struct layout, not the managed one.
 			Marshal.StructureToPtr(pHeader, intStructPtr, true);
 			Marshal.Copy(intStructPtr, rByte, 0, structSize);
+			Marshal.FreeHGlobal(intStructPtr);
 
 			if (iLength != 0)
 			{
@@ -701,6 +702,7 @@ namespace Garderio.PrinterSDK
 
             // Use the Marshal.Copy() method to copy the unmanaged structure into the managed byte array in the next place.
             Marshal.Copy(intStructPtr, bData, 0, structSize);
+            Marshal.FreeHGlobal(intStructPtr);
 
             //Send the APDU
             CreateDriverInterface();
@@ -1287,7 +1289,7 @@ namespace Garderio.PrinterSDK
                     //True indicates a current value, false default.
                     Dictionary<int, string> curValues;
                     // The return values of the three queries are not checked here. Their
-                    // dictionaries are passed straight on to CombineIntoEepromString.
+                    // dictionaries are passed on to CombineIntoEepromString only when none is null.
                     GetEepromCurrentValues(out curValues);
 
                     Dictionary<int, string> settingNames = null; //an index and it's corresponding string in the array.
@@ -1301,7 +1303,8 @@ namespace Garderio.PrinterSDK
 
                     // The fields come out as value, min, max. This matches the order
                     // CombineIntoEepromString writes them.
-                    retStr = CombineIntoEepromString(settingNames, curValues, maxValues, minValues);
+                    if (settingNames != null && curValues != null && maxValues != null && minValues != null)
+                        retStr = CombineIntoEepromString(settingNames, curValues, maxValues, minValues);
                 }
                 else
                 {
@@ -1330,7 +1333,8 @@ namespace Garderio.PrinterSDK
                     ParseIntoUpdatedValues(regData, out settingUpdatedNames, out settingUpdatedValues);
 
                     //Finally do the inevitable and send only different names to eeprom.
-                    SendUpdatedValues(settingNames, curValues, settingUpdatedNames, settingUpdatedValues);
+                    if (settingNames != null)
+                        SendUpdatedValues(settingNames, curValues, settingUpdatedNames, settingUpdatedValues);
                 }
                 else
                 {
@@ -1368,7 +1372,8 @@ namespace Garderio.PrinterSDK
 
                     // The default values go in the value position, so the output has the same
                     // layout as CurrentEEPROMSettings.
-                    retStr = CombineIntoEepromString(settingNames, defaultValues, maxValues, minValues);
+                    if (settingNames != null && defaultValues != null && maxValues != null && minValues != null)
+                        retStr = CombineIntoEepromString(settingNames, defaultValues, maxValues, minValues);
                 }
                 else
                 {
