@@ -659,7 +659,7 @@ namespace Quanolin
         }
 
         ///<summary>recupere l'etat du mode parallele du laminateur</summary>
-        ///<returns>true si recuperation des informations reussite</returns>
+        ///<returns>true si recuperation reussite et mode parallele actif</returns>
         public bool IsParallelModeEnabled()
         {
             return IsParallelModeEnabled(30000);
@@ -667,13 +667,13 @@ namespace Quanolin
 
         ///<summary>recupere l'etat du mode parallele du laminateur</summary>
         ///<param name="timeoutMs">delai d'attente de la commande en ms</param>
-        ///<returns>true si recuperation des informations reussite</returns>
+        ///<returns>true si recuperation reussite et mode parallele actif</returns>
         public bool IsParallelModeEnabled(int timeoutMs)
         {
             bool isEnabled = false;
             int returnCode = Wrapper.quanolin_laminator_is_parallel_mode_enabledt(_context, ref isEnabled, timeoutMs);
             _lastError = ReturnCodeMethods.FromValue(returnCode);
-            return _lastError == ReturnCode.OK;
+            return _lastError == ReturnCode.OK && isEnabled;
         }
 
         ///<summary>Active ou désactive le mode parallele du laminateur</summary>
