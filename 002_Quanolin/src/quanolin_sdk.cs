@@ -713,8 +713,8 @@ namespace Quanolin {
 		public void SetPrintLogPath(string dirPath)
 		{
 			_lastError = ReturnCode.OK;
-			// An empty dirPath is passed as a separate true flag alongside the path itself.
-			Wrapper.quanolin_print_set_prnlog(_context, dirPath == "", dirPath);
+			// A non-empty dirPath is passed as a separate true flag alongside the path itself.
+			Wrapper.quanolin_print_set_prnlog(_context, !string.IsNullOrEmpty(dirPath), dirPath);
 		}
 
 		// Gets the last error.
