@@ -27,9 +27,10 @@ namespace OnlineServicesLib
             }
             catch (Exception e)
             {
-                // A failed open leaves the connection null. The later CreateCommand calls then
-                // throw, and callers or their catch blocks swallow the error.
+                // A failed open leaves the connection null and the error is passed on to the
+                // caller.
                 sqlConnection = null;
+                throw;
             }
         }
 
@@ -156,7 +157,7 @@ namespace OnlineServicesLib
                     results.Add(configValues);
                 }
             }
-            catch (Exception e) { }
+            catch (Exception e) { throw; }
             return results;
         }
         public override void UpdateConfigValue(C_DBServiceConfig configValue)
@@ -189,7 +190,7 @@ namespace OnlineServicesLib
             {
                 cmd.ExecuteNonQuery();
             }
-            catch (Exception e) { }
+            catch (Exception e) { throw; }
         }
 
         public override void InsertCustomerImage(String customerId, int mappingId, Byte[] image)
@@ -273,7 +274,7 @@ namespace OnlineServicesLib
                     }
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
 
             return results;
         }
@@ -308,7 +309,7 @@ namespace OnlineServicesLib
                     }
                 }
             }
-            catch (Exception e) { }
+            catch (Exception e) { throw; }
 
             return objects;
         }
