@@ -98,7 +98,7 @@ namespace OnlineServicesLib
             }
             catch (Exception ex)
             {
-              
+                database.Disconnect();
             }
         }
 
@@ -184,6 +184,7 @@ namespace OnlineServicesLib
             }
             catch (Exception ex)
             {
+                database.Disconnect();
             }
         }
         #region CommonConfiguration
@@ -217,6 +218,7 @@ namespace OnlineServicesLib
             }
             catch (Exception ex)
             {
+                database.Disconnect();
             }
 
             // Returns an empty object with id 0 when the tag is missing or the read fails. Saving
@@ -239,6 +241,7 @@ namespace OnlineServicesLib
             }
             catch (Exception ex)
             {
+                database.Disconnect();
             }
         }
 
@@ -492,7 +495,7 @@ namespace OnlineServicesLib
                 // The value "1" is stored as a single byte 1 instead of being decoded. Null or
                 // empty clears the picture. Anything else has to be valid base64, or the catch
                 // skips the whole write.
-                if (imgStr.Equals("1"))
+                if ("1".Equals(imgStr))
                 {
                     imgArr = new Byte[] { 1 };
                 }
