@@ -140,7 +140,7 @@ namespace OnlineServicesLib
             else
             {
                 // Without a config only the default colours are set. walletConfig stays null until
-                // SetCurrentConfig creates it.
+                // a value is first written to it.
                 this.pnLabelColor.BackColor = Color.Blue;
                 this.pnTextColor.BackColor = Color.Black;
                 this.pnBackgroundColor.BackColor = Color.LightGray;
@@ -213,7 +213,7 @@ namespace OnlineServicesLib
 
         /// <summary>
         /// The token is fetched first because UpdateClientSettingsOnline sends walletConfig.token.
-        /// Either failure returns false before walletConfig is touched.
+        /// A failed token fetch returns false before the panel values are copied into walletConfig.
         /// </summary>
         public async Task<bool> SaveConfigAsync(bool resetToOld=false)
         {
@@ -223,6 +223,11 @@ namespace OnlineServicesLib
                 return false;
             }                
             
+            if (!resetToOld)
+            {
+                SetCurrentConfig();
+            }
+
             success = await UpdateClientSettingsOnline();
             if (!success)
             {
@@ -275,6 +280,10 @@ namespace OnlineServicesLib
                 }
 
                 string token = await IDCloudServices.GetClientToken(commissionName, advancedSettings);
+                if (walletConfig == null)
+                {
+                    walletConfig = new WalletConfiguration();
+                }
                 // An empty token keeps the one already stored.
                 if (!String.IsNullOrEmpty(token))
                 {
@@ -464,6 +473,10 @@ namespace OnlineServicesLib
                             var imageBytes = ms.ToArray();
 
                             string base64String = Convert.ToBase64String(imageBytes);
+                            if (this.walletConfig == null)
+                            {
+                                this.walletConfig = new WalletConfiguration();
+                            }
                             this.walletConfig.logoBase64 = base64String;
                         }
 
