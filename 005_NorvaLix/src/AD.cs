@@ -123,7 +123,8 @@ namespace NorvaLix
                             searcher.Filter = "(&(objectClass=organizationalUnit))";
                             searcher.SearchScope = SearchScope.Subtree;
 
-                            foreach (SearchResult result in searcher.FindAll())
+                            using (SearchResultCollection results = searcher.FindAll())
+                            foreach (SearchResult result in results)
                             {
                                 // A failure on one unit drops only that unit, including any
                                 // subgroups already read for it; the listing goes on with the next
@@ -132,31 +133,36 @@ namespace NorvaLix
                                 {
                                     // Name is the relative name with its prefix, for example
                                     // "OU=Sales", not the bare unit name.
-                                    string groupName = result.GetDirectoryEntry().Name;
-
-                                    DirectoryEntry entry2 = result.GetDirectoryEntry();
-
-                                    ADGroups g = new ADGroups();
-
-                                    g.groupName = groupName;
-
-                                    using (DirectorySearcher subSearch = new DirectorySearcher(entry2))
+                                    using (DirectoryEntry entry2 = result.GetDirectoryEntry())
                                     {
-                                        subSearch.Filter = "(&(objectClass=group))";
-                                        // OneLevel keeps only groups placed directly in this unit;
-                                        // groups in a nested unit appear under that unit's own
-                                        // entry.
-                                        subSearch.SearchScope = SearchScope.OneLevel;
+                                        string groupName = entry2.Name;
 
-                                        foreach (SearchResult subResult in subSearch.FindAll())
+                                        ADGroups g = new ADGroups();
+
+                                        g.groupName = groupName;
+
+                                        using (DirectorySearcher subSearch = new DirectorySearcher(entry2))
                                         {
-                                            string subName = subResult.GetDirectoryEntry().Name;
+                                            subSearch.Filter = "(&(objectClass=group))";
+                                            // OneLevel keeps only groups placed directly in this unit;
+                                            // groups in a nested unit appear under that unit's own
+                                            // entry.
+                                            subSearch.SearchScope = SearchScope.OneLevel;
 
-                                            g.subGroups.Add(subName);
+                                            using (SearchResultCollection subResults = subSearch.FindAll())
+                                            foreach (SearchResult subResult in subResults)
+                                            {
+                                                using (DirectoryEntry subEntry = subResult.GetDirectoryEntry())
+                                                {
+                                                    string subName = subEntry.Name;
+
+                                                    g.subGroups.Add(subName);
+                                                }
+                                            }
                                         }
-                                    }
 
-                                    groups.Add(g);
+                                        groups.Add(g);
+                                    }
                                 }
                                 catch (Exception)
                                 {
@@ -174,32 +180,38 @@ namespace NorvaLix
                             searcher.Filter = "(&(objectClass=organizationalUnit))";
                             searcher.SearchScope = SearchScope.Subtree;
 
-                            foreach (SearchResult result in searcher.FindAll())
+                            using (SearchResultCollection results = searcher.FindAll())
+                            foreach (SearchResult result in results)
                             {
                                 try
                                 {
-                                    string groupName = result.GetDirectoryEntry().Name;
-
-                                    DirectoryEntry entry2 = result.GetDirectoryEntry();
-
-                                    ADGroups g = new ADGroups();
-
-                                    g.groupName = groupName;
-
-                                    using (DirectorySearcher subSearch = new DirectorySearcher(entry2))
+                                    using (DirectoryEntry entry2 = result.GetDirectoryEntry())
                                     {
-                                        subSearch.Filter = "(&(objectClass=group))";
-                                        subSearch.SearchScope = SearchScope.OneLevel;
+                                        string groupName = entry2.Name;
 
-                                        foreach (SearchResult subResult in subSearch.FindAll())
+                                        ADGroups g = new ADGroups();
+
+                                        g.groupName = groupName;
+
+                                        using (DirectorySearcher subSearch = new DirectorySearcher(entry2))
                                         {
-                                            string subName = subResult.GetDirectoryEntry().Name;
+                                            subSearch.Filter = "(&(objectClass=group))";
+                                            subSearch.SearchScope = SearchScope.OneLevel;
 
-                                            g.subGroups.Add(subName);
+                                            using (SearchResultCollection subResults = subSearch.FindAll())
+                                            foreach (SearchResult subResult in subResults)
+                                            {
+                                                using (DirectoryEntry subEntry = subResult.GetDirectoryEntry())
+                                                {
+                                                    string subName = subEntry.Name;
+
+                                                    g.subGroups.Add(subName);
+                                                }
+                                            }
                                         }
-                                    }
 
-                                    groups.Add(g);
+                                        groups.Add(g);
+                                    }
                                 }
                                 catch (Exception)
                                 {
@@ -264,14 +276,18 @@ namespace NorvaLix
                             // listed in full.
                             searcher.PageSize = 1000;
 
-                            foreach (SearchResult result in searcher.FindAll())
+                            using (SearchResultCollection results = searcher.FindAll())
+                            foreach (SearchResult result in results)
                             {
                                 try
                                 {
                                     // The as-cast yields null when the account has no
                                     // samAccountName, and that null is added to the list.
-                                    string username = result.GetDirectoryEntry().Properties["samAccountName"].Value as string;
-                                    users.Add(username);
+                                    using (DirectoryEntry userEntry = result.GetDirectoryEntry())
+                                    {
+                                        string username = userEntry.Properties["samAccountName"].Value as string;
+                                        users.Add(username);
+                                    }
                                 }
                                 catch (Exception ex)
                                 {
@@ -303,12 +319,16 @@ namespace NorvaLix
 
                             searcher.PageSize = 1000;
 
-                            foreach (SearchResult result in searcher.FindAll())
+                            using (SearchResultCollection results = searcher.FindAll())
+                            foreach (SearchResult result in results)
                             {
                                 try
                                 {
-                                    string username = result.GetDirectoryEntry().Properties["samAccountName"].Value as string;
-                                    users.Add(username);
+                                    using (DirectoryEntry userEntry = result.GetDirectoryEntry())
+                                    {
+                                        string username = userEntry.Properties["samAccountName"].Value as string;
+                                        users.Add(username);
+                                    }
                                 }
                                 catch (Exception ex)
                                 {
