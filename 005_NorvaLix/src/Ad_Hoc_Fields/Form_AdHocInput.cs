@@ -194,7 +194,8 @@ namespace NorvaLix.src.Ad_Hoc_Fields
                         if (!String.IsNullOrEmpty(IDOPictureCapture.PictureCaptureSettings.Default.ResultImageBase64))
                         {
                             byte[] bytes = Convert.FromBase64String(IDOPictureCapture.PictureCaptureSettings.Default.ResultImageBase64);
-                            using (MemoryStream stream = new MemoryStream(bytes))
+                            // The stream stays open for the life of the image, as GDI+ requires.
+                            MemoryStream stream = new MemoryStream(bytes);
                             {
                                 Image result = Image.FromStream(stream);
                                 pImgIndicator.Tag = result;
@@ -225,7 +226,8 @@ namespace NorvaLix.src.Ad_Hoc_Fields
                         if (!String.IsNullOrEmpty(IDOPictureCapture.PictureCaptureSettings.Default.ResultImageBase64))
                         {
                             byte[] bytes = Convert.FromBase64String(IDOPictureCapture.PictureCaptureSettings.Default.ResultImageBase64);
-                            using (MemoryStream stream = new MemoryStream(bytes))
+                            // The stream stays open for the life of the image, as GDI+ requires.
+                            MemoryStream stream = new MemoryStream(bytes);
                             {
                                 Image result = Image.FromStream(stream);
                                 pImgIndicator.Tag = result;
