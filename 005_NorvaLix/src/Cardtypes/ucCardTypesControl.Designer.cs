@@ -588,15 +588,15 @@ namespace NorvaLix.src.Cardtypes
 
         private void btnShowLog_Click(object sender, EventArgs e)
         {
-            mainApp.Blur();
             if (this.showCardTypes.GetSelectedCard() == null) return;
+            mainApp.Blur();
             frmCardHistory frm = null;
             try
             {
                 frm = new frmCardHistory(this.showCardTypes.GetSelectedCard().cardTypeId, this);
                 frm.InitBackground();
             }
-            catch { }
+            catch { mainApp.Unblur(); }
         }
 
         public void Notify_frm(Form form)
