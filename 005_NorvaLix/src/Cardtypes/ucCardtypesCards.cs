@@ -299,17 +299,17 @@ namespace NorvaLix.src.Cardtypes {
         #endregion
 
         /// <summary>
-        /// Runs off the UI thread. It only fills the config, columns, cards and counters fields,
-        /// which the UI thread reads afterwards.
+        /// Runs off the UI thread. It loads config, columns, cards and counters into e.Result,
+        /// which the UI thread copies into its fields afterwards.
         /// </summary>
         private void getCardtypeSlave_DoWork(object sender, DoWorkEventArgs e) {
-            config = ConfigWrapper.GetConfigData(false);
+            IDO360_DBConfig config = ConfigWrapper.GetConfigData(false);
             var db = new DatabaseWrapper(config.systemDBConfig);
             var custDb = new DatabaseWrapper(config.customerDBConfig);
 
             // A new list is assigned rather than the old one cleared, so elements created earlier
             // keep the list they were given.
-            columns = new List<object>();
+            List<object> columns = new List<object>();
             var systemColumns = custDb.GetSystemFields();
             var customerColumns = custDb.GetCustomerColumns(config.customerTable, false, "");
             // Both lists are passed by ref and may be replaced, so they are copied into columns
@@ -321,11 +321,11 @@ namespace NorvaLix.src.Cardtypes {
             foreach (var column in systemColumns)
                 columns.Add(column);
 
-            cards = db.GetLayouts(true, false, false);
+            List<IDO360_CardType> cards = db.GetLayouts(true, false, false);
 
             // This total stands unless a CUSTOMER_ID system field maps to a customer column. With
             // several matches, the last one wins.
-            counters = db.GetCustomerCounter(frmMainApp.GetSysConfig());
+            Dictionary<int, int> counters = db.GetCustomerCounter(frmMainApp.GetSysConfig());
             foreach (var sysField in systemColumns) {
                 if (sysField.systemField == ESystemField.sys_cardTypeId && !string.IsNullOrEmpty(sysField.configuration.mapToColumn)) {
                     foreach (var custField in customerColumns) {
@@ -335,9 +335,20 @@ namespace NorvaLix.src.Cardtypes {
                     }
                 }
             }
+            e.Result = Tuple.Create(config, columns, cards, counters);
         }
 
         private void getCardtypeSlave_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            if (e.Error != null) {
+                MessageBox.Show(e.Error.Message);
+                master.Notify(this);
+                return;
+            }
+            var result = (Tuple<IDO360_DBConfig, List<object>, List<IDO360_CardType>, Dictionary<int, int>>)e.Result;
+            this.config = result.Item1;
+            this.columns = result.Item2;
+            this.cards = result.Item3;
+            this.counters = result.Item4;
             this.cardtypeNames = new List<string>();
             foreach (var card in cards) {
                 this.cardtypeNames.Add(card.name);
