@@ -177,8 +177,9 @@ namespace NorvaLix.src.Cardtypes
                 {
                     byte[] byteBuffer = Convert.FromBase64String(option.backgroundImage);
                     using (MemoryStream memoryStream = new MemoryStream(byteBuffer, 0, byteBuffer.Length))
+                    using (System.Drawing.Image loadedImage = System.Drawing.Image.FromStream(memoryStream))
                     {
-                        backgroundImage = System.Drawing.Image.FromStream(memoryStream);
+                        backgroundImage = new Bitmap(loadedImage);
                     }
                 }
                 catch (Exception)
@@ -767,8 +768,8 @@ namespace NorvaLix.src.Cardtypes
 
             ucFrom.SetText(card.numFrom.ToString());
             ucTo.SetText(card.numTo.ToString());
-            // The field combo always preselects CustomerId, not the stored autoNumCol.
-            ucDbField.InitCombobox(dBFields, RequiredCustomerFields.CustomerId.ToString());
+            // The field combo preselects the stored autoNumCol, CustomerId when none is stored.
+            ucDbField.InitCombobox(dBFields, string.IsNullOrEmpty(card.autoNumCol) ? RequiredCustomerFields.CustomerId.ToString() : card.autoNumCol);
 
             cbPrintReportSelection.InitCombobox(PrintReportStrings, GetReportNameFromCardtype());
 
@@ -1308,7 +1309,7 @@ namespace NorvaLix.src.Cardtypes
                     List<object> list = new List<object> { newCard, false };
                     BgWorker.RunWorkerAsync(list);
                 }
-                catch (Exception) { }
+                catch (Exception) { MessageBox.Show("Error while trying to save card."); }
             }
         }
 
@@ -1318,6 +1319,14 @@ namespace NorvaLix.src.Cardtypes
         /// </summary>
         private void BgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                saveError = true;
+                MessageBox.Show("Error while trying to save card.");
+                tbCardtypeName.Focus();
+                return;
+            }
+
             if (!saveError)
             {
                 isInEdit = false;
@@ -1338,6 +1347,7 @@ namespace NorvaLix.src.Cardtypes
                         card.layoutBack = layoutBack;
                     }
                     catch (Exception) { }
+                    copycard = false;
                 }
                 // Lets wasEdited report the saved state.
                 cardSaved = true;
@@ -1413,7 +1423,7 @@ namespace NorvaLix.src.Cardtypes
 
             layouts = dbw.GetLayouts(true, false, false);
             // Only cards with auto numbering are range-checked.
-            if (newCard.autoNum && !NumRangeValid(layouts, newCard.numFrom, newCard.numTo, newCard.cardTypeId))
+            if (newCard.autoNum && !NumRangeValid(layouts, newCard.numFrom, newCard.numTo, copycard ? 0 : newCard.cardTypeId))
             {
                 saveError = true;
                 e.Result = src.Language.LocaleWrapper.GetMsg(src.Language.localeComponent.Err_NumRangeConflict);
@@ -1431,10 +1441,10 @@ namespace NorvaLix.src.Cardtypes
 
             if (editMode)
             {
-                // Keeping the card's current name, in any letter case, is allowed; any other
-                // existing name is refused.
+                // Outside copy mode, keeping the card's current name, in any letter case, is
+                // allowed; any other existing name is refused.
                 string cardName = newCard.name.ToLower();
-                if (dbw.CardTypeExists(newCard.name) && !cardName.Equals(card.name.ToLower()))
+                if (dbw.CardTypeExists(newCard.name) && (copycard || !cardName.Equals(card.name.ToLower())))
                 {
                     saveError = true;
                     errorMsg = src.Language.LocaleWrapper.GetMsg(src.Language.localeComponent.NameAlreadyInUse);
@@ -2122,13 +2132,13 @@ namespace NorvaLix.src.Cardtypes
                 try
                 {
                     string text = System.IO.File.ReadAllText(fileName, System.Text.Encoding.UTF8);
-                    // The file text, read as UTF-8, becomes the layout as is. In edit mode it is
-                    // saved at once when it differs from the stored layout.
+                    // The file text, read as UTF-8, becomes the layout as is. In edit mode, outside
+                    // copy mode, it is saved at once when it differs from the stored layout.
                     layoutFront = text;
                     FastReportWrapper.InitDatatable(dBFieldObjects, layoutFront, null, "", GetCurrentTempFields());
                     ShowFrontPreview();
 
-                    if (editMode && LayoutsModified())
+                    if (editMode && LayoutsModified() && !copycard)
                     {
                         SaveCard(false);
                     }
@@ -2155,7 +2165,7 @@ namespace NorvaLix.src.Cardtypes
                     FastReportWrapper.InitDatatable(dBFieldObjects, layoutBack, null, "", GetCurrentTempFields());
                     ShowBackPreview();
 
-                    if (editMode && LayoutsModified())
+                    if (editMode && LayoutsModified() && !copycard)
                     {
                         SaveCard(false);
                     }
