@@ -100,15 +100,15 @@ namespace NorvaLix.src.CustomElements
         {
             string element = "";
             CodingField field = (CodingField)this.Tag;
-            // Visible reads false while any parent is hidden. In that case neither branch runs and
-            // the field keeps its old values.
-            if (textbox.Visible)
+            // The checkbox state decides which entry is read, because Visible reads false while
+            // any parent is hidden.
+            if (chbFix.Checked)
             {
                 element = textbox.GetText();
                 field.useDbColumn = false;
                 field.value = element;
             }
-            else if (combobox.Visible)
+            else
             {
                 element = combobox.GetText();
                 field.useDbColumn = true;
