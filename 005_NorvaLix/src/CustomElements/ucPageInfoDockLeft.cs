@@ -121,8 +121,8 @@ namespace NorvaLix.src.CustomElements
             // An empty list leaves the arrows, counter and currentIndex as they were.
             if (pages.Count > 0)
             {
-                // With no selected ID, the first record is shown.
-                if (String.IsNullOrEmpty(selectedCustomerID))
+                // With no selected ID, or one not in the list, the first record is shown.
+                if (String.IsNullOrEmpty(selectedCustomerID) || !customerFound)
                 {
                     this.currentIndex = 0;
                     this.InitArrows(pages[0]);
