@@ -120,7 +120,7 @@ namespace NorvaLix.src.CustomerData
                     {
                         // The image is re-encoded only to prove that it can be decoded in its own
                         // format. The Base64 result is discarded.
-                        Image image = Image.FromFile(imageFile);
+                        using (Image image = Image.FromFile(imageFile))
                         using (MemoryStream converter = new MemoryStream())
                         {
                             image.Save(converter, PictureFromFileWrapper.GetImageFormat(imageFile));
@@ -133,7 +133,7 @@ namespace NorvaLix.src.CustomerData
                         {
                             //last try; lower all strings
                             imageFile = imageFile.Replace(extension, extensionLower);
-                            Image image = Image.FromFile(imageFile);
+                            using (Image image = Image.FromFile(imageFile))
                             using (MemoryStream converter = new MemoryStream())
                             {
                                 image.Save(converter, PictureFromFileWrapper.GetImageFormat(imageFile));
@@ -327,7 +327,7 @@ namespace NorvaLix.src.CustomerData
 
                                     try
                                     {
-                                        Image image = Image.FromFile(imageFile);
+                                        using (Image image = Image.FromFile(imageFile))
                                         using (MemoryStream converter = new MemoryStream())
                                         {
                                             image.Save(converter, PictureFromFileWrapper.GetImageFormat(imageFile));
@@ -344,7 +344,7 @@ namespace NorvaLix.src.CustomerData
                                         try
                                         {
                                             imageFile = imageFile.Replace(extension, extensionLower);
-                                            Image image = Image.FromFile(imageFile);
+                                            using (Image image = Image.FromFile(imageFile))
                                             using (MemoryStream converter = new MemoryStream())
                                             {
                                                 image.Save(converter, PictureFromFileWrapper.GetImageFormat(imageFile));
