@@ -38,8 +38,7 @@ namespace NorvaLix.src.CustomerData
             // loop the possible cardtypes
             foreach (int cardtype in cardtypes)
             {
-                // Any exception for one card type is swallowed so the loop moves on to the next
-                // card type.
+                // Any exception for one card type is shown to the user and stops the preparation.
                 try
                 {
                     // get the cardtype settings
@@ -188,8 +187,11 @@ namespace NorvaLix.src.CustomerData
                         }
                     }
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    MessageBox.Show(cardtype + ": " + ex.Message);
+                    systemDB.Disconnect();
+                    return false;
                 }
             }
             // disconnect from DB
