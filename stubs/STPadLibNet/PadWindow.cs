@@ -1,5 +1,6 @@
 // Part of the signature-pad stand-in: a plain window that plays the pad's display while a
-// signature is taken. A click inside a hot spot is passed to the library as a pen tap.
+// signature is taken. A click inside a hot spot is passed to the library as a pen tap, a drag
+// with the left button as pen movement.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -18,6 +19,7 @@ namespace signotec.STPadLibNet
             display.SizeMode = PictureBoxSizeMode.Normal;
             display.Dock = DockStyle.Fill;
             display.MouseClick += display_MouseClick;
+            display.MouseMove += display_MouseMove;
             Controls.Add(display);
 
             Text = "Signature pad";
@@ -43,6 +45,14 @@ namespace signotec.STPadLibNet
         private void display_MouseClick(object sender, MouseEventArgs e)
         {
             pad.WindowClicked(e.X, e.Y);
+        }
+
+        private void display_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                pad.WindowPenMoved(e.X, e.Y);
+            }
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

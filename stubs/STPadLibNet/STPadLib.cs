@@ -2,8 +2,8 @@
 // signature-pad library that talks to the pad over USB, serial or IP). No pad hardware or native
 // library exists here: it offers one pad with a 640 x 480 colour display, keeps what the program
 // draws on the display, shows that display in a plain window while a signature is being taken
-// (a click on a hot spot raises SensorHotSpotPressed) and gives back the signature as a blank
-// image of the sign area's proportions.
+// (a click on a hot spot raises SensorHotSpotPressed, a drag in the sign area counts as pen points)
+// and gives back the signature as a blank image of the sign area's proportions.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -37,6 +37,7 @@ namespace signotec.STPadLibNet
         private readonly List<Rectangle> hotSpots = new List<Rectangle>();
         private bool signing;
         private int pointsCount;
+        private DateTime lastPenMove;
         private Bitmap standbyImage;
         private PadWindow window;
 
@@ -422,6 +423,21 @@ namespace signotec.STPadLibNet
                     return;
                 }
             }
+        }
+
+        /// <summary>
+        /// The pen moved on the pad window at display point (x, y). The pad samples at 500 Hz, so
+        /// each millisecond of movement in the sign area adds half a point; a pause of over 100 ms
+        /// starts a new stroke.
+        /// </summary>
+        internal void WindowPenMoved(int x, int y)
+        {
+            DateTime now = DateTime.Now;
+            if (signing && signRect.Contains(x, y) && now - lastPenMove < TimeSpan.FromMilliseconds(100))
+            {
+                pointsCount += (int)((now - lastPenMove).TotalMilliseconds / 2);
+            }
+            lastPenMove = now;
         }
 
         internal void WindowClosed(PadWindow closed)

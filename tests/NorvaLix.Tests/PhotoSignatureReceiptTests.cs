@@ -180,6 +180,8 @@ namespace NorvaLix.Tests
                 if (!(form is frmSignotec))
                     return false;
                 object pad = Screens.Get<object>(form, "_stPad");
+                // A second of pen on the sign area, which the pad samples at 500 Hz.
+                Screens.Set(pad, "pointsCount", 500);
                 int confirm = Screens.Get<int>(form, "_buttonConfirmId");
                 List<Rectangle> spots = Screens.Get<List<Rectangle>>(pad, "hotSpots");
                 Form window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "PadWindow");

@@ -123,12 +123,17 @@ namespace NorvaLix.src.CustomerData
 			try
 			{
 				int pointCount = this._stPad.SignatureConfirm();
-				this.CheckForValidSignature(pointCount);
+				if (!this.CheckForValidSignature(pointCount))
+				{
+					this.StartDefaultCapturing();
+					return;
+				}
 				this.ClearHotSpots();
 			}
 			catch (STPadException ex)
 			{
 				MessageBox.Show(ex.Message, Application.ProductName);
+				return;
 			}
 
 			SignatureImageFlag flag = 0;
