@@ -585,8 +585,8 @@ namespace NorvaLix.src.CustomerData
             // Goes backwards so that RemoveAt does not shift the indexes still to be visited.
             for (int i = this.flowPrioFields.Controls.Count - 1; i >= 0; i--)
             {
-                // Every control here is cast to CustomerField, so a system field in this area
-                // would throw at this cast.
+                // Only customer fields are filtered by name; system fields in this area stay.
+                if (!(this.flowPrioFields.Controls[i].Tag is CustomerField)) continue;
                 CustomerField custField = (CustomerField)this.flowPrioFields.Controls[i].Tag;
                 bool found = false;
                 foreach (string elem in prioFields)
