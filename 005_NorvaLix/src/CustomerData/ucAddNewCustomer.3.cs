@@ -143,18 +143,16 @@ namespace NorvaLix.src.CustomerData
 
 							if (ColValueObject is SystemDBData && ((ColValueObject) as SystemDBData).column.systemField == ESystemField.sys_cardId)
 							{
-								int cardid = 0;
+								BigInteger cardid = 0;
 								try
 								{
 									// An empty card id field leaves cardid at 0, and 0 is still
 									// passed to SetCardId.
 									if (!string.IsNullOrEmpty(((ColValueObject) as SystemDBData).displayValue))
 									{
-										// In create mode the card id is parsed as int, so a value
-										// above int.MaxValue (for example 3000000000) throws and
-										// aborts the save with a message. Edit mode parses the
-										// same field as BigInteger.
-										cardid = int.Parse(((ColValueObject) as SystemDBData).displayValue);
+										// The card id is parsed as BigInteger, the same way edit
+										// mode parses this field.
+										cardid = BigInteger.Parse(((ColValueObject) as SystemDBData).displayValue);
 									}
 								}
 								catch (Exception ex)
@@ -743,9 +741,13 @@ namespace NorvaLix.src.CustomerData
 
                         using (MemoryStream imgStream = new MemoryStream(byteData))
                         {
-                            // The image is still used after its stream is disposed; GDI+ images
-                            // loaded from a stream generally need that stream to stay open.
-                            Image img = Image.FromStream(imgStream);
+                            // The decoded image is copied into a new bitmap, so it does not depend
+                            // on the stream once the stream is disposed.
+                            Image img;
+                            using (Image loaded = Image.FromStream(imgStream))
+                            {
+                                img = new Bitmap(loaded);
+                            }
 
 							int index = tabControl1.SelectedIndex;
 							if(index == 0)

@@ -394,11 +394,10 @@ namespace NorvaLix.src.CustomerData
                         {
                             byte[] imageData = (byte[])((SystemDBData)data).value;
                             Image image = null;
-                            // The stream is disposed right after Image.FromStream, while the image
-                            // keeps using it.
                             using (MemoryStream ms = new MemoryStream(imageData))
+                            using (Image loaded = Image.FromStream(ms))
                             {
-                                image = Image.FromStream(ms);
+                                image = new Bitmap(loaded);
                             }
 
                             pbCustomerPicture.Image = image;
@@ -445,8 +444,9 @@ namespace NorvaLix.src.CustomerData
                             byte[] imageData = (byte[])((SystemDBData)data).value;
                             Image image = null;
                             using (MemoryStream ms = new MemoryStream(imageData))
+                            using (Image loaded = Image.FromStream(ms))
                             {
-                                image = Image.FromStream(ms);
+                                image = new Bitmap(loaded);
                             }
 
                             pbSignature.Image = image;
@@ -495,8 +495,9 @@ namespace NorvaLix.src.CustomerData
                                     byte[] imageData = (byte[])((CustomerDBData)obj).value;
                                     Image image = null;
                                     using (MemoryStream ms = new MemoryStream(imageData))
+                                    using (Image loaded = Image.FromStream(ms))
                                     {
-                                        image = Image.FromStream(ms);
+                                        image = new Bitmap(loaded);
                                     }
 
                                     pb.Image = image;
