@@ -468,7 +468,7 @@ namespace NorvaLix.src.CustomerData
         /// </summary>
         private void SendCloudReq_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            List<object> resultValues = e.Result as List<object>;
+            List<object> resultValues = e.Error != null ? new List<object>() { 0, e.Error.Message } : e.Result as List<object>;
             var sentRequests = resultValues[0].ToString();
             var mailErrMsg = resultValues[1].ToString();
             MessageBox.Show(sentRequests  + " "+ NorvaLix.src.Language.LocaleWrapper.GetMsg(localeComponent.Txt_Requested) + "\r\n" + mailErrMsg);
