@@ -173,7 +173,7 @@ namespace NorvaLix.src.CustomerData
 
         private void WalletWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            int numSucess = (int)e.Result;
+            int numSucess = e.Error == null ? (int)e.Result : 0;
 
             if (numSucess > 0)
                 MessageBox.Show(numSucess + " " + LocaleWrapper.GetMsg(localeComponent.Txt_SendWallet) + " " + "OK");
@@ -401,6 +401,7 @@ namespace NorvaLix.src.CustomerData
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return;
                 }
             }
 
@@ -574,7 +575,9 @@ namespace NorvaLix.src.CustomerData
                             using (MemoryStream ms = new MemoryStream(ImageBytes))
                             {
                                 //load image
-                                Image newImg = Image.FromStream(ms);
+                                Image newImg;
+                                using (Image streamImg = Image.FromStream(ms))
+                                    newImg = new Bitmap(streamImg);
 
                                 // display image
                                 index = tabControl1.SelectedIndex;
@@ -743,6 +746,11 @@ namespace NorvaLix.src.CustomerData
         private void WorkScript_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             InfoFrame.Close();
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message ?? "", "Script Button Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // The result layout is success, message, config, dataset, title. It must match the
             // array built in WorkScript_DoWork.
             object[] res = e.Result as object[];
