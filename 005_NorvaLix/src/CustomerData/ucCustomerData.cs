@@ -400,19 +400,25 @@ namespace NorvaLix.src.CustomerData
             int counter = 0;
             DatabaseWrapper db = new DatabaseWrapper(config.systemDBConfig);
 
-            db.Connect();
-            foreach (string id in customerIds)
+            try
             {
-                // Only accepted requests are logged and counted. The count decides the message in
-                // WalletWorker_RunWorkerCompleted.
-                if (db.sendWallet(id, RequestType.WALLET))
+                db.Connect();
+                foreach (string id in customerIds)
                 {
-                    CCustomerData ccd = db.InitCustomerDataObject(sysConfig);
-                    ccd.primaryKeyValue = id;
-                    db.GetSystemEntryData(ref ccd);
-                    ProtocolWrapper.CreateProtocolEntry(UserAction.WALLET_SENDORUPDATE, ProtocolDesc.Online_Wallet_Service, "", 1, ccd.cardtype, ccd);
-                    counter++;
+                    // Only accepted requests are logged and counted. The count decides the message in
+                    // WalletWorker_RunWorkerCompleted.
+                    if (db.sendWallet(id, RequestType.WALLET))
+                    {
+                        CCustomerData ccd = db.InitCustomerDataObject(sysConfig);
+                        ccd.primaryKeyValue = id;
+                        db.GetSystemEntryData(ref ccd);
+                        ProtocolWrapper.CreateProtocolEntry(UserAction.WALLET_SENDORUPDATE, ProtocolDesc.Online_Wallet_Service, "", 1, ccd.cardtype, ccd);
+                        counter++;
+                    }
                 }
+            }
+            catch (Exception)
+            {
             }
             db.Disconnect();
             e.Result = counter;
@@ -718,6 +724,14 @@ namespace NorvaLix.src.CustomerData
             // after the modal dialog has returned.
             generalProgress.Close();
 
+            if (e.Error != null)
+            {
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.ERROR_Database) + ": " + e.Error.Message);
+                });
+                return;
+            }
             List<object> resultList = (List<object>)e.Result;
             string resultString = resultList[0].ToString();
             string resultMessage = resultList[1].ToString();
@@ -1504,7 +1518,7 @@ namespace NorvaLix.src.CustomerData
                                                 bool updated = false;
                                                 foreach (var elem in filterList)
                                                 {
-                                                    if (elem.customerColumn != null)
+                                                    if (elem.customerColumn != null && elem.condition != DbFilterCondition.NOT_IN)
                                                     {
                                                         if (elem.customerColumn.name.Equals(fieldConversion.customerColumn.name))
                                                         {
@@ -2304,7 +2318,7 @@ namespace NorvaLix.src.CustomerData
                                 bool updated = false;
                                 foreach (var elem in filterList)
                                 {
-                                    if (elem.customerColumn != null && elem.customerColumn.name.Equals(fieldConversion.customerColumn.name))
+                                    if (elem.customerColumn != null && elem.condition != DbFilterCondition.NOT_IN && elem.customerColumn.name.Equals(fieldConversion.customerColumn.name))
                                     {
                                         elem.condition = fieldConversion.condition;
                                         elem.notNullValue = fieldConversion.notNullValue;
@@ -2633,8 +2647,12 @@ namespace NorvaLix.src.CustomerData
                             catch (Exception ex)
                             {
                                 db.Disconnect();
-                                Cursor.Show();
-                                MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.ERROR_Database) + ": " + ex.Message);
+                                this.BeginInvoke((MethodInvoker)delegate
+                                {
+                                    Cursor.Show();
+                                    MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.ERROR_Database) + ": " + ex.Message);
+                                });
+                                e.Result = false;
                                 return;
                             }
                         }
@@ -2672,8 +2690,12 @@ namespace NorvaLix.src.CustomerData
                             catch (Exception ex)
                             {
                                 customerDB.Disconnect();
-                                Cursor.Show();
-                                MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.ERROR_Database) + ": " + ex.Message);
+                                this.BeginInvoke((MethodInvoker)delegate
+                                {
+                                    Cursor.Show();
+                                    MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.ERROR_Database) + ": " + ex.Message);
+                                });
+                                e.Result = false;
                                 return;
                             }
                         }
