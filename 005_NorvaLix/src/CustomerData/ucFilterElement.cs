@@ -1075,7 +1075,7 @@ namespace NorvaLix.src.CustomerData
                                 tbNNullDefault.Tag = this.notNullValue;
                                 if (filterElement.filterType == DbFilterElementType.OTHER && filterElement.condition == DbFilterCondition.NOT_NULL)
                                 {
-                                    tbNNullDefault.Text = filterElement.notNullValue;
+                                    tbNNullDefault.Text = filterElement.notNullValue?.Replace("''", "'");
                                 }
                                 height = tbNNullDefault.Height;
                                 boxSum += height;
@@ -1254,7 +1254,7 @@ namespace NorvaLix.src.CustomerData
                         tbNNull.Tag = this.notNullValue;
                         if (filterElement.filterType == DbFilterElementType.OTHER && filterElement.condition == DbFilterCondition.NOT_NULL)
                         {
-                            tbNNull.Text = filterElement.notNullValue;
+                            tbNNull.Text = filterElement.notNullValue?.Replace("''", "'");
                         }
                         height = tbNNull.Height;
                         boxSum += height;
