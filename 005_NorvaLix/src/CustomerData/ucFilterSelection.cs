@@ -119,6 +119,11 @@ namespace NorvaLix.src.CustomerData
         {
             // cardtypes was assigned in Worker_DoWork, which always finishes before this handler
             // runs, so every new element gets the freshly loaded card types.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             List<DbFilterElement> filterElements = (List<DbFilterElement>)e.Result;
 
             // Layout is suspended while the elements are replaced, and a single PerformLayout runs
@@ -584,6 +589,10 @@ namespace NorvaLix.src.CustomerData
         /// </summary>
         private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error == null && e.Result is Exception)
+            {
+                MessageBox.Show(((Exception)e.Result).Message);
+            }
             if (master != null)
             {
                 if (master is ucCustomerDataControl) ((ucCustomerDataControl)master).InitSavedFilters();
@@ -609,9 +618,9 @@ namespace NorvaLix.src.CustomerData
                     databaseWrapper.SaveFilter(savedFilter);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                e.Result = ex;
             }
         }
 
