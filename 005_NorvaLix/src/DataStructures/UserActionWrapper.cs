@@ -31,10 +31,10 @@ namespace NorvaLix.src.DataStructures
                     languageTmp = LANG.EN;
                     break;
                 case "FR":
-                    languageTmp = LANG.FR;
+                    languageTmp = LANG.EN;
                     break;
                 case "ES":
-                    languageTmp = LANG.ES;
+                    languageTmp = LANG.EN;
                     break;
             }
 
@@ -43,7 +43,7 @@ namespace NorvaLix.src.DataStructures
             // default branch.
             switch (action)
             {
-                // Only DE and EN have labels in each of these nested switches.
+                // Only DE and EN have labels in each of these nested switches; FR and ES use EN.
                 case UserAction.UNKNOWN:
                     switch (languageTmp)
                     {
@@ -434,8 +434,6 @@ namespace NorvaLix.src.DataStructures
                     break;
             }
 
-            // Returns the empty string when the matched action case has no label for the selected
-            // language.
             return actionReturn;
         }
     }
