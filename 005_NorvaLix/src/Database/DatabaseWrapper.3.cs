@@ -653,7 +653,7 @@ namespace NorvaLix.src.Database
                 PictureFromFileWrapper pic = new PictureFromFileWrapper(frmMainApp.GetSysConfig().pictureConfig);
                 pic.SavePictureToFile(entry, create);
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
         public string GetCustomerIDFromCustomerTable(CustomerField column, object value, string customerTable, string pk)
         {
