@@ -49,16 +49,15 @@ namespace NorvaLix.src.Database
                     {
                         case DB_DataType.BIT:
                         case DB_DataType.INT:
-                        case DB_DataType.BIGINT:
                         case DB_DataType.SMALLINT:
                         case DB_DataType.TINYINT:
                             // Index i + 1 because row position 0 holds the primary key. A null
                             // value is kept as null; continue moves on to the next field.
                             if (values[i + 1] == null)     //+1 bec. the first value is the primary key
                                 continue;
-                            // A plain unbox to int. BIGINT, SMALLINT, TINYINT and BIT columns
-                            // throw here unless the provider returned them boxed as Int32.
-                            values[i + 1] = (int)values[i + 1];
+                            // Converted to int, whatever numeric type the provider boxed the
+                            // value as.
+                            values[i + 1] = Convert.ToInt32(values[i + 1]);
                             break;
                         case DB_DataType.BINARY:
                         case DB_DataType.VARBINARY:
@@ -191,17 +190,16 @@ namespace NorvaLix.src.Database
                                     Image img = null;
                                     try
                                     {
-                                        // The stream is disposed right after FromStream returns.
-                                        // The image is only used once, by GetImageString, inside
-                                        // the same try, so any failure there also falls back to
-                                        // empty text.
+                                        // The image is only used once, by GetImageString, while
+                                        // its stream is still open and inside the same try, so any
+                                        // failure there also falls back to empty text.
                                         using (var ms = new MemoryStream(imgByte))
                                         {
                                             img = Image.FromStream(ms);
-                                        }
-                                        string pictureString = ImgProcWrapper.GetImageString((Bitmap)img, "");
+                                            string pictureString = ImgProcWrapper.GetImageString((Bitmap)img, "");
 
-                                        systemData.displayValue = pictureString;
+                                            systemData.displayValue = pictureString;
+                                        }
                                     }
                                     catch (Exception)
                                     {
@@ -492,10 +490,10 @@ namespace NorvaLix.src.Database
                                         using (var ms = new MemoryStream(imgByte))
                                         {
                                             img = Image.FromStream(ms);
-                                        }
-                                        string pictureString = ImgProcWrapper.GetImageString((Bitmap)img, "");
+                                            string pictureString = ImgProcWrapper.GetImageString((Bitmap)img, "");
 
-                                        systemData.displayValue = pictureString;
+                                            systemData.displayValue = pictureString;
+                                        }
                                     }
                                     catch (Exception)
                                     {
