@@ -162,6 +162,7 @@ namespace NorvaLix.src.Database
                         text9 += $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IN (";
                         if (frmMainApp.GetCurrentUser().userRole.cardTypesList.Count <= 0)
                         {
+                            text5 = text5 + $"([{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IS NULL OR [{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}]=0) AND ";
                             break;
                         }
                         foreach (IDO360_CardType cardTypes in frmMainApp.GetCurrentUser().userRole.cardTypesList)
