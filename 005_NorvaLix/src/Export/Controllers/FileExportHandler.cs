@@ -146,11 +146,11 @@ namespace NorvaLix.src.Export.Controllers
 
                 try
                 {
-                    // A failed append is dropped, the record is missing from the file, and
-                    // ErrMessage is not set.
+                    // A failed append leaves the record missing from the file, and
+                    // ErrMessage is set.
                     File.AppendAllText(settings.FileName, dataString, new UTF8Encoding(false));
                 }
-                catch (Exception) { }
+                catch (Exception ex) { ErrMessage = ex.Message; }
 
                 if (saveImageExport)
                 {
@@ -296,7 +296,7 @@ namespace NorvaLix.src.Export.Controllers
                 {
                     File.AppendAllText(settings.FileName, dataString, new UTF8Encoding(false));
                 }
-                catch (Exception) { }
+                catch (Exception ex) { ErrMessage = ex.Message; }
             }
         }
 
