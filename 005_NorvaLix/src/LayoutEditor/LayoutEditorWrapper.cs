@@ -302,10 +302,10 @@ namespace NorvaLix.src.LayoutEditor
                         byte[] bitmapData = Convert.FromBase64String(previewString);
                         MemoryStream streamBitmap = new MemoryStream(bitmapData);
                         System.Drawing.Image bitmap = System.Drawing.Image.FromStream((Stream)streamBitmap);
-                        streamBitmap.Close();
-                        // The image is copied into a new Bitmap before the stream's contents are
-                        // used, so the copy does not depend on the closed MemoryStream.
+                        // The image is copied into a new Bitmap before the stream is closed, so
+                        // the copy does not depend on the MemoryStream.
                         bPreview = new System.Drawing.Bitmap(bitmap);
+                        streamBitmap.Close();
                         // Portrait layouts (pageOrientation 0) are cropped to 540x856 pixels and
                         // landscape ones to 856x540; the swap keeps the card's long side vertical
                         // in portrait.
@@ -496,9 +496,9 @@ namespace NorvaLix.src.LayoutEditor
                             }
                         }
 
-                        // value is appended to, not replaced. It holds the layout's original text
-                        // plus every part in order, so calling this twice on the same list would
-                        // double the text; here each call parses a fresh list.
+                        // value is rebuilt from every part in order, replacing the layout's
+                        // stored text; here each call parses a fresh list.
+                        varFields[i].value = "";
                         foreach (VarFieldValueFormat valForm in varFields[i].valFormList)
                         {
                             varFields[i].value += valForm.value;
