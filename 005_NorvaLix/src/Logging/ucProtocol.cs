@@ -843,9 +843,9 @@ namespace NorvaLix.src.Logging
             ucPageInfo.UpdateDisplaystep(this.initNumElements);
             if (dataList.Count > 0 && (this.initNumElements <= dataList.Count))
             {
-                // PAGE_CHANGED adds 1 back, so 19 rows per page gives to = 18 here and 19 rows
-                // shown.
-                this.to = initNumElements - 1;
+                // PAGE_CHANGED adds 1 back, so 19 rows per page gives to = from + 18 here and 19
+                // rows shown, fewer on the last page.
+                this.to = Math.Min(this.from + initNumElements, dataList.Count) - 1;
                 PAGE_CHANGED(this.from, this.to);
             }
         }
