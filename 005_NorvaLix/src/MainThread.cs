@@ -433,9 +433,9 @@ namespace NorvaLix
                     {
                         ProtocolWrapper.CreateProtocolEntry(UserAction.PRINT, ProtocolDesc.Print_FAIL, "", 0, cardToPrint.cardTypeId, customerData);
                         this.SendMsgToUI(ThreadStatus.PRINT_FAIL, i + 1, this.customerIDs[i]);
-                        // WaitOne() with no timeout blocks the worker until Stop is called, so
-                        // after a print failure the job pauses here and never goes on by itself.
-                        flag5 = this.ShutdownEvt.WaitOne();
+                        // A stop request ends the job here; otherwise the card is ejected and the
+                        // job goes on with the next record.
+                        flag5 = this.ShutdownEvt.WaitOne(0);
                         if (flag5)
                         {
                             myPrinter.DisconnectPrinter();

@@ -102,7 +102,7 @@ namespace NorvaLix
                     pbProgress.Value = Math.Min(msg.currentProgress, pbProgress.Maximum);
                     break;
                 case ThreadStatus.PRINT_FAIL:
-                    // The thread waits after a print failure until it is stopped.
+                    // Unless stopped, the thread ejects the card and goes on with the next record.
                     SetStatus(LocaleWrapper.GetMsg(localeComponent.Thread_PrintFail) + Environment.NewLine + LocaleWrapper.GetMsg(localeComponent.Tip_RestartPrinter));
                     AddFailed(msg, LocaleWrapper.GetMsg(localeComponent.Thread_PrintFail));
                     break;
