@@ -378,7 +378,7 @@ namespace NorvaLix
                         // get expiration Date
                         DateTime expDate = GetExpirationDate(data, conf.defaultValidInYears);
 
-                        connector.InsertWalletProtocol(request.customerId, frmMainApp.GetSysConfig().activeTableID, RequestType.WALLET_CREATE);
+                        connector.InsertWalletProtocol(request.customerId, frmMainApp.GetSysConfig().activeTableID, RequestType.WALLET_EXPIRATION_CHANGE);
                         connector.SetRequestFinished(request.id);
                     }
                     catch (Exception ex)
