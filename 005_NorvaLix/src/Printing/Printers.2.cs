@@ -235,16 +235,16 @@ namespace NorvaLix.src.Printing
                             {
                                 if (UIDs.Count > 0 && !string.IsNullOrEmpty(UIDs[0]))
                                 {
-                                    // The converted UID in this variable is never used; the field
-                                    // receives the raw UID string.
+                                    // The field receives the UID converted with the selected
+                                    // converter, or the raw UID if the conversion gives nothing.
                                     string converter = ENCODER.ConvertUid(item.uidConverterID, UIDs[0]);
-                                    item.value = UIDs[0];
+                                    item.value = string.IsNullOrEmpty(converter) ? UIDs[0] : converter;
                                 }
                             }
                             else if (usedTransponders.Count == 2 && item.uidTransponderID == usedTransponders[1].TransponderIndex && UIDs.Count == 2 && !string.IsNullOrEmpty(UIDs[1]))
                             {
                                 string converter = ENCODER.ConvertUid(item.uidConverterID, UIDs[1]);
-                                item.value = UIDs[1];
+                                item.value = string.IsNullOrEmpty(converter) ? UIDs[1] : converter;
                             }
                         }
                     }
@@ -263,13 +263,13 @@ namespace NorvaLix.src.Printing
                                 if (UIDs.Count > 0 && !string.IsNullOrEmpty(UIDs[0]))
                                 {
                                     string converter = ENCODER.ConvertUid(item.uidConverterID, UIDs[0]);
-                                    item.value = UIDs[0];
+                                    item.value = string.IsNullOrEmpty(converter) ? UIDs[0] : converter;
                                 }
                             }
                             else if (usedTransponders.Count == 2 && item.uidTransponderID == usedTransponders[1].TransponderIndex && UIDs.Count == 2 && !string.IsNullOrEmpty(UIDs[1]))
                             {
                                 string converter = ENCODER.ConvertUid(item.uidConverterID, UIDs[1]);
-                                item.value = UIDs[1];
+                                item.value = string.IsNullOrEmpty(converter) ? UIDs[1] : converter;
                             }
                         }
                     }
