@@ -13,7 +13,7 @@ namespace NorvaLix {
         /// Every filled, coloured or stroked element is repainted in one colour; elements set to
         /// none stay unpainted. Returns null if parsing or drawing fails.
         /// </summary>
-        public static Bitmap GetBitmap(this byte[] img, Color color, int height = 0, int width = 0)
+        public static Bitmap GetBitmap(this byte[] img, Color color, int width = 0, int height = 0)
         {
             try
             {
@@ -21,9 +21,9 @@ namespace NorvaLix {
 
                 processNodes(document.Descendants(), new SvgColourServer(color));
 
-                // The first argument of Draw is passed as height and the second as width, in that
+                // The first argument of Draw is the width and the second the height, in that
                 // order; 0 and 0 use the document size.
-                return document.Draw(height, width);
+                return document.Draw(width, height);
             }
             catch (Exception ex)
             {
@@ -32,13 +32,13 @@ namespace NorvaLix {
             }
         }
 
-        public static Bitmap GetOrigImage(this byte[] img, int height = 0, int width = 0)
+        public static Bitmap GetOrigImage(this byte[] img, int width = 0, int height = 0)
         {
             try
             {
                 var document = SvgDocument.Open<SvgDocument>(new MemoryStream(img), new SvgOptions());
 
-                return document.Draw(height, width);
+                return document.Draw(width, height);
             }
             catch (Exception ex)
             {
