@@ -466,8 +466,9 @@ namespace NorvaLix.src.Settings
                     // answers save.
                     bool saveToOld = MessageBox.Show(src.Language.LocaleWrapper.GetMsg(src.Language.localeComponent.SaveChanges) + "?", "", MessageBoxButtons.YesNo) == DialogResult.No;
 
-                    // The close is not cancelled here, so the form can finish closing before this
-                    // await returns.
+                    // The close is cancelled here, so the form stays open until this await
+                    // returns; it is closed again after the save, and also after a failed one.
+                    e.Cancel = true;
                     var response = await onlineServicesConfig1.SaveConfigAsync(saveToOld);
 
                     if (response)
@@ -478,6 +479,8 @@ namespace NorvaLix.src.Settings
                     else
                     {
                         MessageBox.Show(src.Language.LocaleWrapper.GetMsg(src.Language.localeComponent.Error_Saving));
+                        FormClosing -= frmOnlineServicesConfig_FormClosing;
+                        Close();
                     }
                 }
         }
