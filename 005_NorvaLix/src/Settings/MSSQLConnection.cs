@@ -204,7 +204,7 @@ namespace NorvaLix.src.Settings
                 // that entry counts as missing.
                 if (cbTableCust.Items.Count > 0)
                 {
-                    if (string.IsNullOrEmpty(cbTableCust.SelectedItem.ToString()))
+                    if (cbTableCust.SelectedItem == null || string.IsNullOrEmpty(cbTableCust.SelectedItem.ToString()))
                     {
                         MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.EmptyVals));
                         return false;
@@ -231,6 +231,12 @@ namespace NorvaLix.src.Settings
                     MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.EmptyVals));
                     return false;
                 }
+            }
+
+            if (cbPKMSSQL.SelectedItem == null)
+            {
+                MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.EmptyVals));
+                return false;
             }
 
             if (SaveToFile)
@@ -374,6 +380,9 @@ namespace NorvaLix.src.Settings
             catch (Exception ex)
             {
                 ErrorLog.CreateEntry("Database", ex.Message, LogType.ERROR);
+                cbDbCust.SelectedIndexChanged -= cbDbCust_SelectedIndexChanged;
+                cbDbCust.SelectedIndexChanged += cbDbCust_SelectedIndexChanged;
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
