@@ -160,6 +160,11 @@ namespace NorvaLix.src.Settings
 
         private void InitWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             InitGDV();
 
             main.Notify_Dialog(this);
@@ -490,7 +495,7 @@ namespace NorvaLix.src.Settings
         private void btnSave_Click(object sender, EventArgs e)
         {
             // Disabled to prevent a second save while the worker runs. It is re-enabled only when
-            // validation fails, because a successful save closes the form.
+            // validation or the save fails, because a successful save closes the form.
             btnSave.Enabled = false;
             // Repaints now so the disabled button shows before the work starts.
             this.Update();
@@ -511,6 +516,12 @@ namespace NorvaLix.src.Settings
 
         private void Save_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                btnSave.Enabled = true;
+                return;
+            }
             // Closing raises FormClosing. Save_DoWork has already replaced loadedConfig, so that
             // check normally finds no change and does not prompt again.
             this.DialogResult = DialogResult.OK;
@@ -572,6 +583,7 @@ namespace NorvaLix.src.Settings
             dbw2.Connect();
             var args = (List<UpdateColumnSTRUCT>)((List<object>)e.Argument)[0];
             List<ColumnConfiguration> configs = new List<ColumnConfiguration>();
+            Exception createError = null;
             foreach (UpdateColumnSTRUCT u in args)
             {
                 if (u.isSystem)
@@ -590,8 +602,9 @@ namespace NorvaLix.src.Settings
                         u.col.configuration.name = u.newName;
                         configs.Add(u.col.configuration);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        createError = ex;
                     }
                 }
                 else
@@ -602,10 +615,12 @@ namespace NorvaLix.src.Settings
             }
             // Written on the worker thread. It is read again on the UI thread only after
             // RunWorkerCompleted, during FormClosing.
-            loadedConfig = JsonConvert.SerializeObject(configs);
             dbw2.SaveColumnConfigurations(configs);
+            loadedConfig = JsonConvert.SerializeObject(configs);
             dbw.Disconnect();
             dbw2.Disconnect();
+            if (createError != null)
+                throw createError;
         }
 
         /// <summary>
@@ -693,10 +708,13 @@ namespace NorvaLix.src.Settings
                         // The row is removed only after both database calls return. If either
                         // throws, the row stays in the grid.
                         int index = dgvFields.SelectedRows[0].Index;
+                        bool hadChanges = ConfigsChanged();
                         dgvFields.Rows.RemoveAt(index);
-                        // Re-takes the snapshot so the deletion, which has already been applied in
-                        // the database, does not count as an unsaved change.
-                        SaveLoadedConfig();
+                        // Re-takes the snapshot, unless other edits are pending, so the deletion,
+                        // which has already been applied in the database, does not count as an
+                        // unsaved change.
+                        if (!hadChanges)
+                            SaveLoadedConfig();
                     }
                     catch (Exception)
                     {
@@ -886,6 +904,8 @@ namespace NorvaLix.src.Settings
                 {
                     SaveCalled = true;
                     btnSave_Click(sender, e);
+                    e.Cancel = true;
+                    return;
                 }
                 else
                 {
