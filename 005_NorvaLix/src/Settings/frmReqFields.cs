@@ -77,6 +77,12 @@ namespace NorvaLix.src.Settings
         private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
                
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
+
             // Items are appended, not replaced, so each further call of Sub lists every column
             // again. Each box gets its own array.
             cbPK.Items.AddRange(elements.ToArray());
@@ -95,8 +101,7 @@ namespace NorvaLix.src.Settings
             cbPrintedBy.Items.AddRange(elements.ToArray());
             cbEmailAddr.Items.AddRange(elements.ToArray());
             cbPK.SelectedItem = mapping.customerPrimaryKey;
-            // Notify runs even when DoWork threw, since e.Error is not checked; the combo boxes
-            // then get no new items.
+            // Notify runs only when DoWork finished without an error.
             this.frmDatabaseSettings.Notify(this);
         }
 
