@@ -109,6 +109,11 @@ namespace NorvaLix.src.Settings
 
         private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.Success));
             this.DialogResult = DialogResult.OK;
             Close();
