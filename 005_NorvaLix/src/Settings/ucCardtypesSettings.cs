@@ -73,6 +73,11 @@ namespace NorvaLix.src.Settings
 
         private void Load_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
 
             string currentCardtype = "";
             // If defaultCardtypeId matches no loaded card type, currentCardtype stays empty.
@@ -110,7 +115,8 @@ namespace NorvaLix.src.Settings
                 cbUseStandardCardtype.Checked = false;
             }
 
-            ucDbField.InitCombobox(dbCols, DRAROTIA.Core.Enums.RequiredCustomerFields.PERSID.ToString());
+            string storedAutoNumCol = frmMainApp.GetSysConfig().autoNumCol;
+            ucDbField.InitCombobox(dbCols, string.IsNullOrEmpty(storedAutoNumCol) ? DRAROTIA.Core.Enums.RequiredCustomerFields.PERSID.ToString() : storedAutoNumCol);
 
             ucFrom.SetText(frmMainApp.GetSysConfig().autoNumFrom.ToString());
             ucTo.SetText(frmMainApp.GetSysConfig().autoNumTo.ToString());
@@ -231,9 +237,16 @@ namespace NorvaLix.src.Settings
             config.defaultCardtypeId = cardtypeId;
             config.globalAutoNum = swAutoNum.Checked;
             config.autoNumCol = ucDbField.GetText();
-            // BigInteger.Parse throws on empty or non-numeric text.
-            config.autoNumFrom = BigInteger.Parse(ucFrom.GetText());
-            config.autoNumTo = BigInteger.Parse(ucTo.GetText());
+            // Empty or non-numeric text is rejected before saving.
+            BigInteger autoNumFrom, autoNumTo;
+            if (!BigInteger.TryParse(ucFrom.GetText(), out autoNumFrom) || !BigInteger.TryParse(ucTo.GetText(), out autoNumTo))
+            {
+                MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.EmptyVals));
+                ucFrom.Focus();
+                return;
+            }
+            config.autoNumFrom = autoNumFrom;
+            config.autoNumTo = autoNumTo;
 
             if (rbInsert.Checked) config.autoNumTrigger = AutoNumTrigger.INSERT;
             if (rbPrint.Checked) config.autoNumTrigger = AutoNumTrigger.PRINT;
@@ -256,6 +269,11 @@ namespace NorvaLix.src.Settings
 
         private void Save_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             if (!(bool)e.Result)
             {
                 MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.Err_NumRangeConflict));
