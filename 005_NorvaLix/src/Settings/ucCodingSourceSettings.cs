@@ -214,7 +214,12 @@ namespace NorvaLix.src.Settings
 
         private void Save_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // This runs after DoWork whether or not it threw, because e.Error is not read.
+            // The master is notified only when DoWork completed without an error.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             master.CodingSaved();
         }
 
