@@ -227,6 +227,12 @@ namespace NorvaLix.src.Settings
 
         private void Save_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
+
             master.PictureConfSaved();
         }
 
