@@ -21,6 +21,7 @@ namespace NorvaLix.src.Settings
 
         private bool inEdit;
         private frmSettings master;
+        private bool previousPrivacyActive;
 
         /// <summary>
         /// Must run before SaveSettings, because the save-completed handler calls back into master.
@@ -113,6 +114,7 @@ namespace NorvaLix.src.Settings
         {
             SystemConfiguration config = frmMainApp.GetSysConfig();
             //Werte in SystemConfiguration bereitstellen
+            previousPrivacyActive = config.privacyActive;
             config.privacyActive = cbPrivacy.Checked;
 
             BackgroundWorker bw = new BackgroundWorker();
@@ -125,6 +127,12 @@ namespace NorvaLix.src.Settings
 
         private void Save_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                frmMainApp.GetSysConfig().privacyActive = previousPrivacyActive;
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             master.PrivacySaved();
         }
 
