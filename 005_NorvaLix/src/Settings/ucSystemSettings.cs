@@ -154,8 +154,7 @@ namespace NorvaLix.src.Settings
             else if (!chbUseAD.Checked)
             {
                 // With sign-in off, the domain, filter, user and password boxes are not compared
-                // at all, and the method returns here without reaching the proxy comparison below.
-                return inEdit;
+                // at all, and only the proxy comparison below is made.
             }
             else
             {
@@ -251,6 +250,11 @@ namespace NorvaLix.src.Settings
 
         private void Save_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             frmMainApp.SettingsChanged(UserAction.SYSTEM_SETTINGS, false);
             inEdit = false;
             master.SystemSaved();
