@@ -637,6 +637,14 @@ namespace NorvaLix.src.Settings
 
         private void Save_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                if (e.Error != null)
+                {
+                    MessageBox.Show(e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                return;
+            }
             // uGroups was refreshed by InitGroups in the worker; rows are rebuilt from it and the
             // row whose roleId equals selectedId is reselected.
             this.InitDGV();
@@ -675,6 +683,7 @@ namespace NorvaLix.src.Settings
                 {
                     withErrors = true;
                     MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.NameAlreadyInUse));
+                    e.Cancel = true;
                     return;
                 }
                 else
@@ -692,6 +701,7 @@ namespace NorvaLix.src.Settings
                 {
                     withErrors = true;
                     MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.NameAlreadyInUse));
+                    e.Cancel = true;
                     return;
                 }
                 else
@@ -707,6 +717,10 @@ namespace NorvaLix.src.Settings
         private void dgvUserGroup_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // The click has already moved the selection, so this is the clicked group.
+            if (dgvUserGroup.SelectedRows.Count == 0)
+            {
+                return;
+            }
             IDO360_UserGroup ug = (IDO360_UserGroup)dgvUserGroup.SelectedRows[0].Tag;
             int oldSelectedId = ug.roleId;
             if (oldSelectedId == 1)
@@ -843,6 +857,11 @@ namespace NorvaLix.src.Settings
 
         private void DeleteWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // Checked before the int cast, since Result holds either a string or an int.
             if (e.Result is string) {
                 string s = e.Result as string;
@@ -856,6 +875,11 @@ namespace NorvaLix.src.Settings
                 case 0:
                     this.InitDGV();
                     DisplayGroupSettings();
+                    if (selectedId == 1)
+                    {
+                        this.btnDelete.Enabled = false;
+                        this.Update();
+                    }
                     break;
                 case 1:
                     break;
