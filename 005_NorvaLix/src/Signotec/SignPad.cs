@@ -367,7 +367,7 @@ namespace NorvaLix.src.Signotec
         }
 
         /// <summary>
-        /// The handler is detached and Open cleared only when the library close succeeds.
+        /// The handler is detached and Open cleared when the library close succeeds or reports the pad not open or not connected.
         /// </summary>
         public void DeviceClose()
         {
@@ -384,11 +384,13 @@ namespace NorvaLix.src.Signotec
             }
             catch (STPadException ex)
             {
-                // The error is suppressed if the device is not open
-                if (ex.ErrorCode != (int)STErr.ErrNotOpen || ex.ErrorCode == (int)STErr.ErrNotConnected)
+                // The error is suppressed if the device is not open or not connected
+                if (ex.ErrorCode != (int)STErr.ErrNotOpen && ex.ErrorCode != (int)STErr.ErrNotConnected)
                 {
                     throw ex;
                 }
+                this._stPad.DeviceDisconnected -= this.STPad_DeviceDisconnected;
+                this._open = false;
             }
         }
 
