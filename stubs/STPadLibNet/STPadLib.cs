@@ -217,6 +217,13 @@ namespace signotec.STPadLibNet
             RefreshWindow();
         }
 
+        /// <summary>The image the pad shows while idle.</summary>
+        public void DisplaySetStandbyImage(Bitmap image)
+        {
+            CheckOpen();
+            standbyImage = new Bitmap(image);
+        }
+
         /// <summary>The image the pad shows while idle; the file must exist.</summary>
         public void DisplaySetStandbyImageFromFile(string path)
         {

@@ -48,6 +48,9 @@ namespace NorvaLix.src.Signotec
         ucAddNewCustomer master;
         public SignotecWrapper()
         {
+            this._stPad.DeviceDisconnected += STPad_DeviceDisconnected;
+            this._stPad.SensorHotSpotPressed += STPad_SensorHotSpotPressed;
+            this._stPad.SensorTimeoutOccured += STPad_SensorTimeoutOccured;
         }
         /// <summary>
         /// Closes and reopens the device so the standby image goes over a fresh connection, then
@@ -67,7 +70,7 @@ namespace NorvaLix.src.Signotec
 
             try
             {
-                this._stPad.DisplaySetStandbyImageFromFile(@"C:\Users\jdoe\Documents\Unbenannt3.png");
+                this._stPad.DisplaySetStandbyImage(img);
             }
             catch (Exception)
             {
@@ -149,7 +152,11 @@ namespace NorvaLix.src.Signotec
             try
             {
                 int pointCount = this._stPad.SignatureConfirm();
-                this.CheckForValidSignature(pointCount);
+                if (!this.CheckForValidSignature(pointCount))
+                {
+                    this.StartDefaultCapturing();
+                    return;
+                }
 
                 // Hotspots are cleared and the state reset only when SignatureConfirm did not
                 // throw.
@@ -172,7 +179,7 @@ namespace NorvaLix.src.Signotec
             int whiteSpaceUsedHorizontal = 3;
             var penColorOverride = Color.Black;
 
-            this._stPad.SignatureSaveAsStreamEx(width, preRenderingWidth, preRenderingHeight, whiteSpaceUsedHorizontal, penColorOverride, flags);
+            this.bitmap = this._stPad.SignatureSaveAsStreamEx(width, preRenderingWidth, preRenderingHeight, whiteSpaceUsedHorizontal, penColorOverride, flags);
 
         }
 
