@@ -270,7 +270,7 @@ namespace NorvaLix
             }
             catch (Exception)
             {
-
+                return 0;
             }
 
             if (protocols.Count > 0)
