@@ -20,8 +20,7 @@ namespace NorvaLix
     {
         /// <summary>
         /// Index-aligned with cbReportNames items: item i in the combo box is printReports[i]. Only
-        /// DbFieldWorker_DoWork replaces this list, and only DbFieldWorker_RunWorkerCompleted
-        /// refills the combo box.
+        /// DbFieldWorker_RunWorkerCompleted replaces this list and refills the combo box.
         /// </summary>
         List<PrintReport> printReports = new List<PrintReport>();
 
@@ -29,7 +28,7 @@ namespace NorvaLix
         /// Customer columns first, then system fields. These are handed to FastReportWrapper as the
         /// data source for every preview, designer session and test print.
         /// </summary>
-        List<object> dBFieldObjects;
+        List<object> dBFieldObjects = new List<object>();
         IDO360_DBConfig config;
         /// <summary>
         /// Name to reselect after the next reload. It is "" when nothing is selected.
@@ -123,6 +122,16 @@ namespace NorvaLix
         /// </summary>
         private void DbFieldWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
+            else
+            {
+                Tuple<List<object>, List<PrintReport>> result = (Tuple<List<object>, List<PrintReport>>)e.Result;
+                dBFieldObjects = result.Item1;
+                printReports = result.Item2;
+            }
             pnTopInfo.Enabled = true;
             pnPreviewContainer.Enabled = true;
             pnReportOptions.Enabled = false;
@@ -158,8 +167,8 @@ namespace NorvaLix
         /// </summary>
         private void DbFieldWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            dBFieldObjects = new List<object>();
-            printReports = new List<PrintReport>();
+            List<object> fieldObjects = new List<object>();
+            List<PrintReport> reports = new List<PrintReport>();
             DatabaseWrapper db = new DatabaseWrapper(config.customerDBConfig);
 
             List<SystemField> systemFields = db.GetSystemFields();
@@ -167,8 +176,8 @@ namespace NorvaLix
 
             DatabaseWrapper dbsys = new DatabaseWrapper(config.systemDBConfig);
 
-            printReports = dbsys.GetPrintReports();
-            foreach (PrintReport item in printReports)
+            reports = dbsys.GetPrintReports();
+            foreach (PrintReport item in reports)
             {
                 // Content is fetched one report at a time, so each report costs one extra query.
                 String content = dbsys.GetReportFile(item.id);
@@ -177,12 +186,13 @@ namespace NorvaLix
 
             foreach (CustomerField item in customerFields)
             {
-                dBFieldObjects.Add(item);
+                fieldObjects.Add(item);
             }
             foreach (SystemField item in systemFields)
             {
-                dBFieldObjects.Add(item);
+                fieldObjects.Add(item);
             }
+            e.Result = Tuple.Create(fieldObjects, reports);
 
 
         }
