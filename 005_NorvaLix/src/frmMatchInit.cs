@@ -82,6 +82,7 @@ namespace NorvaLix
                 
                 catch (Exception ex)
                 {                                        
+                    ErrorLog.CreateEntry("Database", "Err reading customer ids: " + ex.Message, LogType.ERROR);
                     customerDB.Disconnect();
                     systemDB.Disconnect();
                 }
@@ -369,6 +370,7 @@ namespace NorvaLix
                 }
                 catch (Exception ex)
                 {
+                    ErrorLog.CreateEntry("Database", "Err during matching init: " + ex.Message, LogType.ERROR);
                     customerDB.Disconnect();
                     systemDB.Disconnect();
                 }
