@@ -60,8 +60,10 @@ namespace NorvaLix
                 }
             }
 
+            bool useSkyColors = true;
             try
             {
+                useSkyColors = frmMainApp.softwareBrand.brand == BRAND.SKY;
                 if (frmMainApp.softwareBrand.brand == BRAND.SKY)
                 {
                     pnImage.BackgroundImage = Properties.Resources.Sky_Splash;
@@ -87,7 +89,7 @@ namespace NorvaLix
             // The year is computed at run time and replaces the designer text.
             lbCopyright.Text = String.Format("©{0} by Sample Vendor GmbH", DateTime.Now.Year);
 
-            if (frmMainApp.softwareBrand.brand == BRAND.SKY)
+            if (useSkyColors)
             {
                 lbVersion.ForeColor = Color.FromArgb(208, 212, 218);
                 lbStatus.ForeColor = Color.FromArgb(208, 212, 218);
