@@ -66,7 +66,7 @@ namespace NorvaLix
             string usr = ActiveDirectoryWrapper.GetCurrentWindowsUser();
             DatabaseWrapper db = new DatabaseWrapper(ConfigWrapper.GetConfigData().systemDBConfig);
             IDO360_User dbUser = db.GetUser(usr);
-            if (dbUser != null )
+            if (dbUser != null && !dbUser.blocked)
             {
                 currentUser = dbUser;
 
@@ -343,9 +343,16 @@ namespace NorvaLix
                 {
                     if (string.IsNullOrEmpty(user.pw)) // First login ever, => set pw
                     {
-                        user.pw = "admin";
-                        db.UpdateUser(user);
-                        currentUser = user;
+                        if ("admin".Equals(pw))
+                        {
+                            user.pw = "admin";
+                            db.UpdateUser(user);
+                            currentUser = user;
+                        }
+                        else
+                        {
+                            e.Result = 2;
+                        }
                     }
                     else
                     {
@@ -411,6 +418,14 @@ namespace NorvaLix
 
         private void loginWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ErrorLog.CreateEntry("Database", "Error during login", LogType.ERROR);
+                MessageBox.Show("Error during login");
+                tbPassword.SetText("");
+                tbPassword.Focus();
+                return;
+            }
             switch ((int)e.Result)
             {
                 case 0:
