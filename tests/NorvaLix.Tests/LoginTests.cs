@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Reflection;
+using DRAROTIA.Core.Models;
 using NorvaLix;
 using NorvaLix.src.Configuration;
+using NorvaLix.src.Database;
 using Xunit;
 
 namespace NorvaLix.Tests
@@ -38,6 +40,31 @@ namespace NorvaLix.Tests
                     Assert.Equal(0, Login(login, "admin", "admin"));
                     Assert.Equal(2, Login(login, "admin", "Admin"));
                     Assert.Equal(3, Login(login, "nobody", "admin"));
+                }
+            });
+        }
+
+        // With no password stored yet, admin is let in only with "admin", which is then stored
+        [Fact]
+        public void Admin_WithNoPasswordYet_RefusesAWrongPassword_AndLogsInWithAdmin()
+        {
+            IDO360_DBConfig config = new IDO360_DBConfig();
+            config.systemDBConfig = TestSystemDatabase.Config("NorvaLixLogin");
+
+            TestSystemDatabase.KeepingConfigFile(() =>
+            {
+                ConfigWrapper.WriteFileConfig(config, ConfigWrapper.currentConfigName);
+                TestSystemDatabase.Create(config.systemDBConfig);
+                DatabaseWrapper db = new DatabaseWrapper(config.systemDBConfig);
+                IDO360_User admin = db.GetUser("admin");
+                admin.pw = "";
+                db.UpdateUser(admin);
+                using (ucLogin login = new ucLogin())
+                {
+                    Assert.Equal(2, Login(login, "admin", "secret"));
+                    Assert.Equal("", db.GetUser("admin").pw);
+                    Assert.Equal(0, Login(login, "admin", "admin"));
+                    Assert.Equal("admin", db.GetUser("admin").pw);
                 }
             });
         }
