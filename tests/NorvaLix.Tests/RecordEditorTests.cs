@@ -33,11 +33,15 @@ namespace NorvaLix.Tests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
-        [Fact]
-        public void NewRecordAfterNeu_TypedWithAnotherCardTypeAndSaved_KeepsItsFieldMailAndCardId()
+        [Theory]
+        [InlineData("4712")]
+        // A card id above the int range, as the bigint column holds it.
+        [InlineData("3000000000")]
+        public void NewRecordAfterNeu_TypedWithAnotherCardTypeAndSaved_KeepsItsFieldMailAndCardId(string cardId)
         {
-            // A field added as the field management adds it.
-            db.CreateNewColumn("Ort", "NVARCHAR(250)", fixture.table);
+            // A field added as the field management adds it, once for all cases.
+            if (!db.GetCustomerColumns(fixture.table).Any(c => c.name == "Ort"))
+                db.CreateNewColumn("Ort", "NVARCHAR(250)", fixture.table);
             List<string> dialogs = new List<string>();
             string id;
             using (ucAddNewCustomer editor = new ucAddNewCustomer())
@@ -62,7 +66,7 @@ namespace NorvaLix.Tests
                 List<ucTextbox> boxes = All(editor).OfType<ucTextbox>().ToList();
                 boxes.First(b => b.Tag is CustomerField f && f.name == "Ort").SetText("Musterstadt");
                 boxes.First(b => b.Tag is SystemField f && f.systemField == ESystemField.sys_mail).SetText("editor@example.org");
-                boxes.First(b => b.Tag is SystemField f && f.systemField == ESystemField.sys_cardId).SetText("4712");
+                boxes.First(b => b.Tag is SystemField f && f.systemField == ESystemField.sys_cardId).SetText(cardId);
                 // Another card type rebuilds the fields with what was typed.
                 ComboBox layouts = Screens.Get<ComboBox>(editor, "cbLayoutNames");
                 layouts.SelectedIndex = layouts.FindStringExact(fixture.card.name);
@@ -88,7 +92,7 @@ namespace NorvaLix.Tests
 
             Assert.Equal("Musterstadt", cData.customerDataList.Single(c => c.column.name == "Ort").value);
             Assert.Equal("editor@example.org", cData.systemDataList.Single(d => d.column.systemField == ESystemField.sys_mail).value);
-            Assert.Equal("4712", Convert.ToString(cData.systemDataList.Single(d => d.column.systemField == ESystemField.sys_cardId).value));
+            Assert.Equal(cardId, Convert.ToString(cData.systemDataList.Single(d => d.column.systemField == ESystemField.sys_cardId).value));
             Assert.Equal(fixture.card.cardTypeId, cData.cardtype);
         }
     }
