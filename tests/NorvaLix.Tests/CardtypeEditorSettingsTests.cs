@@ -233,6 +233,24 @@ namespace NorvaLix.Tests
             Assert.False(db.CardTypeExists(name));
         }
 
+        // E4: a copy that keeps the range of the card type it was copied from is refused too.
+        [Fact]
+        public void CopiedCardType_KeepingTheSourcesRange_IsNotSaved()
+        {
+            IDO360_CardType card = NewCardType("Vorlage", 6000, 6999);
+            string name = Unique("Kopie");
+            using (frmMainApp app = new frmMainApp())
+            {
+                ucCardTypesControl view = View(app);
+                ucEditCardtype editor = Open(view, () => view.ActionEditCard(card, true));
+                Assert.Equal("6999", Screens.Get<ucTextbox>(editor, "ucTo").GetText());
+                Screens.Get<TextBox>(editor, "tbCardtypeName").Text = name;
+
+                Assert.Equal(LocaleWrapper.GetMsg(localeComponent.Err_NumRangeConflict), Save(view, editor));
+            }
+            Assert.False(db.CardTypeExists(name));
+        }
+
         // E2: a name another card type holds is refused.
         [Fact]
         public void NewCardType_WithANameInUse_IsRefused()
