@@ -146,9 +146,9 @@ namespace NorvaLix.Tests
         /// <summary>
         /// Runs a production job as StartPrinterThread does (the production window, modal) with the
         /// printer of the hardware settings. When the job waits after a failure or has ended, the
-        /// user closes the window.
+        /// user closes the window; with untilEnded only once the job has ended, or after a minute.
         /// </summary>
-        private static Production Produce(List<string> ids, IDO360_CardType card, bool kioskMode, int printerType, string printerName = "")
+        private static Production Produce(List<string> ids, IDO360_CardType card, bool kioskMode, int printerType, string printerName = "", bool untilEnded = false)
         {
             // The hardware settings lie in the common documents folder plus the brand's folder;
             // Mono has none of the first, so the brand's folder alone puts them in a temporary one.
@@ -160,13 +160,15 @@ namespace NorvaLix.Tests
             {
                 new HardwareConfig().SaveHardwareSettings(new HardwareSettings { printerType = printerType, printerName = printerName });
                 Production result = new Production { closedByItself = true };
+                Stopwatch clock = Stopwatch.StartNew();
                 using (frmMainThread form = new frmMainThread(ids, card, kioskMode))
                 {
                     List<string> noted = Watching(() => form.ShowDialog(), f =>
                     {
                         if (f != form)
                             return false;
-                        if (Screens.Get<ListBox>(form, "lbFailedEntries").Items.Count > 0 || Screens.Get<bool>(form, "threadEnded"))
+                        if ((!untilEnded && Screens.Get<ListBox>(form, "lbFailedEntries").Items.Count > 0) || Screens.Get<bool>(form, "threadEnded")
+                            || clock.Elapsed > TimeSpan.FromSeconds(60))
                         {
                             result.closedByItself = false;
                             form.Close();
@@ -216,21 +218,24 @@ namespace NorvaLix.Tests
         }
 
         // D, B7: a print that the print system refuses (the printer of the settings is not
-        // installed)
+        // installed); the job goes on by itself with the next record.
         [Fact]
-        public void Print_WithoutAnInstalledPrinter_ListsTheRecordAsFailed_AndLeavesItUnprinted()
+        public void Print_WithoutAnInstalledPrinter_ListsEachRecordAsFailed_LeavesThemUnprinted_AndGoesOnToTheEnd()
         {
             IDO360_CardType card = NewCardType("Druck", printFront: true);
-            string id = Save(Unique("Druck"), 0, card);
+            List<string> ids = new List<string> { Save(Unique("Druck"), 0, card), Save(Unique("Druck"), 0, card) };
 
             // As the list's print action hands the record's card type over.
-            Production job = Produce(new List<string> { id }, db.GetCardtype(card.cardTypeId, false, 0, true, true), false, (int)PrinterType.Windows_Printer, "NorvaLix-None");
+            Production job = Produce(ids, db.GetCardtype(card.cardTypeId, false, 0, true, true), false, (int)PrinterType.Windows_Printer, "NorvaLix-None", untilEnded: true);
 
-            Assert.Equal(new[] { id + ": " + LocaleWrapper.GetMsg(localeComponent.Thread_PrintFail) }, job.failed);
-            Assert.False(job.closedByItself);
-            CCustomerData data = Read(id);
-            Assert.Null(Value(data, ESystemField.sys_printDateTime));
-            Assert.Null(Value(data, ESystemField.sys_printCount));
+            Assert.Equal(ids.Select(id => id + ": " + LocaleWrapper.GetMsg(localeComponent.Thread_PrintFail)), job.failed);
+            Assert.Equal(LocaleWrapper.GetMsg(localeComponent.Thead_Finished), job.status);
+            foreach (string id in ids)
+            {
+                CCustomerData data = Read(id);
+                Assert.Null(Value(data, ESystemField.sys_printDateTime));
+                Assert.Null(Value(data, ESystemField.sys_printCount));
+            }
         }
 
         // D: a card printer that does not answer stops the job before the first record.
