@@ -290,7 +290,7 @@ namespace NorvaLix
         {
             // Each target runs through its click handler, so the same guards apply, such as the
             // running-thread check and the unsaved-edit prompts. NAVIGATION.USER and
-            // NAVIGATION.SETTINGS call handlers not shown in this part of the class.
+            // NAVIGATION.SETTINGS call handlers in frmMainApp.MenuAndWindowEvents.cs.
             switch (nav)
             {
                 case NAVIGATION.DASHBOARD:

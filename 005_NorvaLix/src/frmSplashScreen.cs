@@ -191,7 +191,7 @@ namespace NorvaLix
                 }
             }
 
-            // #22294 Datenbank sys_database: Update Tabelle bei gleichem Verzeichnisnamen/also auch gleicher Datenbankname
+            // Datenbank sys_database: Update Tabelle bei gleichem Verzeichnisnamen/also auch gleicher Datenbankname
             // kommt beispielsweise vor bei einer NorvaLix.exe, welche bei differenten Versionsnummern aber den gleichen Pfadnamen (Update) stattfindet
             // was zur Folge hatte, dass systemDatabase kein Feld update_err hatte
             try

@@ -477,7 +477,7 @@ namespace NorvaLix.src.Printing
         public delegate void TCodingCallback(int wParam, int lParam);
 
         /// <summary>
-        /// Never assigned in the code shown.
+        /// Never assigned.
         /// </summary>
         private static QuanolinQuantum.TCodingCallback fpCodingCallback;
         #endregion
