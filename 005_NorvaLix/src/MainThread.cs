@@ -92,8 +92,7 @@ namespace NorvaLix
         {
             // Setup failure (configuration, customer columns, printer connection or readiness) has
             // already been reported to the UI and the printer released, so the thread just ends.
-            bool flag4a = this.PrepareForProduction();
-            if (!flag4a)
+            if (!this.PrepareForProduction())
             {
                 return;
             }
@@ -131,8 +130,7 @@ namespace NorvaLix
                 this.uids = new List<string>();
                 CCustomerData flag4g = this.customerDB.InitCustomerDataObject(cfg, ef);
                 CCustomerData oldData = new CCustomerData();
-                bool info1 = this.InitData(ref flag4g, this.sysConf, this.customerIDs[i], allCards, users);
-                if (!info1)
+                if (!this.InitData(ref flag4g, this.sysConf, this.customerIDs[i], allCards, users))
                 {
                     return;
                 }
@@ -141,15 +139,13 @@ namespace NorvaLix
                 oldData = (CCustomerData)JsonConvert.DeserializeObject(JsonConvert.SerializeObject(flag4g), typeof(CCustomerData));
                 // Returns false when the record has no card type (0); such records are skipped
                 // without any message to the UI.
-                bool flag = this.InitCardToPrint(flag4b, flag4g);
-                if (flag)
+                if (this.InitCardToPrint(flag4b, flag4g))
                 {
                     this.myPrinter.SetDASCOMFeedCardMode(this.settings.GetFeedCardMode(cardToPrint.cardTypeId));
                     // AutoNum only acts when the configured trigger is Production; for other
                     // triggers it returns true and the later Coding or Print call does the
                     // numbering.
-                    bool flag2 = this.AutoNum(AutoNumTrigger.Production, ref flag4g);
-                    if (!flag2)
+                    if (!this.AutoNum(AutoNumTrigger.Production, ref flag4g))
                     {
                         this.SendMsgToUI(ThreadStatus.AUTONUM_FAIL, i + 1, "");
                         // A numbering failure skips only this record; the job goes on with the
@@ -158,8 +154,7 @@ namespace NorvaLix
                     }
                     // Stop request is checked once per record, before anything is logged or
                     // encoded for it.
-                    bool flag3 = this.ShutdownEvt.WaitOne(0);
-                    if (flag3)
+                    if (this.ShutdownEvt.WaitOne(0))
                     {
                         this.myPrinter.DisconnectPrinter();
                         ENCODER.DisconnectReader();
@@ -172,15 +167,13 @@ namespace NorvaLix
                     // set; otherwise the record goes straight to printing.
                     if (LicenseWrapper.UniC10EncodingActive() && this.cardToPrint.code)
                     {
-                        flag2 = this.AutoNum(AutoNumTrigger.Coding, ref flag4g);
-                        if (!flag2)
+                        if (!this.AutoNum(AutoNumTrigger.Coding, ref flag4g))
                         {
                             this.SendMsgToUI(ThreadStatus.AUTONUM_FAIL, i + 1, "");
                             continue;
                         }
                         CodingInformation codinfo = new CodingInformation();
-                        bool flagniu = this.InitCodingInfo(ref codinfo);
-                        if (!flagniu)
+                        if (!this.InitCodingInfo(ref codinfo))
                         {
                             ProtocolWrapper.CreateProtocolEntry(UserAction.CODE, ProtocolDesc.Coding_FAIL, "Coding File", 0, this.cardToPrint.cardTypeId, flag4g);
                             codingFailCounter++;
@@ -202,8 +195,7 @@ namespace NorvaLix
                         // Name of the customer column that holds the PIN; PrepareForCoding and
                         // CodeCard both look it up by this name.
                         string sPin = "Pin";
-                        bool flag5 = this.PrepareForCoding(codinfo, ref flag4g, i, alltrans, ref Transponders, ref customerCardId, ref hasWunschpin, ref sCardIDWunschpin, sPin, ref varWunschPinVerwenden);
-                        if (!flag5)
+                        if (!this.PrepareForCoding(codinfo, ref flag4g, i, alltrans, ref Transponders, ref customerCardId, ref hasWunschpin, ref sCardIDWunschpin, sPin, ref varWunschPinVerwenden))
                         {
                             return;
                         }
@@ -214,14 +206,12 @@ namespace NorvaLix
                         // Brings the next blank card to the encoder: in kiosk mode by waiting for
                         // a new UID on the desktop reader, otherwise by feeding it inside the
                         // printer.
-                        bool flag6 = this.NextCard(codinfo, ref customerNum, i);
-                        if (!flag6)
+                        if (!this.NextCard(codinfo, ref customerNum, i))
                         {
                             return;
                         }
                         bool flagCardCode = false;
-                        bool flag7 = this.CodeCard(ref flagCardCode, codinfo, cardId, ref flag4g, ref oldData, ref codingFailCounter, ref i, cfg, hasWunschpin, varWunschPinVerwenden, sPin);
-                        if (!flag7)
+                        if (!this.CodeCard(ref flagCardCode, codinfo, cardId, ref flag4g, ref oldData, ref codingFailCounter, ref i, cfg, hasWunschpin, varWunschPinVerwenden, sPin))
                         {
                             return;
                         }
@@ -234,8 +224,7 @@ namespace NorvaLix
                     }
                     // For coded cards this also writes the record's print data; a false return
                     // means the job stops and the printer is already disconnected.
-                    bool flag8 = this.PrintCard(ref flag4g, ref oldData, i, cfg, Transponders, uids);
-                    if (!flag8)
+                    if (!this.PrintCard(ref flag4g, ref oldData, i, cfg, Transponders, uids))
                     {
                         return;
                     }
@@ -261,20 +250,17 @@ namespace NorvaLix
 
         private bool PrepareForProduction()
         {
-            bool flag = this.InitThreadConfiguration();
-            if (!flag)
+            if (!this.InitThreadConfiguration())
             {
                 this.SendMsgToUI(ThreadStatus.ERR_LOADING_CONFIGURATION);
                 return false;
             }
-            flag = this.InitCustomerFields();
-            if (!flag)
+            if (!this.InitCustomerFields())
             {
                 this.SendMsgToUI(ThreadStatus.ERR_LOADING_CONFIGURATION);
                 return false;
             }
-            flag = this.myPrinter.ConnectPrinter();
-            if (!flag)
+            if (!this.myPrinter.ConnectPrinter())
             {
                 this.SendMsgToUI(ThreadStatus.ERR_PRINTER_CONNECTION);
                 myPrinter.DisconnectPrinter();
@@ -283,8 +269,7 @@ namespace NorvaLix
             // Any card left in the printer from an earlier run is cleared before the readiness
             // check, so the first record starts at an empty path.
             this.myPrinter.EmptyPrinter();
-            flag = this.myPrinter.IsPrinterReady();
-            if (!flag)
+            if (!this.myPrinter.IsPrinterReady())
             {
                 this.SendMsgToUI(ThreadStatus.GENERAL_PRINTER_ERR);
                 myPrinter.DisconnectPrinter();
@@ -338,8 +323,7 @@ namespace NorvaLix
             {
                 // Numbering at print time; if it fails the card is left unprinted and the method
                 // still returns true.
-                bool flag2 = this.AutoNum(AutoNumTrigger.Print, ref customerData);
-                if (flag2)
+                if (this.AutoNum(AutoNumTrigger.Print, ref customerData))
                 {                    
                     ClearAdHocInput();
                     InitAdHocFields(customerData.primaryKeyValue);
@@ -348,8 +332,7 @@ namespace NorvaLix
                     if (!this.cardToPrint.code)
                     {
                         this.SendMsgToUI(ThreadStatus.FEED_CARD, i + 1); ;
-                        bool flag3 = this.FeedCardToPrintingPos();
-                        if (!flag3)
+                        if (!this.FeedCardToPrintingPos())
                         {
                             myPrinter.DisconnectPrinter();
                             return false;
@@ -368,8 +351,7 @@ namespace NorvaLix
                         {
                             this.SendMsgToUI(ThreadStatus.PRINT_QUEUE, i + 1, this.customerIDs[i]);
                             System.Threading.Thread.Sleep(300);
-                            bool flag4 = this.ShutdownEvt.WaitOne(0);
-                            if (flag4)
+                            if (this.ShutdownEvt.WaitOne(0))
                             {
                                 ProtocolWrapper.CreateProtocolEntry(UserAction.PRINT, ProtocolDesc.Print_FAIL, "", 0, cardToPrint.cardTypeId, customerData);
                                 myPrinter.DisconnectPrinter();
@@ -435,8 +417,7 @@ namespace NorvaLix
                         this.SendMsgToUI(ThreadStatus.PRINT_FAIL, i + 1, this.customerIDs[i]);
                         // A stop request ends the job here; otherwise the card is ejected and the
                         // job goes on with the next record.
-                        flag5 = this.ShutdownEvt.WaitOne(0);
-                        if (flag5)
+                        if (this.ShutdownEvt.WaitOne(0))
                         {
                             myPrinter.DisconnectPrinter();
                             return false;
@@ -461,8 +442,7 @@ namespace NorvaLix
                         {
                             this.SendMsgToUI(ThreadStatus.PRINT_QUEUE, i + 1, this.customerIDs[i]);
                             System.Threading.Thread.Sleep(300);
-                            bool flag8 = this.ShutdownEvt.WaitOne(0);
-                            if (flag8)
+                            if (this.ShutdownEvt.WaitOne(0))
                             {
                                 ProtocolWrapper.CreateProtocolEntry(UserAction.PRINT, ProtocolDesc.Print_FAIL, "", 0, cardToPrint.cardTypeId, customerData);
                                 myPrinter.DisconnectPrinter();
@@ -487,8 +467,7 @@ namespace NorvaLix
                         }
                         System.Threading.Thread.Sleep(1000);
                     }
-                    bool flag9 = !this.myPrinter.IsPrinterReady();
-                    if (flag9)
+                    if (!this.myPrinter.IsPrinterReady())
                     {
                         // Printer readiness is only restored when more records follow; after the
                         // last record an unready printer is left as it is.
@@ -496,8 +475,7 @@ namespace NorvaLix
                         {
                             this.SendMsgToUI(ThreadStatus.ERR_PRINTER_CONNECTION);
                             System.Threading.Thread.Sleep(300);
-                            bool flag10 = this.ShutdownEvt.WaitOne(0);
-                            if (flag10)
+                            if (this.ShutdownEvt.WaitOne(0))
                             {
                                 ProtocolWrapper.CreateProtocolEntry(UserAction.PRINT, ProtocolDesc.Print_FAIL, "", 0, cardToPrint.cardTypeId, customerData);
                                 this.myPrinter.EmptyPrinter();
@@ -823,13 +801,11 @@ namespace NorvaLix
                 this.SendMsgToUI(ThreadStatus.EJECT_CARD, i + 1, this.customerIDs[i]);
                 // EjectCard returning false means the printer did not eject; after a stop check
                 // the path is cleared and the job goes on if possible.
-                bool flag6 = !this.myPrinter.EjectCard(true);
-                if (flag6)
+                if (!this.myPrinter.EjectCard(true))
                 {
                     this.SendMsgToUI(ThreadStatus.ERR_PRINTER_CONNECTION);
                     System.Threading.Thread.Sleep(300);
-                    bool flag7 = this.ShutdownEvt.WaitOne(0);
-                    if (flag7)
+                    if (this.ShutdownEvt.WaitOne(0))
                     {
                         myPrinter.DisconnectPrinter();
                         continueLoop=false;
@@ -944,13 +920,11 @@ namespace NorvaLix
                             ProtocolWrapper.CreateProtocolEntry(UserAction.CODE, ProtocolDesc.Coding_FAIL, desc, 0, cardToPrint.cardTypeId, customerData);
                             this.SendMsgToUI(ThreadStatus.CODING_FAIL, i + 1, this.customerIDs[i]);
                             this.SendMsgToUI(ThreadStatus.EJECT_CARD, i + 1, this.customerIDs[i]);
-                            bool flag6 = !this.myPrinter.EjectCard(true);                           
-                            if (flag6)
+                            if (!this.myPrinter.EjectCard(true))
                             {
                                 this.SendMsgToUI(ThreadStatus.ERR_PRINTER_CONNECTION);
                                 System.Threading.Thread.Sleep(300);
-                                bool flag7 = this.ShutdownEvt.WaitOne(0);
-                                if (flag7)
+                                if (this.ShutdownEvt.WaitOne(0))
                                 {
                                     myPrinter.DisconnectPrinter();
                                     continueLoop = false;
@@ -1036,13 +1010,11 @@ namespace NorvaLix
                         this.systemDB.InsertAutoExportEntry(customerData, ExportAction.SAVE, oldData);
                     }
                     this.SendMsgToUI(ThreadStatus.EJECT_CARD, i + 1, this.customerIDs[i]);
-                    bool flag6 = !this.myPrinter.EjectCard(false);
-                    if (flag6)
+                    if (!this.myPrinter.EjectCard(false))
                     {
                         this.SendMsgToUI(ThreadStatus.ERR_PRINTER_CONNECTION);
                         System.Threading.Thread.Sleep(300);
-                        bool flag7 = this.ShutdownEvt.WaitOne(0);
-                        if (flag7)
+                        if (this.ShutdownEvt.WaitOne(0))
                         {
                             myPrinter.EjectCard(false);
                             try
