@@ -50,10 +50,10 @@ namespace NorvaLix
         private IntPtr parent;
         private PrinterWrapper myPrinter;
 
-        public MainThread(SynchronizationContext cnxtx, SendOrPostCallback callbk, List<string> ids, IDO360_CardType cardToPrint, IntPtr parent, bool kioskMode)
+        public MainThread(SynchronizationContext context, SendOrPostCallback callback, List<string> ids, IDO360_CardType cardToPrint, IntPtr parent, bool kioskMode)
         {
-            this.context = cnxtx;
-            this.callback = callbk;
+            this.context = context;
+            this.callback = callback;
             this.customerIDs = ids;
             this.cardToPrint = cardToPrint;
             this.customerColumns = new List<CustomerField>();
@@ -99,7 +99,7 @@ namespace NorvaLix
             SystemConfiguration cfg = frmMainApp.GetSysConfig();
             // True when no card type was passed in or its id is 0; then each record's own card
             // type is loaded per customer in InitCardToPrint.
-            bool flag4b = this.GetCurrentCard();
+            bool getCurrentCard = this.GetCurrentCard();
             List<ColumnConfiguration> colconf = this.systemDB.GetColumnConfigurations();
             List<IDO360_CardType> allCards = this.systemDB.GetLayouts(true, false, true);
             List<IDO360_User> users = this.systemDB.GetUsers();
@@ -128,24 +128,24 @@ namespace NorvaLix
                 // UIDs are collected per record by CodeCard and handed to PrintCard, so they must
                 // start empty for each customer.
                 this.uids = new List<string>();
-                CCustomerData flag4g = this.customerDB.InitCustomerDataObject(cfg, ef);
+                CCustomerData customerData = this.customerDB.InitCustomerDataObject(cfg, ef);
                 CCustomerData oldData = new CCustomerData();
-                if (!this.InitData(ref flag4g, this.sysConf, this.customerIDs[i], allCards, users))
+                if (!this.InitData(ref customerData, this.sysConf, this.customerIDs[i], allCards, users))
                 {
                     return;
                 }
                 // Deep copy through a JSON round trip, taken before AutoNum and coding change the
                 // record; it is used as the before-image for the auto-export entry.
-                oldData = (CCustomerData)JsonConvert.DeserializeObject(JsonConvert.SerializeObject(flag4g), typeof(CCustomerData));
+                oldData = (CCustomerData)JsonConvert.DeserializeObject(JsonConvert.SerializeObject(customerData), typeof(CCustomerData));
                 // Returns false when the record has no card type (0); such records are skipped
                 // without any message to the UI.
-                if (this.InitCardToPrint(flag4b, flag4g))
+                if (this.InitCardToPrint(getCurrentCard, customerData))
                 {
                     this.myPrinter.SetDASCOMFeedCardMode(this.settings.GetFeedCardMode(cardToPrint.cardTypeId));
                     // AutoNum only acts when the configured trigger is Production; for other
                     // triggers it returns true and the later Coding or Print call does the
                     // numbering.
-                    if (!this.AutoNum(AutoNumTrigger.Production, ref flag4g))
+                    if (!this.AutoNum(AutoNumTrigger.Production, ref customerData))
                     {
                         this.SendMsgToUI(ThreadStatus.AUTONUM_FAIL, i + 1, "");
                         // A numbering failure skips only this record; the job goes on with the
@@ -160,14 +160,14 @@ namespace NorvaLix
                         ENCODER.DisconnectReader();
                         return;
                     }
-                    this.ProtocolStart(flag4g);
+                    this.ProtocolStart(customerData);
                     List<TransponderInfo> Transponders = new List<TransponderInfo>();
                     List<TransponderInfo> alltrans = ENCODER.GetTransponderInfos();
                     // Encoding runs only when the license allows it and the card type has code
                     // set; otherwise the record goes straight to printing.
                     if (LicenseWrapper.UniC10EncodingActive() && this.cardToPrint.code)
                     {
-                        if (!this.AutoNum(AutoNumTrigger.Coding, ref flag4g))
+                        if (!this.AutoNum(AutoNumTrigger.Coding, ref customerData))
                         {
                             this.SendMsgToUI(ThreadStatus.AUTONUM_FAIL, i + 1, "");
                             continue;
@@ -175,7 +175,7 @@ namespace NorvaLix
                         CodingInformation codinfo = new CodingInformation();
                         if (!this.InitCodingInfo(ref codinfo))
                         {
-                            ProtocolWrapper.CreateProtocolEntry(UserAction.CODE, ProtocolDesc.Coding_FAIL, "Coding File", 0, this.cardToPrint.cardTypeId, flag4g);
+                            ProtocolWrapper.CreateProtocolEntry(UserAction.CODE, ProtocolDesc.Coding_FAIL, "Coding File", 0, this.cardToPrint.cardTypeId, customerData);
                             codingFailCounter++;
                             if (!cfg.retryFails)
                             {
@@ -195,7 +195,7 @@ namespace NorvaLix
                         // Name of the customer column that holds the PIN; PrepareForCoding and
                         // CodeCard both look it up by this name.
                         string sPin = "Pin";
-                        if (!this.PrepareForCoding(codinfo, ref flag4g, i, alltrans, ref Transponders, ref customerCardId, ref hasWunschpin, ref sCardIDWunschpin, sPin, ref varWunschPinVerwenden))
+                        if (!this.PrepareForCoding(codinfo, ref customerData, i, alltrans, ref Transponders, ref customerCardId, ref hasWunschpin, ref sCardIDWunschpin, sPin, ref varWunschPinVerwenden))
                         {
                             return;
                         }
@@ -211,7 +211,7 @@ namespace NorvaLix
                             return;
                         }
                         bool flagCardCode = false;
-                        if (!this.CodeCard(ref flagCardCode, codinfo, cardId, ref flag4g, ref oldData, ref codingFailCounter, ref i, cfg, hasWunschpin, varWunschPinVerwenden, sPin))
+                        if (!this.CodeCard(ref flagCardCode, codinfo, cardId, ref customerData, ref oldData, ref codingFailCounter, ref i, cfg, hasWunschpin, varWunschPinVerwenden, sPin))
                         {
                             return;
                         }
@@ -224,7 +224,7 @@ namespace NorvaLix
                     }
                     // For coded cards this also writes the record's print data; a false return
                     // means the job stops and the printer is already disconnected.
-                    if (!this.PrintCard(ref flag4g, ref oldData, i, cfg, Transponders, uids))
+                    if (!this.PrintCard(ref customerData, ref oldData, i, cfg, Transponders, uids))
                     {
                         return;
                     }
@@ -368,18 +368,18 @@ namespace NorvaLix
                     // assumed to always be present.
                     string primarykeyColumn = customerData.systemDataList.Where(x => x.column.systemField == ESystemField.sys_pictureData).ToList().First().displayValue;
                     string primarykeyCurrentColumn = customerData.systemDataList.Where(x => x.column.systemField == ESystemField.sys_pictureData).ToList().First().column.systemFieldName;
-                    bool flag5 = true;
+                    bool printed = true;
                     // The non-printing side is passed as an empty layout string; which print path
                     // is used depends on frmMainApp.useLayoutEditor.
                     if (this.cardToPrint.printFront && this.cardToPrint.printBack)
                     {
                         if (frmMainApp.useLayoutEditor)
                         {
-                            flag5 = this.myPrinter.PrintOnCard(this.cardToPrint.layoutFront, this.cardToPrint.layoutBack, customerData, primarykeyColumn, primarykeyCurrentColumn, parent, transponderInfo, uids);
+                            printed = this.myPrinter.PrintOnCard(this.cardToPrint.layoutFront, this.cardToPrint.layoutBack, customerData, primarykeyColumn, primarykeyCurrentColumn, parent, transponderInfo, uids);
                         }
                         else
                         {
-                            flag5 = FastReportWrapper.PrintLayout(customerData, this.cardToPrint.layoutFront, this.cardToPrint.layoutBack, myPrinter.printer.printerName, myPrinter.withOffset, "", null, cardToPrint.GetTempFields());
+                            printed = FastReportWrapper.PrintLayout(customerData, this.cardToPrint.layoutFront, this.cardToPrint.layoutBack, myPrinter.printer.printerName, myPrinter.withOffset, "", null, cardToPrint.GetTempFields());
                         }
                     }
                     else
@@ -388,11 +388,11 @@ namespace NorvaLix
                         {
                             if (frmMainApp.useLayoutEditor)
                             {
-                                flag5 = this.myPrinter.PrintOnCard(this.cardToPrint.layoutFront, "", customerData, primarykeyColumn, primarykeyCurrentColumn, parent, transponderInfo, uids);
+                                printed = this.myPrinter.PrintOnCard(this.cardToPrint.layoutFront, "", customerData, primarykeyColumn, primarykeyCurrentColumn, parent, transponderInfo, uids);
                             }
                             else
                             {
-                                flag5 = FastReportWrapper.PrintLayout(customerData, this.cardToPrint.layoutFront, "", myPrinter.printer.printerName, myPrinter.withOffset, "", null, cardToPrint.GetTempFields());
+                                printed = FastReportWrapper.PrintLayout(customerData, this.cardToPrint.layoutFront, "", myPrinter.printer.printerName, myPrinter.withOffset, "", null, cardToPrint.GetTempFields());
                             }
                         }
                         else
@@ -401,17 +401,17 @@ namespace NorvaLix
                             {
                                 if (frmMainApp.useLayoutEditor)
                                 {
-                                    flag5 = this.myPrinter.PrintOnCard("", this.cardToPrint.layoutBack, customerData, primarykeyColumn, primarykeyCurrentColumn, parent, transponderInfo, uids);
+                                    printed = this.myPrinter.PrintOnCard("", this.cardToPrint.layoutBack, customerData, primarykeyColumn, primarykeyCurrentColumn, parent, transponderInfo, uids);
                                 }
                                 else
                                 {
-                                    flag5 = FastReportWrapper.PrintLayout(customerData, "", this.cardToPrint.layoutBack, myPrinter.printer.printerName, myPrinter.withOffset, "", null, cardToPrint.GetTempFields());
+                                    printed = FastReportWrapper.PrintLayout(customerData, "", this.cardToPrint.layoutBack, myPrinter.printer.printerName, myPrinter.withOffset, "", null, cardToPrint.GetTempFields());
                                 }
                             }
                         }
                     }
                     
-                    if (!flag5)
+                    if (!printed)
                     {
                         ProtocolWrapper.CreateProtocolEntry(UserAction.PRINT, ProtocolDesc.Print_FAIL, "", 0, cardToPrint.cardTypeId, customerData);
                         this.SendMsgToUI(ThreadStatus.PRINT_FAIL, i + 1, this.customerIDs[i]);
@@ -767,13 +767,13 @@ namespace NorvaLix
             catch (Exception e)
             {
             }
-            bool flag = true;
+            bool coded = true;
             // One failed coding file marks the whole card as failed.
             foreach (ProtocolCard elem in allotments)
             {
                 if (!elem.codingResult)
                 {
-                    flag = false;
+                    coded = false;
                     break;
                 }
             }
@@ -793,7 +793,7 @@ namespace NorvaLix
             catch (Exception e)
             {
             }
-            if (!flag)
+            if (!coded)
             {
                 codingFailCounter++;
                 ProtocolWrapper.CreateProtocolEntry(UserAction.CODE, ProtocolDesc.Coding_FAIL, desc, 0, cardToPrint.cardTypeId, customerData);
@@ -1160,7 +1160,7 @@ namespace NorvaLix
                 myPrinter.DisconnectPrinter();
                 return false;
             }
-            bool flag = true;
+            bool cardIdValid = true;
             hasWunschpin = hasWunschPin(info);
             if (!hasWunschpin)
             {
@@ -1174,7 +1174,7 @@ namespace NorvaLix
                     }
                     catch (Exception e)
                     {
-                        flag = false;
+                        cardIdValid = false;
                     }
                 }
                 else if (cardToPrint.cardIDColumn.Equals(customerData.primaryKeyColumn))
@@ -1185,7 +1185,7 @@ namespace NorvaLix
                     }
                     catch (Exception e)
                     {
-                        flag = false;
+                        cardIdValid = false;
                     }
                 }
                 else
@@ -1203,14 +1203,14 @@ namespace NorvaLix
                             }
                             catch
                             {
-                                flag = false;
+                                cardIdValid = false;
                                 break;
                             }
                         }
                     }
                     if (!found)
                     {
-                        flag = false;
+                        cardIdValid = false;
                     }
                 }
             }
@@ -1218,7 +1218,7 @@ namespace NorvaLix
             // ids; e.g. max 9999 and card id 10000 stops the job.
             if (incCodeValues && maxCodeValue > 0)
             {
-                if (!flag)
+                if (!cardIdValid)
                 {
                     this.SendMsgToUI(ThreadStatus.CODING_VARDATA_MISSING, i + 1, this.customerIDs[i]);
                     myPrinter.DisconnectPrinter();
