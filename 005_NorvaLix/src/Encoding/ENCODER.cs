@@ -327,13 +327,13 @@ namespace NorvaLix.src.Encoding
 		}
 		public static string GetConnectionState()
 		{
-			int num = ENCODER.CheckReaderConnection();
+			int state = ENCODER.CheckReaderConnection();
 			string result;
 			// 0 means connected. 2 is reported as autoconnect, and every other value is shown as
 			// not connected.
-			if (num != 0)
+			if (state != 0)
 			{
-				if (num != 2)
+				if (state != 2)
 				{
 					result = "@ -";
 				}
@@ -344,13 +344,13 @@ namespace NorvaLix.src.Encoding
 			}
 			else
 			{
-				byte b = 0;
-				ENCODER.GetConnectedComPort(ref b);
+				byte comPort = 0;
+				ENCODER.GetConnectedComPort(ref comPort);
 				// Port 0 means the plugin reports no COM port, for example a reader not attached
 				// over a serial line. In that case only "Connected" is shown.
-				if (b > 0)
+				if (comPort > 0)
 				{
-					result = "@COM" + b.ToString(); ;
+					result = "@COM" + comPort.ToString(); ;
 				}
 				else
 				{
@@ -366,34 +366,34 @@ namespace NorvaLix.src.Encoding
             // connected rather than the previous one.
             ENCODER.DisconnectReader();
 
-            byte b = 0;
+            byte comPort = 0;
             if (!string.IsNullOrEmpty(settings.encoderComPort))
             {
                 // Strips the first three characters, expecting a name like "COM3" to give 3. A
                 // non-numeric rest throws FormatException, and a value above 255 throws
                 // OverflowException.
-                b = Convert.ToByte(settings.encoderComPort.Remove(0, 3));
+                comPort = Convert.ToByte(settings.encoderComPort.Remove(0, 3));
             }
 
             string encoderName = settings.encoderName;
 			IntPtr readerName = Marshal.StringToHGlobalUni(encoderName);
-			int num;
+			int result;
 			// In advanced mode the stored line settings are converted and sent. Otherwise baud 0
 			// and byte.MaxValue for stop bits, data bits and parity are sent instead of explicit
 			// values.
 			if (settings.advanced)
 			{
-				num = ENCODER.ConnectReader(readerName, b, ENCODER.GetBaudrade(settings.baudrate), ENCODER.GetStopBits(settings.stopbits), ENCODER.GetDataBits(settings.databits), ENCODER.GetParity(settings.parity));
+				result = ENCODER.ConnectReader(readerName, comPort, ENCODER.GetBaudrade(settings.baudrate), ENCODER.GetStopBits(settings.stopbits), ENCODER.GetDataBits(settings.databits), ENCODER.GetParity(settings.parity));
 			}
 			else
 			{
-				num = ENCODER.ConnectReader(readerName, b, 0u, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+				result = ENCODER.ConnectReader(readerName, comPort, 0u, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 			}
 			// Freed before the result is evaluated, because the plugin call has already returned.
 			Marshal.FreeHGlobal(readerName);
 			// Only 1 and 2 raise an error. Any other non-zero result falls through silently and
 			// leaves connectedEncoder unchanged.
-			switch (num)
+			switch (result)
 			{
 			case 0:
 				ENCODER.connectedEncoder = settings.encoderName;
@@ -416,16 +416,16 @@ namespace NorvaLix.src.Encoding
 		public static void SetDllLanguage(string language)
 		{
 			// The plugin receives a temporary UTF-16 copy that is freed right after the call.
-			IntPtr intPtr = Marshal.StringToHGlobalUni(language);
-			ENCODER.SetLanguage(intPtr);
-			Marshal.FreeHGlobal(intPtr);
+			IntPtr languagePtr = Marshal.StringToHGlobalUni(language);
+			ENCODER.SetLanguage(languagePtr);
+			Marshal.FreeHGlobal(languagePtr);
 		}
 		public static List<TransponderInfo> GetTransponderInfos()
 		{
 			List<TransponderInfo> list = new List<TransponderInfo>();
-			IntPtr intPtr = IntPtr.Zero;
-			ENCODER.GetRegisteredTransponders(ref intPtr);
-			string[] array = Marshal.PtrToStringUni(intPtr).Split(new char[]
+			IntPtr transponders = IntPtr.Zero;
+			ENCODER.GetRegisteredTransponders(ref transponders);
+			string[] array = Marshal.PtrToStringUni(transponders).Split(new char[]
 			{
 				'\u0002'
 			});
@@ -443,7 +443,7 @@ namespace NorvaLix.src.Encoding
 			}
             // The registered list is released before the per-entry lookups. The entries hold only
             // managed copies at this point.
-            ENCODER.FreeWideChar(intPtr);
+            ENCODER.FreeWideChar(transponders);
 
             // Looks up the internal name of each transponder. If the lookup throws, the display
             // name is used instead, so every entry always gets an internalName.
@@ -522,22 +522,22 @@ namespace NorvaLix.src.Encoding
 		/// </summary>
 		public static void GetVarDataAndTranstype(ref CodingSettings commission)
 		{
-			IntPtr intPtr = Marshal.StringToHGlobalUni(commission.xmlString);
+			IntPtr commXml = Marshal.StringToHGlobalUni(commission.xmlString);
             IntPtr transponder = IntPtr.Zero;
-            IntPtr ptr = IntPtr.Zero;
-			IntPtr ptr2 = IntPtr.Zero;
-			byte b = 0;
+            IntPtr maxCardIdPtr = IntPtr.Zero;
+			IntPtr varDataPtr = IntPtr.Zero;
+			byte hasCardIdFlag = 0;
 			commission.varDataFields = new List<VarDataField>();
             // The finally block frees all four buffers on success and on failure. Pointers the
             // plugin left at zero are passed to FreeWideChar as well.
             try
             {
-                int num = ENCODER.AnalyzeCodingMask(intPtr, ref transponder, ref b, ref ptr, ref ptr2);
-                if (num == 0)
+                int result = ENCODER.AnalyzeCodingMask(commXml, ref transponder, ref hasCardIdFlag, ref maxCardIdPtr, ref varDataPtr);
+                if (result == 0)
                 {
                     string transponderType = Marshal.PtrToStringUni(transponder);
                     commission.transponderType = transponderType;
-                    string[] array = Marshal.PtrToStringUni(ptr2).Split(new char[] 
+                    string[] array = Marshal.PtrToStringUni(varDataPtr).Split(new char[] 
 				    {
                         '\u0002'
 				    });
@@ -591,16 +591,16 @@ namespace NorvaLix.src.Encoding
                 }
                 else
                 {
-                    ErrorLog.CreateEntry(ENCODER.connectedEncoder, "PrepareCoding: " + ((DRAROTIA.Core.Models.ERR_ENCODER)num).ToString(), LogType.ERROR);
-                    throw new IDO_ERROR(LocaleWrapper.GetMsg(localeComponent.Status_EncoderConnection) + ((DRAROTIA.Core.Models.ERR_ENCODER)num).ToString(), IDO_ERR_ENUM.ENCODER_PREPARE_CODING);
+                    ErrorLog.CreateEntry(ENCODER.connectedEncoder, "PrepareCoding: " + ((DRAROTIA.Core.Models.ERR_ENCODER)result).ToString(), LogType.ERROR);
+                    throw new IDO_ERROR(LocaleWrapper.GetMsg(localeComponent.Status_EncoderConnection) + ((DRAROTIA.Core.Models.ERR_ENCODER)result).ToString(), IDO_ERR_ENUM.ENCODER_PREPARE_CODING);
                 }
             }
             finally
             {
-                Marshal.FreeHGlobal(intPtr);
-                FreeWideChar(ptr2);
+                Marshal.FreeHGlobal(commXml);
+                FreeWideChar(varDataPtr);
                 FreeWideChar(transponder);
-                FreeWideChar(ptr);
+                FreeWideChar(maxCardIdPtr);
             }
 		}
 		/// <summary>
@@ -609,29 +609,29 @@ namespace NorvaLix.src.Encoding
 		/// </summary>
 		public static void PrepareEncoding(string FileName)
 		{
-			IntPtr maxCardID = IntPtr.Zero;
-			IntPtr intPtr = Marshal.StringToHGlobalUni(FileName);
-			IntPtr intPtr2 = IntPtr.Zero;
-			IntPtr intPtr3 = IntPtr.Zero;
-			IntPtr intPtr4 = IntPtr.Zero;
-			int num = 0;
-			byte b = 0;
+			IntPtr parent = IntPtr.Zero;
+			IntPtr commXml = Marshal.StringToHGlobalUni(FileName);
+			IntPtr maxCardIdPtr = IntPtr.Zero;
+			IntPtr varDataPtr = IntPtr.Zero;
+			IntPtr codingCallback = IntPtr.Zero;
+			int estimatedCreationSteps = 0;
+			byte hasCardIdFlag = 0;
 			try
 			{
-				int num2 = ENCODER.PrepareCoding(intPtr, intPtr4, maxCardID, ref num, ref b, ref intPtr2, ref intPtr3);
-				if (num2 != 0)
+				int result = ENCODER.PrepareCoding(commXml, codingCallback, parent, ref estimatedCreationSteps, ref hasCardIdFlag, ref maxCardIdPtr, ref varDataPtr);
+				if (result != 0)
 				{
-					ErrorLog.CreateEntry(ENCODER.connectedEncoder, "PrepareCoding" + ((DRAROTIA.Core.Models.ERR_ENCODER)num2).ToString(), LogType.ERROR);
-					throw new IDO_ERROR(LocaleWrapper.GetMsg(localeComponent.Status_PrepareCoding) + ": " + ((DRAROTIA.Core.Models.ERR_ENCODER)num2).ToString(), IDO_ERR_ENUM.ENCODER_PREPARE_CODING);
+					ErrorLog.CreateEntry(ENCODER.connectedEncoder, "PrepareCoding" + ((DRAROTIA.Core.Models.ERR_ENCODER)result).ToString(), LogType.ERROR);
+					throw new IDO_ERROR(LocaleWrapper.GetMsg(localeComponent.Status_PrepareCoding) + ": " + ((DRAROTIA.Core.Models.ERR_ENCODER)result).ToString(), IDO_ERR_ENUM.ENCODER_PREPARE_CODING);
 				}
 			}
 			finally
 			{
-				Marshal.FreeHGlobal(intPtr);
+				Marshal.FreeHGlobal(commXml);
 				// Both out-strings are freed even though they are never read. The pointer for the
 				// callback is not an out-value and is not freed.
-				FreeWideChar(intPtr2);
-				FreeWideChar(intPtr3);
+				FreeWideChar(maxCardIdPtr);
+				FreeWideChar(varDataPtr);
 			}
 		}
 		public static void PrepareEncodingInit(CodingInformation codingInfo, IntPtr MainForm, ref string TransType, ref BigInteger MaxCardID, ref bool HasCardId)
@@ -644,46 +644,46 @@ namespace NorvaLix.src.Encoding
 			// Removes the trailing separator. An empty codingFiles list leaves text empty, and
 			// Remove(-1, 1) then throws ArgumentOutOfRangeException.
 			text = text.Remove(text.Length - 1, 1);
-			IntPtr intPtr = Marshal.StringToHGlobalUni(text);
+			IntPtr commXml = Marshal.StringToHGlobalUni(text);
 			IntPtr parent = MainForm;
-			IntPtr zero = IntPtr.Zero;
-			IntPtr zero2 = IntPtr.Zero;
-			IntPtr zero3 = IntPtr.Zero;
-			int num = 0;
-			byte b = 0;
+			IntPtr maxCardIdPtr = IntPtr.Zero;
+			IntPtr varDataPtr = IntPtr.Zero;
+			IntPtr codingCallback = IntPtr.Zero;
+			int estimatedCreationSteps = 0;
+			byte hasCardIdFlag = 0;
 			try
 			{
-				int num2 = ENCODER.PrepareCoding(intPtr, zero3, parent, ref num, ref b, ref zero, ref zero2);
-				if (num2 == 0)
+				int result = ENCODER.PrepareCoding(commXml, codingCallback, parent, ref estimatedCreationSteps, ref hasCardIdFlag, ref maxCardIdPtr, ref varDataPtr);
+				if (result == 0)
 				{
-					Marshal.PtrToStringUni(zero2);
-					IntPtr ptr = IntPtr.Zero;
+					Marshal.PtrToStringUni(varDataPtr);
+					IntPtr transTypePtr = IntPtr.Zero;
 					// The transponder type is read from the commission the plugin now has loaded,
 					// not from the PrepareCoding out-values.
-					ENCODER.GetLoadedCommissionTransType(ref ptr);
-					TransType = Marshal.PtrToStringUni(ptr);
-					ENCODER.FreeWideChar(ptr);
+					ENCODER.GetLoadedCommissionTransType(ref transTypePtr);
+					TransType = Marshal.PtrToStringUni(transTypePtr);
+					ENCODER.FreeWideChar(transTypePtr);
 					// MaxCardID and HasCardId are only written when the masks define a card ID.
 					// Otherwise both keep the values the caller passed in.
-					if (b == 1)
+					if (hasCardIdFlag == 1)
 					{
 						HasCardId = true;
 						// BigInteger is used because the maximum card ID can exceed the range of
 						// long. A non-numeric string throws FormatException.
-						MaxCardID = BigInteger.Parse(Marshal.PtrToStringUni(zero));
+						MaxCardID = BigInteger.Parse(Marshal.PtrToStringUni(maxCardIdPtr));
 					}
 				}
 				else
 				{
-					ErrorLog.CreateEntry(ENCODER.connectedEncoder, "PrepareCoding: " + ((DRAROTIA.Core.Models.ERR_ENCODER)num2).ToString(), LogType.ERROR);
-					throw new IDO_ERROR(LocaleWrapper.GetMsg(localeComponent.Status_PrepareCoding) + ": " + ((DRAROTIA.Core.Models.ERR_ENCODER)num2).ToString(), IDO_ERR_ENUM.ENCODER_PREPARE_CODING);
+					ErrorLog.CreateEntry(ENCODER.connectedEncoder, "PrepareCoding: " + ((DRAROTIA.Core.Models.ERR_ENCODER)result).ToString(), LogType.ERROR);
+					throw new IDO_ERROR(LocaleWrapper.GetMsg(localeComponent.Status_PrepareCoding) + ": " + ((DRAROTIA.Core.Models.ERR_ENCODER)result).ToString(), IDO_ERR_ENUM.ENCODER_PREPARE_CODING);
 				}
 			}
 			finally
 			{
-				Marshal.FreeHGlobal(intPtr);
-				FreeWideChar(zero);
-				FreeWideChar(zero2);
+				Marshal.FreeHGlobal(commXml);
+				FreeWideChar(maxCardIdPtr);
+				FreeWideChar(varDataPtr);
 			}
 		}
 		/// <summary>
@@ -698,38 +698,38 @@ namespace NorvaLix.src.Encoding
 				text = text + current.codingSettings.xmlString + '\u0002';
 			}
 			text = text.Remove(text.Length - 1, 1);
-			IntPtr xMLString = Marshal.StringToHGlobalUni(text);
-			IntPtr intPtr = IntPtr.Zero;
-			byte b = 0;
-			IntPtr intPtr2 = IntPtr.Zero;
-			IntPtr intPtr3 = IntPtr.Zero;
+			IntPtr commXml = Marshal.StringToHGlobalUni(text);
+			IntPtr transTypePtr = IntPtr.Zero;
+			byte hasCardIdFlag = 0;
+			IntPtr maxCardIdPtr = IntPtr.Zero;
+			IntPtr varDataPtr = IntPtr.Zero;
 			try
 			{
-				int num = ENCODER.AnalyzeCodingMask(xMLString, ref intPtr, ref b, ref intPtr2, ref intPtr3);
-				if (num == 0)
+				int result = ENCODER.AnalyzeCodingMask(commXml, ref transTypePtr, ref hasCardIdFlag, ref maxCardIdPtr, ref varDataPtr);
+				if (result == 0)
 				{
-					Marshal.PtrToStringUni(intPtr3);
-					TransType = Marshal.PtrToStringUni(intPtr);
+					Marshal.PtrToStringUni(varDataPtr);
+					TransType = Marshal.PtrToStringUni(transTypePtr);
 					// As in PrepareEncodingInit, the ref values are left untouched when the masks
 					// have no card ID.
-					if (b == 1)
+					if (hasCardIdFlag == 1)
 					{
 						HasCardId = true;
-						MaxCardId = BigInteger.Parse(Marshal.PtrToStringUni(intPtr2));
+						MaxCardId = BigInteger.Parse(Marshal.PtrToStringUni(maxCardIdPtr));
 					}
 				}
 				else
 				{
-					ErrorLog.CreateEntry(ENCODER.connectedEncoder, "Analyze Coding Masks: " + ((DRAROTIA.Core.Models.ERR_ENCODER)num).ToString(), LogType.ERROR);
-					throw new IDO_ERROR(LocaleWrapper.GetMsg(localeComponent.Status_PrepareCoding) + ": " + ((DRAROTIA.Core.Models.ERR_ENCODER)num).ToString(), IDO_ERR_ENUM.ENCODER_PREPARE_CODING);
+					ErrorLog.CreateEntry(ENCODER.connectedEncoder, "Analyze Coding Masks: " + ((DRAROTIA.Core.Models.ERR_ENCODER)result).ToString(), LogType.ERROR);
+					throw new IDO_ERROR(LocaleWrapper.GetMsg(localeComponent.Status_PrepareCoding) + ": " + ((DRAROTIA.Core.Models.ERR_ENCODER)result).ToString(), IDO_ERR_ENUM.ENCODER_PREPARE_CODING);
 				}
 			}
 			finally
 			{
-				Marshal.FreeHGlobal(xMLString);
-				FreeWideChar(intPtr);
-				FreeWideChar(intPtr2);
-				FreeWideChar(intPtr3);
+				Marshal.FreeHGlobal(commXml);
+				FreeWideChar(transTypePtr);
+				FreeWideChar(maxCardIdPtr);
+				FreeWideChar(varDataPtr);
 			}
 		}
 		/// <summary>
@@ -748,21 +748,21 @@ namespace NorvaLix.src.Encoding
                         text = text + current.areaName + '\u0003' + current.input + '\u0002';
                     }
                 }
-                IntPtr intPtr = Marshal.StringToHGlobalUni(cardID);
-                IntPtr intPtr2 = Marshal.StringToHGlobalUni(text);
-                IntPtr ptr = IntPtr.Zero;
-                IntPtr ptr2 = IntPtr.Zero;
-                IntPtr ptr3 = IntPtr.Zero;
-                IntPtr ptr4 = IntPtr.Zero;
-                IntPtr ptr5 = IntPtr.Zero;
-                IntPtr ptr6 = IntPtr.Zero;
+                IntPtr cardIdPtr = Marshal.StringToHGlobalUni(cardID);
+                IntPtr varDataPtr = Marshal.StringToHGlobalUni(text);
+                IntPtr cardUidPtr = IntPtr.Zero;
+                IntPtr transponderTypePtr = IntPtr.Zero;
+                IntPtr userInputPtr = IntPtr.Zero;
+                IntPtr laserFrontPtr = IntPtr.Zero;
+                IntPtr laserBackPtr = IntPtr.Zero;
+                IntPtr errorMessagePtr = IntPtr.Zero;
                 try
                 {
                     int chipTypeID = 0;
                     int chipVersion = 0;
                     // All six out-strings and both managed inputs are released in finally,
                     // including when one of the cases below throws.
-                    int num = ENCODER.SyncCodeExtraInfo(intPtr, intPtr2, ref ptr, ref ptr2, ref ptr3, ref chipTypeID, ref chipVersion, ref ptr4, ref ptr5, ref ptr6);
+                    int num = ENCODER.SyncCodeExtraInfo(cardIdPtr, varDataPtr, ref cardUidPtr, ref transponderTypePtr, ref userInputPtr, ref chipTypeID, ref chipVersion, ref laserFrontPtr, ref laserBackPtr, ref errorMessagePtr);
                     switch (num)
                     {
                         // 51 and 52 abort the job with their own error kinds, so callers can tell
@@ -781,9 +781,9 @@ namespace NorvaLix.src.Encoding
                                 ErrorLog.CreateEntry(ENCODER.connectedEncoder, "Coding error: " + num.ToString(), LogType.ERROR);
                                 throw new IDO_ERROR(LocaleWrapper.GetMsg(localeComponent.Status_CodingFAIL) + num.ToString(), IDO_ERR_ENUM.ENCODER_CODING_FAILED);
                             }
-                            protocolCard.UID = Marshal.PtrToStringUni(ptr);
-                            transponderTypeAfterCode = Marshal.PtrToStringUni(ptr2);
-                            string text2 = Marshal.PtrToStringUni(ptr3);
+                            protocolCard.UID = Marshal.PtrToStringUni(cardUidPtr);
+                            transponderTypeAfterCode = Marshal.PtrToStringUni(transponderTypePtr);
+                            string text2 = Marshal.PtrToStringUni(userInputPtr);
                             
                             if (!string.IsNullOrEmpty(text2))
                             {
@@ -842,7 +842,7 @@ namespace NorvaLix.src.Encoding
                             }
                             protocolCard.chipTypeID = chipTypeID;
                             protocolCard.chipVersionID = chipVersion;
-                            protocolCard.shortDesc = Marshal.PtrToStringUni(ptr6);
+                            protocolCard.shortDesc = Marshal.PtrToStringUni(errorMessagePtr);
                             if (num == 0)
                             {
                                 protocolCard.codingResult = true;
@@ -862,14 +862,14 @@ namespace NorvaLix.src.Encoding
                 }
                 finally
                 {
-                    FreeWideChar(ptr);
-                    FreeWideChar(ptr2);
-                    FreeWideChar(ptr3);
-                    FreeWideChar(ptr4);
-                    FreeWideChar(ptr5);
-                    FreeWideChar(ptr6);
-                    Marshal.FreeHGlobal(intPtr);
-                    Marshal.FreeHGlobal(intPtr2);
+                    FreeWideChar(cardUidPtr);
+                    FreeWideChar(transponderTypePtr);
+                    FreeWideChar(userInputPtr);
+                    FreeWideChar(laserFrontPtr);
+                    FreeWideChar(laserBackPtr);
+                    FreeWideChar(errorMessagePtr);
+                    Marshal.FreeHGlobal(cardIdPtr);
+                    Marshal.FreeHGlobal(varDataPtr);
                 }
             }
             else
@@ -888,9 +888,9 @@ namespace NorvaLix.src.Encoding
 		/// </summary>
 		public static void GetChipTypeAndVersion(string transType, string chipType, string chipVersion, ref string chipTypeAndVersion)
 		{
-			IntPtr num = Marshal.StringToHGlobalUni(transType);
-			IntPtr intPtr = IntPtr.Zero;
-			IntPtr intPtr2 = IntPtr.Zero;
+			IntPtr transTypePtr = Marshal.StringToHGlobalUni(transType);
+			IntPtr translatedChipTypePtr = IntPtr.Zero;
+			IntPtr translatedChipVersionPtr = IntPtr.Zero;
 			try
 			{
 				int tChipType;
@@ -913,11 +913,11 @@ namespace NorvaLix.src.Encoding
 				{
 					tVersion = -1;
 				}
-				int num2 = ENCODER.TranslateChipTypeVersion(num, tChipType, tVersion, ref intPtr, ref intPtr2);
-				if (num2 == 0)
+				int result = ENCODER.TranslateChipTypeVersion(transTypePtr, tChipType, tVersion, ref translatedChipTypePtr, ref translatedChipVersionPtr);
+				if (result == 0)
 				{
-					string newType = Marshal.PtrToStringUni(intPtr);
-					string newVersion = Marshal.PtrToStringUni(intPtr2);
+					string newType = Marshal.PtrToStringUni(translatedChipTypePtr);
+					string newVersion = Marshal.PtrToStringUni(translatedChipVersionPtr);
 					chipTypeAndVersion = newType + " - " + newVersion;
 				}
 				else
@@ -935,9 +935,9 @@ namespace NorvaLix.src.Encoding
 			}
 			finally
 			{
-				Marshal.FreeHGlobal(num);
-				FreeWideChar(intPtr);
-				FreeWideChar(intPtr2);
+				Marshal.FreeHGlobal(transTypePtr);
+				FreeWideChar(translatedChipTypePtr);
+				FreeWideChar(translatedChipVersionPtr);
 			}
 		}
 		public static List<IAMPlusData> GetIAMPlusList()
@@ -999,16 +999,16 @@ namespace NorvaLix.src.Encoding
 		/// </summary>
 		public static void GetChipTypeAndVersion(string xmlFile, ref string chipType, ref string chipVersion)
 		{
-			IntPtr intPtr = IntPtr.Zero;
+			IntPtr chipTypeAndVersionPtr = IntPtr.Zero;
 			try
 			{
 				PrepareEncoding(xmlFile);
-				int num = ENCODER.GetLoadedCommissionChipTypeAndVersion(ref intPtr);
-				switch (num)
+				int result = ENCODER.GetLoadedCommissionChipTypeAndVersion(ref chipTypeAndVersionPtr);
+				switch (result)
 				{
 				case 0:
 				{
-					string text = Marshal.PtrToStringUni(intPtr).Split(new char[]{'\u0002'})[0];
+					string text = Marshal.PtrToStringUni(chipTypeAndVersionPtr).Split(new char[]{'\u0002'})[0];
 					chipType = text.Split(new char[]{'\u0003'})[0];
 					chipVersion = text.Split(new char[]{'\u0003'})[1];
 					break;
@@ -1023,7 +1023,7 @@ namespace NorvaLix.src.Encoding
 			}
 			finally
 			{
-				FreeWideChar(intPtr);
+				FreeWideChar(chipTypeAndVersionPtr);
 			}
 		}
 		/// <summary>
@@ -1345,11 +1345,11 @@ namespace NorvaLix.src.Encoding
 		public static void ReadCardData(ref string readData, ref int readCardRes, string rdxFile)
 		{
 			IntPtr readDefFile = Marshal.StringToHGlobalUni(rdxFile);
-			IntPtr ptr2 = IntPtr.Zero;
+			IntPtr readDataPtr = IntPtr.Zero;
 			try
 			{
-				int num = ENCODER.LoadReadDefinition(readDefFile);
-				switch (num)
+				int loadResult = ENCODER.LoadReadDefinition(readDefFile);
+				switch (loadResult)
 				{
 				// Load results 1 and 2 stop before any read is attempted.
 				case 1:
@@ -1358,11 +1358,11 @@ namespace NorvaLix.src.Encoding
 					throw new Exception(LocaleWrapper.GetMsg(localeComponent.Status_CodingFAIL));
 				}
 				
-				readCardRes = ENCODER.ReadCard(ref ptr2);
+				readCardRes = ENCODER.ReadCard(ref readDataPtr);
 				switch(readCardRes)
 				{
 				case 0:
-					readData = Marshal.PtrToStringUni(ptr2);
+					readData = Marshal.PtrToStringUni(readDataPtr);
 					break;
 				// Results 4 and 6 are reported as reading failures.
 				case 4:
@@ -1380,7 +1380,7 @@ namespace NorvaLix.src.Encoding
 			finally
 			{
 				Marshal.FreeHGlobal(readDefFile);
-				ENCODER.FreeWideChar(ptr2);
+				ENCODER.FreeWideChar(readDataPtr);
 			}
 		}
 		/// <summary>
