@@ -645,7 +645,6 @@ namespace NorvaLix.src.Encoding
 			// Remove(-1, 1) then throws ArgumentOutOfRangeException.
 			text = text.Remove(text.Length - 1, 1);
 			IntPtr commXml = Marshal.StringToHGlobalUni(text);
-			IntPtr parent = MainForm;
 			IntPtr maxCardIdPtr = IntPtr.Zero;
 			IntPtr varDataPtr = IntPtr.Zero;
 			IntPtr codingCallback = IntPtr.Zero;
@@ -653,7 +652,7 @@ namespace NorvaLix.src.Encoding
 			byte hasCardIdFlag = 0;
 			try
 			{
-				int result = ENCODER.PrepareCoding(commXml, codingCallback, parent, ref estimatedCreationSteps, ref hasCardIdFlag, ref maxCardIdPtr, ref varDataPtr);
+				int result = ENCODER.PrepareCoding(commXml, codingCallback, MainForm, ref estimatedCreationSteps, ref hasCardIdFlag, ref maxCardIdPtr, ref varDataPtr);
 				if (result == 0)
 				{
 					Marshal.PtrToStringUni(varDataPtr);
