@@ -425,19 +425,19 @@ namespace NorvaLix.src.Encoding
 			List<TransponderInfo> list = new List<TransponderInfo>();
 			IntPtr transponders = IntPtr.Zero;
 			ENCODER.GetRegisteredTransponders(ref transponders);
-			string[] array = Marshal.PtrToStringUni(transponders).Split(new char[]
+			string[] entries = Marshal.PtrToStringUni(transponders).Split(new char[]
 			{
 				'\u0002'
 			});
-			foreach (string text in array)
+			foreach (string entry in entries)
 			{
-				if (!string.IsNullOrEmpty(text))
+				if (!string.IsNullOrEmpty(entry))
 				{
-					string[] array3 = text.Split(new char[]{'\u0003'});
+					string[] fields = entry.Split(new char[]{'\u0003'});
 
                     TransponderInfo transponderInfo = new TransponderInfo();
-                    transponderInfo.TransponderIndex = Convert.ToInt32(array3[0]);
-                    transponderInfo.TransponderName = array3[1];
+                    transponderInfo.TransponderIndex = Convert.ToInt32(fields[0]);
+                    transponderInfo.TransponderName = fields[1];
                     list.Add(transponderInfo);
 				}
 			}
@@ -537,24 +537,24 @@ namespace NorvaLix.src.Encoding
                 {
                     string transponderType = Marshal.PtrToStringUni(transponder);
                     commission.transponderType = transponderType;
-                    string[] array = Marshal.PtrToStringUni(varDataPtr).Split(new char[] 
+                    string[] records = Marshal.PtrToStringUni(varDataPtr).Split(new char[] 
 				    {
                         '\u0002'
 				    });
-                    foreach (string text in array)
+                    foreach (string record in records)
                     {
-                        if (!string.IsNullOrEmpty(text))
+                        if (!string.IsNullOrEmpty(record))
                         {
                             VarDataField varDataField = new VarDataField();
                             // Field layout is name, input type, maximum value. A record with fewer
                             // than three fields throws IndexOutOfRangeException.
-                            string[] array3 = text.Split(new char[] 
+                            string[] fields = record.Split(new char[] 
 					    {
                             '\u0003'
 					    });
-                            varDataField.areaName = array3[0];
-                            varDataField.maxValue = array3[2];
-                            switch (array3[1])
+                            varDataField.areaName = fields[0];
+                            varDataField.maxValue = fields[2];
+                            switch (fields[1])
                             {
                                 case "ASCII":
                                     varDataField.inputType = VarDataInputType.ASCII;
@@ -739,16 +739,16 @@ namespace NorvaLix.src.Encoding
         {
             if (CheckReaderConnection() == 0)
             {
-                string text = "";
+                string varDataText = "";
                 foreach (VarDataField current in varDataInputs)
                 {
                     if (!string.IsNullOrEmpty(current.input))
                     {
-                        text = text + current.areaName + '\u0003' + current.input + '\u0002';
+                        varDataText = varDataText + current.areaName + '\u0003' + current.input + '\u0002';
                     }
                 }
                 IntPtr cardIdPtr = Marshal.StringToHGlobalUni(cardID);
-                IntPtr varDataPtr = Marshal.StringToHGlobalUni(text);
+                IntPtr varDataPtr = Marshal.StringToHGlobalUni(varDataText);
                 IntPtr cardUidPtr = IntPtr.Zero;
                 IntPtr transponderTypePtr = IntPtr.Zero;
                 IntPtr userInputPtr = IntPtr.Zero;
@@ -782,34 +782,34 @@ namespace NorvaLix.src.Encoding
                             }
                             protocolCard.UID = Marshal.PtrToStringUni(cardUidPtr);
                             transponderTypeAfterCode = Marshal.PtrToStringUni(transponderTypePtr);
-                            string text2 = Marshal.PtrToStringUni(userInputPtr);
+                            string userInputText = Marshal.PtrToStringUni(userInputPtr);
                             
-                            if (!string.IsNullOrEmpty(text2))
+                            if (!string.IsNullOrEmpty(userInputText))
                             {
-                                string[] array = text2.Split(new char[] { '\u0002' });
-                                for (int i = 0; i < array.Length; i++)
+                                string[] records = userInputText.Split(new char[] { '\u0002' });
+                                for (int i = 0; i < records.Length; i++)
                                 {
                                     // Reading stops at the first empty record, so anything after
                                     // an empty entry is ignored.
-                                    if (string.IsNullOrEmpty(array[i]))
+                                    if (string.IsNullOrEmpty(records[i]))
                                     {
                                         break;
                                     }
 
                                     UserInput userInput = default(UserInput);
-                                    // Each record needs four fields, or indexing array3[3] throws
+                                    // Each record needs four fields, or indexing fields[3] throws
                                     // IndexOutOfRangeException.
-                                    string[] array3 = array[i].Split(new char[] { '\u0003' });
+                                    string[] fields = records[i].Split(new char[] { '\u0003' });
                                     // Unknown kinds keep the default fieldType but are still
                                     // added.
-                                    switch (array3[0])
+                                    switch (fields[0])
                                     {
                                         case "CARDIDNUMBER":
                                             userInput.fieldType = UserInputFieldTypeEnum.CARDIDNUMBER;
                                             // The card ID actually written is taken from the
                                             // CARDIDNUMBER value. If several such records arrive,
                                             // the last one wins.
-                                            cardIdAfterCode = array3[2];
+                                            cardIdAfterCode = fields[2];
                                             break;
                                         case "VARDATA":
                                             userInput.fieldType = UserInputFieldTypeEnum.VARDATA;
@@ -818,10 +818,10 @@ namespace NorvaLix.src.Encoding
                                             userInput.fieldType = UserInputFieldTypeEnum.EXTDATASRC;
                                             break;
                                     }
-                                    userInput.fieldName = array3[1];
-                                    userInput.value = array3[2];
+                                    userInput.fieldName = fields[1];
+                                    userInput.value = fields[2];
                                     // Unknown sources keep the default source.
-                                    switch (array3[3])
+                                    switch (fields[3])
                                     {
                                         case "HUMAN":
                                             userInput.source = UserInputSourceEnum.HUMAN;
@@ -1232,35 +1232,35 @@ namespace NorvaLix.src.Encoding
 		{
 			Dictionary<int, string> dictionary = new Dictionary<int, string>();
 			IntPtr dllPtr = ENCODER.GetUIDConverterDLLVersion();
-			string text = Marshal.PtrToStringUni(dllPtr);
+			string dllVersion = Marshal.PtrToStringUni(dllPtr);
 			ENCODER.FreeWideChar(dllPtr);
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(dllVersion))
 			{
 				throw new IDO_ERROR(IDO_ERR_ENUM.ENCODER_UID_CONVERTER_TOOL);
 			}
-			version = text;
+			version = dllVersion;
 			IntPtr converterIDs = IntPtr.Zero;
 			if (ENCODER.GetConverterIDs(ref converterIDs) == 1)
 			{
 				ENCODER.FreeWideChar(converterIDs);
 				throw new IDO_ERROR(IDO_ERR_ENUM.ENCODER_UID_CONVERTER_TOOL);
 			}
-			string text2 = Marshal.PtrToStringUni(converterIDs);
+			string converterIDsAsString = Marshal.PtrToStringUni(converterIDs);
 			ENCODER.FreeWideChar(converterIDs);
-			string[] array = text2.Split(new char[]
+			string[] ids = converterIDsAsString.Split(new char[]
 			{
 				'\u0002'
 			});
-			List<int> list = new List<int>();
-			string[] array2 = array;
+			List<int> idsAsInt = new List<int>();
+			string[] array2 = ids;
 			for (int i = 0; i < array2.Length; i++)
 			{
-				string text3 = array2[i];
-				if (!string.IsNullOrEmpty(text3))
+				string id = array2[i];
+				if (!string.IsNullOrEmpty(id))
 				{
 					try
 					{
-						list.Add(Convert.ToInt32(text3));
+						idsAsInt.Add(Convert.ToInt32(id));
 					}
 					catch (Exception)
 					{
@@ -1268,17 +1268,17 @@ namespace NorvaLix.src.Encoding
 					}
 				}
 			}
-			foreach (int num in list)
+			foreach (int convId in idsAsInt)
 			{
-				IntPtr intPtr = IntPtr.Zero;
-				if (ENCODER.GetConverterName((byte)num, ref intPtr) == 1)
+				IntPtr convName = IntPtr.Zero;
+				if (ENCODER.GetConverterName((byte)convId, ref convName) == 1)
 				{
-					ENCODER.FreeWideChar(intPtr);
+					ENCODER.FreeWideChar(convName);
 					throw new IDO_ERROR(IDO_ERR_ENUM.ENCODER_UID_CONVERTER_TOOL);
 				}
-				string text4 = Marshal.PtrToStringUni(intPtr);
-				ENCODER.FreeWideChar(intPtr);
-				dictionary.Add(num, text4);
+				string convertName = Marshal.PtrToStringUni(convName);
+				ENCODER.FreeWideChar(convName);
+				dictionary.Add(convId, convertName);
 			}
 			return dictionary;
 		}
