@@ -478,8 +478,7 @@ namespace NorvaLix.src.Encoding
 		private static byte GetParity(string parity)
 		{
 			byte result = 0;
-			string text = parity;
-			switch (text)
+			switch (parity)
 			{
 			case "Even":
 				result = 2;
@@ -502,14 +501,13 @@ namespace NorvaLix.src.Encoding
 		private static byte GetStopBits(string stopbits)
 		{
 			byte result = 0;
-			string text = stopbits;
-			if (text != null)
+			if (stopbits != null)
 			{
-				if (text == "1.5")
+				if (stopbits == "1.5")
 				{
 					result = 1;
 				}
-				else if (text == "2")
+				else if (stopbits == "2")
 				{
 					result = 2;
 				}
@@ -1167,10 +1165,9 @@ namespace NorvaLix.src.Encoding
 				'\u0002'
 			});
 			List<int> idsAsInt = new List<int>();
-			string[] array = ids;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < ids.Length; i++)
 			{
-				string id = array[i];
+				string id = ids[i];
 				if (!string.IsNullOrEmpty(id))
 				{
 					try
@@ -1252,10 +1249,9 @@ namespace NorvaLix.src.Encoding
 				'\u0002'
 			});
 			List<int> idsAsInt = new List<int>();
-			string[] array2 = ids;
-			for (int i = 0; i < array2.Length; i++)
+			for (int i = 0; i < ids.Length; i++)
 			{
-				string id = array2[i];
+				string id = ids[i];
 				if (!string.IsNullOrEmpty(id))
 				{
 					try
