@@ -140,8 +140,8 @@ namespace NorvaLix.src.Printing
         private StringBuilder GetErrMsg(UInt32 errCode)
         {
             StringBuilder sbufForErrorOuterInfo = new StringBuilder(500);
-            int lenevice = 500;
-            R600GetErrorOuterInfo(errCode, sbufForErrorOuterInfo, ref lenevice);
+            int errorInfoLength = 500;
+            R600GetErrorOuterInfo(errCode, sbufForErrorOuterInfo, ref errorInfoLength);
             return sbufForErrorOuterInfo;
         }
 
