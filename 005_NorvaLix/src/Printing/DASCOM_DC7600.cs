@@ -344,7 +344,7 @@ namespace NorvaLix.src.Printing
         {
             PRINTER_STATUS result = PRINTER_STATUS.OK;
 
-            int errorCode = (int)0;
+            int errorCode = 0;
             UInt32 pMainStatus = 0;
             UInt32 pErrorStatus = 0;
             UInt32 pWarningStatus = 0;
@@ -365,7 +365,7 @@ namespace NorvaLix.src.Printing
             }
             else
             {
-                if (pErrorStatus != (UInt32)3001) // Ready
+                if (pErrorStatus != 3001) // Ready
                 {
                     result = PRINTER_STATUS.ERROR;
                 }
