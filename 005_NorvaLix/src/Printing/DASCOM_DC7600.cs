@@ -152,8 +152,6 @@ namespace NorvaLix.src.Printing
         /// </summary>
         public override bool ConnectPrinter()
         {
-            bool result = true;
-
             UInt32 errorCode = 0;
 
             errorCode = R600LibInit();
@@ -224,7 +222,7 @@ namespace NorvaLix.src.Printing
                 return false;
             }
 
-            return result;
+            return true;
         }
 
         public override void DisconnectPrinter()
@@ -239,8 +237,6 @@ namespace NorvaLix.src.Printing
         /// </summary>
         public override bool FeedCard(PRINTER_POSITION pos, int flip = 0)
         {
-            bool result = true;
-
             int hasCard = 0;
             if (R600IsFeederNoEmpty(ref hasCard) != 0)
             {
@@ -270,7 +266,7 @@ namespace NorvaLix.src.Printing
                     break;
 
             }
-            return result;
+            return true;
         }
 
         public override bool EjectCard(bool toNOK = true)
@@ -313,8 +309,6 @@ namespace NorvaLix.src.Printing
         /// </summary>
         public override bool MoveCard(PRINTER_POSITION pos)
         {
-            bool result = true;
-
             switch (pos)
             {
                 case PRINTER_POSITION.RFID_ENCODER:
@@ -333,7 +327,7 @@ namespace NorvaLix.src.Printing
                     break;
 
             }
-            return result;
+            return true;
         }
 
         /// <summary>
