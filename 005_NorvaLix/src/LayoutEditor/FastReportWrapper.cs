@@ -312,18 +312,18 @@ namespace NorvaLix.src.LayoutEditor
                     layoutband.Height = (h / 10) * Units.Centimeters;
                 }
 
-                var cCCO = report.FindObject(sCardContent) as ContainerObject;
-                if (cCCO != null)
+                var cardContent = report.FindObject(sCardContent) as ContainerObject;
+                if (cardContent != null)
                 {
-                    cCCO.Height = (h / 10) * Units.Centimeters;
-                    cCCO.Width = (w / 10) * Units.Centimeters;
+                    cardContent.Height = (h / 10) * Units.Centimeters;
+                    cardContent.Width = (w / 10) * Units.Centimeters;
                 }
 
-                var cCCO3 = report.FindObject("CardBackground") as ContainerObject;
-                if (cCCO3 != null)
+                var cardBackground = report.FindObject("CardBackground") as ContainerObject;
+                if (cardBackground != null)
                 {
-                    cCCO3.Height = (h / 10) * Units.Centimeters;
-                    cCCO3.Width = (w / 10) * Units.Centimeters;
+                    cardBackground.Height = (h / 10) * Units.Centimeters;
+                    cardBackground.Width = (w / 10) * Units.Centimeters;
                 }
 
                 var cardOutline = report.FindObject(sCardOutline) as ShapeObject;
