@@ -476,7 +476,7 @@ namespace NorvaLix.src.LayoutEditor
             ImageRatio returnImageRatio = new ImageRatio();
             returnImageRatio.fWidth = (float)Math.Round((p.Width / Units.Centimeters), 2);
             returnImageRatio.fHeight = (float)Math.Round((p.Height / Units.Centimeters), 2);
-            returnImageRatio.fRatio = (float)Math.Round((returnImageRatio.fWidth / (float)returnImageRatio.fHeight), 2);
+            returnImageRatio.fRatio = (float)Math.Round((returnImageRatio.fWidth / returnImageRatio.fHeight), 2);
             int gcd = LayoutEditorWrapper.GetGCD(floatWidth, floatHeight);
             returnImageRatio.w = (int)(p.Width / Units.Centimeters) / gcd;
             returnImageRatio.h = (int)(p.Height / Units.Centimeters) / gcd;
