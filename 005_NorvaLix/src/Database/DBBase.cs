@@ -1289,13 +1289,13 @@ namespace NorvaLix.src.Database
         private void Update_LayoutSystemNames()
         {
             List<SystemField> ss_translated = new List<SystemField>();
-            foreach (ESystemField sss in Enum.GetValues(typeof(ESystemField)))
+            foreach (ESystemField systemField in Enum.GetValues(typeof(ESystemField)))
             {
                 SystemField ss = new SystemField();
                 // For enum values without a sys_ prefix the old and new names are the same, and
                 // the Replace changes nothing.
-                ss.systemFieldName = sss.ToString().Replace("sys_", "");
-                ss.systemField = sss;
+                ss.systemFieldName = systemField.ToString().Replace("sys_", "");
+                ss.systemField = systemField;
                 ss_translated.Add(ss);
             }
             List<IDO360_CardType> cards = GetCardTypes(false);
