@@ -521,7 +521,7 @@ namespace NorvaLix.src.Printing
             }
         }
 
-        private bool ReadCommand(ref string command)
+        private bool ReadCommand(ref string reply)
         {
             IntPtr responsePtr;
             try
@@ -540,7 +540,7 @@ namespace NorvaLix.src.Printing
                     return false;
                 }
                 string resultString = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(responsePtr);
-                command = resultString;
+                reply = resultString;
 
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(responsePtr);
 
@@ -596,31 +596,31 @@ namespace NorvaLix.src.Printing
         /// </summary>
         public override bool FeedCard(PRINTER_POSITION pos, int flip = 0)
         {
-            string path = "";
+            string reply = "";
             try
             {
                 // "Pem;2" is sent before the card command and "Pem;0" after it. If a step fails,
                 // the closing "Pem;0" is not sent.
-                if (!WriteCommand("Pem;2", ref path)) return false;
-                if (!path.ToLower().Equals("ok"))
+                if (!WriteCommand("Pem;2", ref reply)) return false;
+                if (!reply.ToLower().Equals("ok"))
                 {
-                    ErrorLog.CreateEntry("Quantum", path, LogType.ERROR);
+                    ErrorLog.CreateEntry("Quantum", reply, LogType.ERROR);
                     return false;
                 }
 
-                path = "";
-                if (!WriteCommand("Sic", ref path)) return false;
-                if (!path.ToLower().Equals("ok"))
+                reply = "";
+                if (!WriteCommand("Sic", ref reply)) return false;
+                if (!reply.ToLower().Equals("ok"))
                 {
-                    ErrorLog.CreateEntry("Quantum", path, LogType.ERROR);
+                    ErrorLog.CreateEntry("Quantum", reply, LogType.ERROR);
                     return false;
                 }
 
-                path = "";
-                if (!WriteCommand("Pem;0", ref path)) return false;
-                if (!path.ToLower().Equals("ok"))
+                reply = "";
+                if (!WriteCommand("Pem;0", ref reply)) return false;
+                if (!reply.ToLower().Equals("ok"))
                 {
-                    ErrorLog.CreateEntry("Quantum", path, LogType.ERROR);
+                    ErrorLog.CreateEntry("Quantum", reply, LogType.ERROR);
                     return false;
                 }
 
@@ -638,41 +638,41 @@ namespace NorvaLix.src.Printing
         {
             try
             {
-                string path = "";
-                if (!WriteCommand("Pem;2", ref path)) return false;
-                if (!path.ToLower().Equals("ok"))
+                string reply = "";
+                if (!WriteCommand("Pem;2", ref reply)) return false;
+                if (!reply.ToLower().Equals("ok"))
                 {
-                    ErrorLog.CreateEntry("Quantum", path, LogType.ERROR);
+                    ErrorLog.CreateEntry("Quantum", reply, LogType.ERROR);
                     return false;
                 }
 
                 // toNOK selects "Ser"; otherwise "Sie" is sent.
                 if (toNOK)
                 {
-                    path = "";
-                    if (!WriteCommand("Ser", ref path)) return false;
-                    if (!path.ToLower().Equals("ok"))
+                    reply = "";
+                    if (!WriteCommand("Ser", ref reply)) return false;
+                    if (!reply.ToLower().Equals("ok"))
                     {
-                        ErrorLog.CreateEntry("Quantum", path, LogType.ERROR);
+                        ErrorLog.CreateEntry("Quantum", reply, LogType.ERROR);
                         return false;
                     }
                 }
                 else
                 {
-                    path = "";
-                    if (!WriteCommand("Sie", ref path)) return false;
-                    if (!path.ToLower().Equals("ok"))
+                    reply = "";
+                    if (!WriteCommand("Sie", ref reply)) return false;
+                    if (!reply.ToLower().Equals("ok"))
                     {
-                        ErrorLog.CreateEntry("Quantum", path, LogType.ERROR);
+                        ErrorLog.CreateEntry("Quantum", reply, LogType.ERROR);
                         return false;
                     }
                 }
 
-                path = "";
-                if (!WriteCommand("Pem;0", ref path)) return false;
-                if (!path.ToLower().Equals("ok"))
+                reply = "";
+                if (!WriteCommand("Pem;0", ref reply)) return false;
+                if (!reply.ToLower().Equals("ok"))
                 {
-                    ErrorLog.CreateEntry("Quantum", path, LogType.ERROR);
+                    ErrorLog.CreateEntry("Quantum", reply, LogType.ERROR);
                     return false;
                 }
 
@@ -694,25 +694,25 @@ namespace NorvaLix.src.Printing
             bool isCard = false;
             try
             {
-                string path = "";
+                string reply = "";
 
-                if (!WriteCommand("Pem;2", ref path)) return false;
-                if (!path.ToLower().Equals("ok"))
+                if (!WriteCommand("Pem;2", ref reply)) return false;
+                if (!reply.ToLower().Equals("ok"))
                 {
-                    ErrorLog.CreateEntry("Quantum", path, LogType.ERROR);
+                    ErrorLog.CreateEntry("Quantum", reply, LogType.ERROR);
                     return false;
                 }
 
-                path = "";
-                if (!WriteCommand("Rse;Ep", ref path)) return false;
+                reply = "";
+                if (!WriteCommand("Rse;Ep", ref reply)) return false;
                 // The reply only counts if it contains "Volts"; no value is parsed from it.
-                if (!path.Contains("Volts")) return false;
+                if (!reply.Contains("Volts")) return false;
 
-                path = "";
-                if (!WriteCommand("Pem;0", ref path)) return false;
-                if (!path.ToLower().Equals("ok"))
+                reply = "";
+                if (!WriteCommand("Pem;0", ref reply)) return false;
+                if (!reply.ToLower().Equals("ok"))
                 {
-                    ErrorLog.CreateEntry("Quantum", path, LogType.ERROR);
+                    ErrorLog.CreateEntry("Quantum", reply, LogType.ERROR);
                     return false;
                 }
             }
