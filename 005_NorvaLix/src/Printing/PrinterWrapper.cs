@@ -496,7 +496,7 @@ namespace NorvaLix.src.Printing
             try
             {
                 // Each command is framed as ESC + command + CR; "Sic" becomes "\x1bSic\r".
-                string strCommand = (char)(byte)27 + command + '\r';
+                string strCommand = (char)27 + command + '\r';
 
                 // Sets the library timeout to 5000 before each write. The units are whatever
                 // iomem.dll uses.
