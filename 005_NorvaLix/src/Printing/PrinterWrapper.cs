@@ -539,8 +539,7 @@ namespace NorvaLix.src.Printing
                     System.Runtime.InteropServices.Marshal.FreeHGlobal(responsePtr);
                     return false;
                 }
-                string resultString = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(responsePtr);
-                reply = resultString;
+                reply = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(responsePtr);
 
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(responsePtr);
 
