@@ -112,14 +112,12 @@ namespace NorvaLix.src.Database
                 }
                 else
                 {
-                    CustomerTableReference customerTableReference = CustomerTableReference.CUSTOMER_TABLE_ID;
-                    text = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{customerTableReference}] ASC";
+                    text = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_TABLE_ID}] ASC";
                 }
             }
             else
             {
-                CustomerTableReference customerTableReference = CustomerTableReference.CUSTOMER_TABLE_ID;
-                text = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{customerTableReference}] ASC";
+                text = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_TABLE_ID}] ASC";
             }
             string text2 = $"SELECT [{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_TABLE_ID}] " + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMER_DATA}]";
             string text3 = $"([{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_MAPPING_ID}]={sysConfig.activeTableID}) AND (";
@@ -211,29 +209,25 @@ namespace NorvaLix.src.Database
                 }
                 case DbFilterElementType.DATETIME_SPECIFIC:
                 {
-                    string text6 = "";
-                    text6 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.specificDate.ToString("yyyy-MM-dd") + "T00:00:00' AND " + $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.specificDate.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
+                    string text6 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.specificDate.ToString("yyyy-MM-dd") + "T00:00:00' AND " + $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.specificDate.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
                     text5 = text5 + "(" + text6 + ") AND ";
                     break;
                 }
                 case DbFilterElementType.DATETIME_FROM:
                 {
-                    string text12 = "";
-                    text12 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] >=#{filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 00:00:00#");
+                    string text12 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] >=#{filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 00:00:00#");
                     text5 = text5 + "(" + text12 + ") AND ";
                     break;
                 }
                 case DbFilterElementType.DATETIME_TO:
                 {
-                    string text13 = "";
-                    text13 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] < ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] <=#{filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 23:59:59#");
+                    string text13 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] < ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] <=#{filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 23:59:59#");
                     text5 = text5 + "(" + text13 + ") AND ";
                     break;
                 }
                 case DbFilterElementType.DATETIME_FROM_TO:
                 {
-                    string text8 = "";
-                    text8 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00' " + $"AND [{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
+                    string text8 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00' " + $"AND [{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
                     text5 = text5 + "(" + text8 + ") AND ";
                     break;
                 }
