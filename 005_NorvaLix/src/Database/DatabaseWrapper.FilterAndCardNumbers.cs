@@ -86,11 +86,11 @@ namespace NorvaLix.src.Database
 
         public List<string> FilterSystemData(SystemConfiguration sysConfig, DbSearchRequest searchData, List<DbFilterElement> filterRequests, ref bool sortBySystem, string orderBy = "", bool asc = true)
         {
-            List<string> list = new List<string>();
-            string text = "";
+            List<string> customerIds = new List<string>();
+            string orderByClause = "";
             if (!string.IsNullOrEmpty(orderBy))
             {
-                bool flag = false;
+                bool sortColumnFound = false;
                 foreach (object searchColumn in searchData.searchColumns)
                 {
                     if (!(searchColumn is SystemField))
@@ -100,43 +100,43 @@ namespace NorvaLix.src.Database
                     SystemField systemField = (SystemField)searchColumn;
                     if (systemField.systemField.ToString().Equals(orderBy))
                     {
-                        flag = true;
+                        sortColumnFound = true;
                         orderBy = systemField.systemFieldName;
                         sortBySystem = true;
                         break;
                     }
                 }
-                if (flag)
+                if (sortColumnFound)
                 {
-                    text = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{orderBy}] {((!asc) ? "DESC" : "ASC")}";
+                    orderByClause = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{orderBy}] {((!asc) ? "DESC" : "ASC")}";
                 }
                 else
                 {
-                    text = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_TABLE_ID}] ASC";
+                    orderByClause = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_TABLE_ID}] ASC";
                 }
             }
             else
             {
-                text = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_TABLE_ID}] ASC";
+                orderByClause = $"ORDER BY [{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_TABLE_ID}] ASC";
             }
-            string text2 = $"SELECT [{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_TABLE_ID}] " + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMER_DATA}]";
-            string text3 = $"([{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_MAPPING_ID}]={sysConfig.activeTableID}) AND (";
-            if (text3.EndsWith(" OR "))
+            string selectStatement = $"SELECT [{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_TABLE_ID}] " + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMER_DATA}]";
+            string mappingFilter = $"([{DB_Tables.CUSTOMER_DATA}].[{CustomerTableReference.CUSTOMER_MAPPING_ID}]={sysConfig.activeTableID}) AND (";
+            if (mappingFilter.EndsWith(" OR "))
             {
-                text3 = text3.Substring(0, text3.Length - 4);
-                text3 += ")";
+                mappingFilter = mappingFilter.Substring(0, mappingFilter.Length - 4);
+                mappingFilter += ")";
             }
             else
             {
-                text3 = text3.Substring(0, text3.Length - 6);
+                mappingFilter = mappingFilter.Substring(0, mappingFilter.Length - 6);
             }
-            string text4 = "";
-            if (!string.IsNullOrEmpty(text3))
+            string mappingCondition = "";
+            if (!string.IsNullOrEmpty(mappingFilter))
             {
-                text4 = "(" + text3 + ")";
+                mappingCondition = "(" + mappingFilter + ")";
             }
-            string text5 = "";
-            bool flag2 = false;
+            string filterConditions = "";
+            bool hasCardtypeFilter = false;
             foreach (DbFilterElement filterRequest in filterRequests)
             {
                 if (filterRequest.systemColumn == null)
@@ -147,46 +147,46 @@ namespace NorvaLix.src.Database
                 {
                 case DbFilterElementType.CARDTYPE:
                 {
-                    flag2 = true;
-                    string text9 = "";
+                    hasCardtypeFilter = true;
+                    string cardtypeCondition = "";
                     switch (filterRequest.condition)
                     {
                     case DbFilterCondition.NULL:
-                        text9 = $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
-                        text5 = text5 + "(" + text9 + ") AND ";
+                        cardtypeCondition = $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
+                        filterConditions = filterConditions + "(" + cardtypeCondition + ") AND ";
                         break;
                     case DbFilterCondition.NOT_NULL:
                     {
-                        text9 += $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IN (";
+                        cardtypeCondition += $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IN (";
                         if (frmMainApp.GetCurrentUser().userRole.cardTypesList.Count <= 0)
                         {
-                            text5 = text5 + $"([{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IS NULL OR [{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}]=0) AND ";
+                            filterConditions = filterConditions + $"([{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IS NULL OR [{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}]=0) AND ";
                             break;
                         }
                         foreach (IDO360_CardType cardTypes in frmMainApp.GetCurrentUser().userRole.cardTypesList)
                         {
-                            text9 += $"{cardTypes.cardTypeId},";
+                            cardtypeCondition += $"{cardTypes.cardTypeId},";
                         }
-                        if (text9.EndsWith(","))
+                        if (cardtypeCondition.EndsWith(","))
                         {
-                            text9 = text9.Substring(0, text9.Length - 1);
-                            text9 += ")";
-                            text5 = text5 + "(" + text9 + ") AND ";
+                            cardtypeCondition = cardtypeCondition.Substring(0, cardtypeCondition.Length - 1);
+                            cardtypeCondition += ")";
+                            filterConditions = filterConditions + "(" + cardtypeCondition + ") AND ";
                         }
                         break;
                     }
                     case DbFilterCondition.VALUE:
                     {
-                        text9 += $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IN (";
+                        cardtypeCondition += $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IN (";
                         foreach (int cardTypeId in filterRequest.cardTypeIds)
                         {
-                            text9 += $"{cardTypeId},";
+                            cardtypeCondition += $"{cardTypeId},";
                         }
-                        if (text9.EndsWith(","))
+                        if (cardtypeCondition.EndsWith(","))
                         {
-                            text9 = text9.Substring(0, text9.Length - 1);
-                            text9 += ")";
-                            text5 = text5 + "(" + text9 + ") AND ";
+                            cardtypeCondition = cardtypeCondition.Substring(0, cardtypeCondition.Length - 1);
+                            cardtypeCondition += ")";
+                            filterConditions = filterConditions + "(" + cardtypeCondition + ") AND ";
                         }
                         break;
                     }
@@ -195,117 +195,117 @@ namespace NorvaLix.src.Database
                 }
                 case DbFilterElementType.DATETIME_BASIC:
                 {
-                    string text7 = "";
+                    string nullCondition = "";
                     if (filterRequest.condition == DbFilterCondition.NULL)
                     {
-                        text7 += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
+                        nullCondition += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
                     }
                     else
                     {
-                        text7 += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NOT NULL";
+                        nullCondition += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NOT NULL";
                     }
-                    text5 = text5 + "(" + text7 + ") AND ";
+                    filterConditions = filterConditions + "(" + nullCondition + ") AND ";
                     break;
                 }
                 case DbFilterElementType.DATETIME_SPECIFIC:
                 {
-                    string text6 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.specificDate.ToString("yyyy-MM-dd") + "T00:00:00' AND " + $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.specificDate.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
-                    text5 = text5 + "(" + text6 + ") AND ";
+                    string specificDateCondition = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.specificDate.ToString("yyyy-MM-dd") + "T00:00:00' AND " + $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.specificDate.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.specificDate.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
+                    filterConditions = filterConditions + "(" + specificDateCondition + ") AND ";
                     break;
                 }
                 case DbFilterElementType.DATETIME_FROM:
                 {
-                    string text12 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] >=#{filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 00:00:00#");
-                    text5 = text5 + "(" + text12 + ") AND ";
+                    string dateFromCondition = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] >=#{filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 00:00:00#");
+                    filterConditions = filterConditions + "(" + dateFromCondition + ") AND ";
                     break;
                 }
                 case DbFilterElementType.DATETIME_TO:
                 {
-                    string text13 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] < ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] <=#{filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 23:59:59#");
-                    text5 = text5 + "(" + text13 + ") AND ";
+                    string dateToCondition = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] < ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] <=#{filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/")}" + " 23:59:59#");
+                    filterConditions = filterConditions + "(" + dateToCondition + ") AND ";
                     break;
                 }
                 case DbFilterElementType.DATETIME_FROM_TO:
                 {
-                    string text8 = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00' " + $"AND [{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
-                    text5 = text5 + "(" + text8 + ") AND ";
+                    string dateRangeCondition = ((!(database is DB_MS_ACCESS)) ? (string.Format("[{0}].[{1}] >= ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "'" + filterRequest.dateFrom.ToString("yyyy-MM-dd") + "T00:00:00' " + $"AND [{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] < " + "'" + filterRequest.dateTo.AddDays(1.0).ToString("yyyy-MM-dd") + "T00:00:00'") : (string.Format("[{0}].[{1}] BETWEEN ", DB_Tables.CUSTOMER_DATA, filterRequest.systemColumn.systemFieldName) + "#" + filterRequest.dateFrom.ToString("yyyy.MM.dd").Replace(".", "/") + " 00:00:00# AND #" + filterRequest.dateTo.ToString("yyyy.MM.dd").Replace(".", "/") + " 23:59:59#"));
+                    filterConditions = filterConditions + "(" + dateRangeCondition + ") AND ";
                     break;
                 }
                 case DbFilterElementType.OTHER:
                 {
-                    string text14 = "";
+                    string valueCondition = "";
                     if (filterRequest.condition == DbFilterCondition.NULL)
                     {
-                        text14 += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
+                        valueCondition += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NULL";
                     }
                     else if (string.IsNullOrEmpty(filterRequest.notNullValue))
                     {
-                        text14 += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NOT NULL";
+                        valueCondition += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}] IS NOT NULL";
                     }
                     else
                     {
-                        text14 += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}]='{EscStr(filterRequest.notNullValue)}'";
+                        valueCondition += $"[{DB_Tables.CUSTOMER_DATA}].[{filterRequest.systemColumn.systemFieldName}]='{EscStr(filterRequest.notNullValue)}'";
                     }
-                    text5 = text5 + "(" + text14 + ") AND ";
+                    filterConditions = filterConditions + "(" + valueCondition + ") AND ";
                     break;
                 }
                 }
             }
-            if (!flag2)
+            if (!hasCardtypeFilter)
             {
-                string text10 = $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IN (";
+                string categoryCondition = $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IN (";
                 if (frmMainApp.GetCurrentUser().userRole.cardTypesList.Count == 0)
                 {
-                    text10 = $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IS NULL OR [{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}]=0";
-                    text5 = text5 + "(" + text10 + ") AND ";
+                    categoryCondition = $"[{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}] IS NULL OR [{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}]=0";
+                    filterConditions = filterConditions + "(" + categoryCondition + ") AND ";
                 }
                 else
                 {
-                    foreach (IDO360_CardType cardTypes2 in frmMainApp.GetCurrentUser().userRole.cardTypesList)
+                    foreach (IDO360_CardType cardType in frmMainApp.GetCurrentUser().userRole.cardTypesList)
                     {
-                        text10 += $"{cardTypes2.cardTypeId},";
+                        categoryCondition += $"{cardType.cardTypeId},";
                     }
-                    if (text10.EndsWith(","))
+                    if (categoryCondition.EndsWith(","))
                     {
-                        text10 = text10.Substring(0, text10.Length - 1);
-                        text10 += ")";
+                        categoryCondition = categoryCondition.Substring(0, categoryCondition.Length - 1);
+                        categoryCondition += ")";
                     }
-                    text5 += $"({text10} OR [{RequiredCustomerFields.CATEGORY_FIELD}] IS NULL OR [{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}]=0) AND ";
+                    filterConditions += $"({categoryCondition} OR [{RequiredCustomerFields.CATEGORY_FIELD}] IS NULL OR [{DB_Tables.CUSTOMER_DATA}].[{RequiredCustomerFields.CATEGORY_FIELD}]=0) AND ";
                 }
             }
-            if (text5.EndsWith(" AND "))
+            if (filterConditions.EndsWith(" AND "))
             {
-                text5 = text5.Substring(0, text5.Length - 5);
+                filterConditions = filterConditions.Substring(0, filterConditions.Length - 5);
             }
-            string text11 = "";
-            bool flag3 = !string.IsNullOrEmpty(text4) && !string.IsNullOrEmpty(text5);
-            if (!string.IsNullOrEmpty(text3) || !string.IsNullOrEmpty(text5))
+            string whereClause = "";
+            bool joinWithAnd = !string.IsNullOrEmpty(mappingCondition) && !string.IsNullOrEmpty(filterConditions);
+            if (!string.IsNullOrEmpty(mappingFilter) || !string.IsNullOrEmpty(filterConditions))
             {
-                text11 = " WHERE (" + text4 + ((!flag3) ? "" : " AND ") + text5 + ")";
+                whereClause = " WHERE (" + mappingCondition + ((!joinWithAnd) ? "" : " AND ") + filterConditions + ")";
             }
-            text2 += text11;
-            if (!string.IsNullOrEmpty(text))
+            selectStatement += whereClause;
+            if (!string.IsNullOrEmpty(orderByClause))
             {
-                text2 = $"{text2} {text}";
+                selectStatement = $"{selectStatement} {orderByClause}";
             }
-            text2 += ";";
+            selectStatement += ";";
             try
             {
-                List<List<object>> list2 = database.Select(text2);
-                foreach (List<object> item in list2)
+                List<List<object>> rows = database.Select(selectStatement);
+                foreach (List<object> item in rows)
                 {
                     if (!string.IsNullOrEmpty(Convert.ToString(item[0])))
                     {
-                        list.Add(Convert.ToString(item[0]));
+                        customerIds.Add(Convert.ToString(item[0]));
                     }
                 }
-                list = list.Distinct().ToList<string>();
+                customerIds = customerIds.Distinct().ToList<string>();
             }
             catch (Exception ex)
             {
                 ErrorLog.CreateEntry("Database", ex.Message, LogType.ERROR);
             }
-            return list;
+            return customerIds;
         }
 
         public List<string> GetAllCustomerIDs(SystemConfiguration sysConfig)
