@@ -61,13 +61,13 @@ namespace NorvaLix.src.Database
                 string sQLSelectStatement = string.Format("SELECT [{0}].[{1}] ", DB_Tables.CUSTOMER_DATA, CustomerTableReference.CUSTOMER_TABLE_ID) + $"FROM {dBConfiguration.schema}{DB_Tables.CUSTOMER_DATA} " + "WHERE " + text + ";";
                 try
                 {
-                    List<List<object>> list2 = database.Select(sQLSelectStatement);
-                    foreach (List<object> item in list2)
+                    List<List<object>> rows = database.Select(sQLSelectStatement);
+                    foreach (List<object> item in rows)
                     {
-                        string text3 = Convert.ToString(item[0]);
-                        if (!string.IsNullOrEmpty(text3))
+                        string id = Convert.ToString(item[0]);
+                        if (!string.IsNullOrEmpty(id))
                         {
-                            list.Add(text3);
+                            list.Add(id);
                         }
                     }
                     list = list.Distinct().ToList<string>();
@@ -319,8 +319,8 @@ namespace NorvaLix.src.Database
             string sQLSelectStatement = string.Format("SELECT [{0}].[{1}] ", DB_Tables.CUSTOMER_DATA, CustomerTableReference.CUSTOMER_TABLE_ID) + $"FROM {((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "")}[{DB_Tables.CUSTOMER_DATA}] " + string.Format("WHERE [{0}].[{1}]={2};", DB_Tables.CUSTOMER_DATA, CustomerTableReference.CUSTOMER_MAPPING_ID, sysConfig.activeTableID);
             try
             {
-                List<List<object>> list2 = database.Select(sQLSelectStatement);
-                foreach (List<object> item in list2)
+                List<List<object>> rows = database.Select(sQLSelectStatement);
+                foreach (List<object> item in rows)
                 {
                     string text = Convert.ToString(item[0]);
                     if (!string.IsNullOrEmpty(text))
@@ -424,14 +424,14 @@ namespace NorvaLix.src.Database
             if (!string.IsNullOrEmpty(pkCol))
             {
                 text = "SELECT [" + customerTable + "].[" + cardIdCol + "],[" + customerTable + "].[" + pkCol + "] FROM " + ((database.GetDbType() != DB_TYPE.MS_ACCESS) ? (dBConfiguration.schema ?? "") : "") + "[" + customerTable + "] WHERE [" + customerTable + "].[" + cardIdCol + "]=" + cardId + " " + string.Format("AND [{0}].[{1}]={2};", customerTable, CustomerTableReference.CUSTOMER_MAPPING_ID, frmMainApp.GetSysConfig().activeTableID);
-                bool flag = false;
+                bool openedHere = false;
                 if (!database.isConnected())
                 {
                     database.Connect();
-                    flag = true;
+                    openedHere = true;
                 }
                 List<List<object>> list = database.Select(text);
-                if (flag)
+                if (openedHere)
                 {
                     database.Disconnect();
                 }
@@ -446,18 +446,18 @@ namespace NorvaLix.src.Database
             }
             else
             {
-                bool flag2 = false;
+                bool openedHere = false;
                 if (!database.isConnected())
                 {
                     database.Connect();
-                    flag2 = true;
+                    openedHere = true;
                 }
-                List<object> list2 = database.SingleSelect(text);
-                if (flag2)
+                List<object> row = database.SingleSelect(text);
+                if (openedHere)
                 {
                     database.Disconnect();
                 }
-                if (list2.Count > 0 && list2[0] != null)
+                if (row.Count > 0 && row[0] != null)
                 {
                     result = true;
                 }
@@ -549,29 +549,29 @@ namespace NorvaLix.src.Database
             {
                 database.Disconnect();
             }
-            List<BigInteger> list2 = new List<BigInteger>();
+            List<BigInteger> maxCardIds = new List<BigInteger>();
             foreach (List<object> item in list)
             {
                 int num = (item[1] == null) ? 0 : Convert.ToInt32(item[1]);
                 BigInteger item2 = (item[0] == null) ? BigInteger.Zero : BigInteger.Parse(item[0].ToString());
-                bool flag2 = false;
+                bool isAutoNumCardtype = false;
                 foreach (IDO360_CardType cardtype in cardtypes)
                 {
                     if (cardtype.autoNum && cardtype.cardTypeId == num)
                     {
-                        flag2 = true;
+                        isAutoNumCardtype = true;
                         break;
                     }
                 }
-                if (!flag2)
+                if (!isAutoNumCardtype)
                 {
-                    list2.Add(item2);
+                    maxCardIds.Add(item2);
                 }
             }
-            list2 = list2.Distinct().OrderBy((BigInteger x) => x).ToList<BigInteger>();
-            if (list2.Count > 0)
+            maxCardIds = maxCardIds.Distinct().OrderBy((BigInteger x) => x).ToList<BigInteger>();
+            if (maxCardIds.Count > 0)
             {
-                bigInteger = list2[list2.Count - 1];
+                bigInteger = maxCardIds[maxCardIds.Count - 1];
             }
             return bigInteger;
         }
