@@ -306,16 +306,16 @@ namespace NorvaLix.src.Database
             {
                 return;
             }
-            bool flag = false;
+            bool openedHere = false;
             // A connection that was open before is left open; only a connection opened here is
             // closed.
             if (!this.database.isConnected())
             {
-                flag = true;
+                openedHere = true;
                 this.database.Connect();
             }
             List<string> dbdropdownValues = this.database.GetDBDropdownValues(ref field);
-            if (flag)
+            if (openedHere)
             {
                 this.database.Disconnect();
             }
@@ -323,16 +323,16 @@ namespace NorvaLix.src.Database
             {
                 foreach (string dbvalue in dbdropdownValues)
                 {
-                    bool flag2 = false;
+                    bool alreadyListed = false;
                     foreach (DropDownValue dropDownValue in field.configuration.AdvancedDropdownConfig.DropDownValues)
                     {
                         if (dropDownValue.databaseValue.Equals(dbvalue))
                         {
-                            flag2 = true;
+                            alreadyListed = true;
                             break;
                         }
                     }
-                    if (!flag2)
+                    if (!alreadyListed)
                     {
                         field.configuration.AdvancedDropdownConfig.DropDownValues.Add(new DropDownValue
                         {
