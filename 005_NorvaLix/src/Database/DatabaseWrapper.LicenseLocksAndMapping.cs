@@ -67,18 +67,18 @@ namespace NorvaLix.src.Database
                     // databases. Both are widened to BigInteger so that one field type holds
                     // either.
                     if (database is DB_MS_ACCESS)
-                        entry.entryId = (BigInteger)((int)objList[(int)0]);
+                        entry.entryId = (BigInteger)((int)objList[0]);
                     else
-                        entry.entryId = (BigInteger)((long)objList[(int)0]);
-                    entry.userAction = (UserAction)((int)objList[(int)1]);
-                    entry.userId = (int)objList[(int)2];
-                    entry.date = (DateTime)objList[(int)3];
-                    entry.result = (byte)objList[(int)4];
+                        entry.entryId = (BigInteger)((long)objList[0]);
+                    entry.userAction = (UserAction)((int)objList[1]);
+                    entry.userId = (int)objList[2];
+                    entry.date = (DateTime)objList[3];
+                    entry.result = (byte)objList[4];
                     // A stored description is either a ProtocolDesc name or free text. Free text
                     // is marked by a trailing ';' (stored) or '_'. For example, "abc;" becomes
                     // "abc_", is treated as free text, and ends up as User_Settings with
                     // additionalDesc "abc".
-                    string descString = objList[(int)5] as string;
+                    string descString = objList[5] as string;
                     if (string.IsNullOrEmpty(descString))
                         entry.desc = ProtocolDesc.None;
                     else
@@ -107,16 +107,16 @@ namespace NorvaLix.src.Database
                             }
                         }
                     }
-                    entry.customerId = Convert.ToString(objList[(int)6]);
-                    entry.swVersion = objList[(int)7] as string;
-                    entry.dbVersion = (int)objList[(int)8];
+                    entry.customerId = Convert.ToString(objList[6]);
+                    entry.swVersion = objList[7] as string;
+                    entry.dbVersion = (int)objList[8];
                     // A NULL card type id means no card type was logged. Zero and "" are then used
                     // instead of reading the name and version columns.
-                    if (objList[(int)9] != null)
+                    if (objList[9] != null)
                     {
-                        entry.cardtype = (int)objList[(int)9];
-                        entry.cardtypeName = objList[(int)10] as string;
-                        entry.cardtypeVer = (int)objList[(int)11];
+                        entry.cardtype = (int)objList[9];
+                        entry.cardtypeName = objList[10] as string;
+                        entry.cardtypeVer = (int)objList[11];
                     }
                     else
                     {
@@ -160,17 +160,16 @@ namespace NorvaLix.src.Database
                 // The id column comes back as int from MS Access and as long from the other
                 // databases, so the cast depends on the database type.
                 if (database is DB_MS_ACCESS)
-                    entry.entryId = (BigInteger)((int)result[(int)0]);
+                    entry.entryId = (BigInteger)((int)result[0]);
                 else
-                    entry.entryId = (BigInteger)((long)result[(int)0]);
-                entry.userAction = (UserAction)((int)result[(int)1]);
-                entry.userId = (int)result[(int)2];
-                entry.date = (DateTime)result[(int)3];
-                entry.result = (byte)result[(int)4];
+                    entry.entryId = (BigInteger)((long)result[0]);
+                entry.userAction = (UserAction)((int)result[1]);
+                entry.userId = (int)result[2];
+                entry.date = (DateTime)result[3];
+                entry.result = (byte)result[4];
                 // This parse differs from the list version. Unknown or free-text descriptions fall
                 // back to None instead of User_Settings, and the name match ignores case.
-                string descString = result[
-                    (int)5] as string;
+                string descString = result[5] as string;
                 if (string.IsNullOrEmpty(descString))
                     entry.desc = ProtocolDesc.None;
                 else
@@ -192,14 +191,14 @@ namespace NorvaLix.src.Database
                         entry.additionalDesc = descString;
                     }
                 }
-                entry.customerId = Convert.ToString(result[(int)6]);
-                entry.swVersion = result[(int)7] as string;
-                entry.dbVersion = (int)result[(int)8];
-                if (result[(int)9] != null)
+                entry.customerId = Convert.ToString(result[6]);
+                entry.swVersion = result[7] as string;
+                entry.dbVersion = (int)result[8];
+                if (result[9] != null)
                 {
-                    entry.cardtype = (int)result[(int)9];
-                    entry.cardtypeName = result[(int)10] as string;
-                    entry.cardtypeVer = (int)result[(int)11];
+                    entry.cardtype = (int)result[9];
+                    entry.cardtypeName = result[10] as string;
+                    entry.cardtypeVer = (int)result[11];
                 }
                 else
                 {
