@@ -244,7 +244,7 @@ namespace NorvaLix.src.Database
 
 
                 // we have to serialize the data as json because of the easy way to save an reload as complex data
-                string gbInfoGriOutputJson = JsonConvert.SerializeObject(config.extraTableConfig);
+                string extraTableConfigJson = JsonConvert.SerializeObject(config.extraTableConfig);
 
 
                 // count first
@@ -268,7 +268,7 @@ namespace NorvaLix.src.Database
                                        $"SET {CustomerTableMapping.CUSTOMER_TABLE_NAME}={N}'{EscStr(config.customerTable)}'," +
                                        $"{CustomerTableMapping.CUSTOMER_TABLE_PK}={N}'{EscStr(config.customerPrimaryKey)}'," +
                                        $"{CustomerTableMapping.CUST_MAP_COPIED}={((config.customerTableReadOnly != false) ? 1 : 0)}," +
-                                       $"{CustomerTableMapping.IS_BCOM}={N}'{EscStr(gbInfoGriOutputJson)}' " +
+                                       $"{CustomerTableMapping.IS_BCOM}={N}'{EscStr(extraTableConfigJson)}' " +
                                       $"WHERE {CustomerTableMapping.CUST_MAP_ID}={id};";
 
                     // Save
@@ -290,7 +290,7 @@ namespace NorvaLix.src.Database
                                        $"({CustomerTableMapping.CUSTOMER_TABLE_NAME},{CustomerTableMapping.CUSTOMER_TABLE_PK}," +
                                        $"{CustomerTableMapping.CUST_MAP_COPIED},{CustomerTableMapping.IS_BCOM}) " +
                                        $"VALUES ({N}'{EscStr(config.customerTable)}', {N}'{EscStr(config.customerPrimaryKey)}'," +
-                                       $"{((config.customerTableReadOnly != false) ? 1 : 0)},{N}'{EscStr(gbInfoGriOutputJson)}');";
+                                       $"{((config.customerTableReadOnly != false) ? 1 : 0)},{N}'{EscStr(extraTableConfigJson)}');";
                     try
                     {
                         // A failed insert is ignored the same way, so the caller never learns
@@ -324,7 +324,7 @@ namespace NorvaLix.src.Database
 
                 string N = ((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "N");
                 // we have to serialize the data as json because of the easy way to save an reload as complex data
-                string gbInfoGriOutputJson = JsonConvert.SerializeObject(config.extraTableConfig);
+                string extraTableConfigJson = JsonConvert.SerializeObject(config.extraTableConfig);
 
                 // send the count query
                 database.Connect();
@@ -345,7 +345,7 @@ namespace NorvaLix.src.Database
                                        $"SET {CustomerTableMapping.CUSTOMER_TABLE_NAME}={N}'{EscStr(config.customerTable)}'," +
                                        $"{CustomerTableMapping.CUSTOMER_TABLE_PK}={N}'{EscStr(config.customerPrimaryKey)}'," +
                                        $"{CustomerTableMapping.CUST_MAP_COPIED}={((config.customerTableReadOnly != false) ? 1 : 0)}," +
-                                       $"{CustomerTableMapping.IS_BCOM}={N}'{EscStr(gbInfoGriOutputJson)}' " +
+                                       $"{CustomerTableMapping.IS_BCOM}={N}'{EscStr(extraTableConfigJson)}' " +
                                       $"WHERE {CustomerTableMapping.CUST_MAP_ID}={id};";
 
                     // Save
@@ -365,7 +365,7 @@ namespace NorvaLix.src.Database
                                        $"({CustomerTableMapping.CUSTOMER_TABLE_NAME},{CustomerTableMapping.CUSTOMER_TABLE_PK}," +
                                        $"{CustomerTableMapping.CUST_MAP_COPIED},{CustomerTableMapping.IS_BCOM}) " +
                                        $"VALUES ({N}'{EscStr(config.customerTable)}', {N}'{EscStr(config.customerPrimaryKey)}'," +
-                                       $"{((config.customerTableReadOnly != false) ? 1 : 0)}, {N}'{EscStr(gbInfoGriOutputJson)}');";
+                                       $"{((config.customerTableReadOnly != false) ? 1 : 0)}, {N}'{EscStr(extraTableConfigJson)}');";
                     try
                     {
                         database.ExecuteSQLQuery(sqlInsert);
