@@ -315,8 +315,7 @@ namespace NorvaLix.src.Database
                         // A null column leaves conf.extraTableConfig unchanged. Malformed JSON
                         // throws, and the catch closes the connection that was opened before the
                         // failure.
-                        ExtraTableConfig xtraTableConf = (ExtraTableConfig)JsonConvert.DeserializeObject(res3[0] as string, typeof(ExtraTableConfig));
-                        conf.extraTableConfig = xtraTableConf;
+                        conf.extraTableConfig = (ExtraTableConfig)JsonConvert.DeserializeObject(res3[0] as string, typeof(ExtraTableConfig));
                     }
 
                 }
