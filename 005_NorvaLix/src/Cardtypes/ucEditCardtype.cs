@@ -1452,18 +1452,18 @@ namespace NorvaLix.src.Cardtypes
                     return;
                 }
 
-                bool useMongoDB = false;
+                bool webServiceErr = false;
                 if (frmMainApp.GetSysConfig().useUniC10Webservice)
                 {
-                    UniC10Wrapper dws = new UniC10Wrapper();
-                    useMongoDB = !dws.TestConnection();
+                    UniC10Wrapper uniC10 = new UniC10Wrapper();
+                    webServiceErr = !uniC10.TestConnection();
                 }
 
                 if (copycard)
                 {
                     // A copy is created as a new card with version 0. If writing that version
                     // fails, the new card is deleted again, so no card without a version remains.
-                    dbw.CreateNewCardType(ref newCard, useMongoDB);
+                    dbw.CreateNewCardType(ref newCard, webServiceErr);
                     newCard.versionNumber = 0;
                     try
                     {
@@ -1480,7 +1480,7 @@ namespace NorvaLix.src.Cardtypes
                 }
                 else
                 {
-                    dbw.UpdateCardtype(newCard, useMongoDB);
+                    dbw.UpdateCardtype(newCard, webServiceErr);
                 }
 
                 // The ad-hoc field selection is stored under the card's ID in both the copy and
@@ -1547,16 +1547,16 @@ namespace NorvaLix.src.Cardtypes
                     return;
                 }
 
-                bool useMongoDB = false;
+                bool webServiceErr = false;
                 if (frmMainApp.GetSysConfig().useUniC10Webservice)
                 {
-                    UniC10Wrapper dws = new UniC10Wrapper();
-                    useMongoDB = !dws.TestConnection();
+                    UniC10Wrapper uniC10 = new UniC10Wrapper();
+                    webServiceErr = !uniC10.TestConnection();
                 }
 
                 // CreateNewCardType takes the card by ref. The ad-hoc fields and the version are
                 // then written with the cardTypeId it leaves on the card.
-                dbw.CreateNewCardType(ref newCard, useMongoDB);
+                dbw.CreateNewCardType(ref newCard, webServiceErr);
                 dbw.SaveLayoutTempFields(newCard.GetTempFields(), newCard.cardTypeId);
                 newCard.versionNumber = 0;
                 try
