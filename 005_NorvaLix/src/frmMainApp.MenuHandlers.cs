@@ -192,8 +192,8 @@ namespace NorvaLix
 
         private void tsiHardware_Click(object sender, EventArgs e)
         {
-            var mainforM = new frmHardwareSettings();
-            mainforM.ShowDialog();
+            var hardwareSettingsForm = new frmHardwareSettings();
+            hardwareSettingsForm.ShowDialog();
             SetHardwareSettings();
         }
 
@@ -222,9 +222,9 @@ namespace NorvaLix
             try
             {
                 int credit = (int)sender;
-                float creF = credit;
-                creF = creF / 100;
-                string txt = creF.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
+                float creditValue = credit;
+                creditValue = creditValue / 100;
+                string txt = creditValue.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
                 Color col = credit <= 1000 ? ColorCodes.Error : ColorCodes.Green;
 
                 lbCreditCount.Text = "Credits: " + txt;
@@ -337,9 +337,9 @@ namespace NorvaLix
                             }
                             else
                             {
-                                float creF = credit;
-                                creF /= 100f;
-                                string txt = creF.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
+                                float creditValue = credit;
+                                creditValue /= 100f;
+                                string txt = creditValue.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
                                 Color col = credit <= 1000 ? ColorCodes.Error : ColorCodes.Green;
                                 lbCreditCount.Text = "Credits: " + txt;
                                 lbCreditCount.ForeColor = col;
