@@ -615,14 +615,12 @@ namespace NorvaLix
         /// </summary>
         private bool SettingsInEdit()
         {
-            bool canceled = false;
-            return canceled;
+            return false;
         }
 
         private bool userInEdit()
         {
-            bool canceled = false;
-            return canceled;
+            return false;
         }
 
         /// <summary>
