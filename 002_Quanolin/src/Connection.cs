@@ -31,7 +31,7 @@ namespace Quanolin
         public bool Reserve()
         {
             // 5000 ms is the same value as Quanolin.SESSION_WAIT, and session 0 is used.
-            return Reserve(5000);
+            return Reserve(Quanolin.SESSION_WAIT);
         }
 
         ///<summary>Réserver la connection au process courant</summary>
@@ -42,7 +42,7 @@ namespace Quanolin
         public bool Reserve(out ReturnCode rc)
         {
             // This behaves the same as Reserve(): session 0 and a 5000 ms wait.
-            bool ret = Reserve(0, 5000);
+            bool ret = Reserve(0, Quanolin.SESSION_WAIT);
             rc = GetLastError();
             return ret;
         }
@@ -540,7 +540,7 @@ namespace Quanolin
         public bool IsLaminatorValid(LaminatorIndex index)
         {
             // 30000 ms matches Quanolin.TIMEOUT.
-            return IsLaminatorValid(index, 30000);
+            return IsLaminatorValid(index, Quanolin.TIMEOUT);
         }
 
         ///<summary>Fonction pour savoi si une laminateur est valide</summary>
@@ -564,7 +564,7 @@ namespace Quanolin
         public bool GetLaminatorInfo(out LaminatorInfo li, LaminatorIndex index)
         {
             // This uses the 30000 ms default, the same as Quanolin.TIMEOUT.
-            return GetLaminatorInfo(out li, index, 30000);
+            return GetLaminatorInfo(out li, index, Quanolin.TIMEOUT);
         }
 
         ///<summary>recupere des information du laminateur</summary>
@@ -575,7 +575,7 @@ namespace Quanolin
         [Obsolete("Use GetLaminatorInfo(out LaminatorInfo, LaminatorIndex) instead")]
         public bool GetLaminatorInfo(out LaminatorInfo li, LaminatorIndex index, out ReturnCode rc)
         {
-            bool ret = GetLaminatorInfo(out li, index, 30000);
+            bool ret = GetLaminatorInfo(out li, index, Quanolin.TIMEOUT);
             rc = GetLastError();
             return ret;
         }
@@ -614,7 +614,7 @@ namespace Quanolin
         ///<returns>true si recuperation des informations reussite</returns>
         public bool GetLaminatorFilmInfo(out LaminatorFilmInfo lfi, LaminatorIndex index)
         {
-            return GetLaminatorFilmInfo(out lfi, index, 30000);
+            return GetLaminatorFilmInfo(out lfi, index, Quanolin.TIMEOUT);
         }
 
         ///<summary>recupere des information du film du laminateur</summary>
@@ -625,7 +625,7 @@ namespace Quanolin
         [Obsolete("Use GetLaminatorFilmInfo(out LaminatorFilmInfo, LaminatorIndex) instead")]
         public bool GetLaminatorFilmInfo(out LaminatorFilmInfo lfi, LaminatorIndex index, out ReturnCode rc)
         {
-            bool ret = GetLaminatorFilmInfo(out lfi, index, 30000);
+            bool ret = GetLaminatorFilmInfo(out lfi, index, Quanolin.TIMEOUT);
             rc = GetLastError();
             return ret;
         }
@@ -662,7 +662,7 @@ namespace Quanolin
         ///<returns>true si recuperation reussite et mode parallele actif</returns>
         public bool IsParallelModeEnabled()
         {
-            return IsParallelModeEnabled(30000);
+            return IsParallelModeEnabled(Quanolin.TIMEOUT);
         }
 
         ///<summary>recupere l'etat du mode parallele du laminateur</summary>
@@ -682,7 +682,7 @@ namespace Quanolin
         public bool EnableParallelMode(bool enable)
         {
             // This uses the 30000 ms default.
-            return EnableParallelMode(enable, 30000);
+            return EnableParallelMode(enable, Quanolin.TIMEOUT);
         }
 
         ///<summary>Active ou désactive le mode parallele du laminateur</summary>
@@ -703,7 +703,7 @@ namespace Quanolin
         ///<returns>true si configuration terminé avec succée</returns>
         public bool SetLaminatorSpeedCfg(LaminatorIndex index, CardFace face, int value)
         {
-            return SetLaminatorSpeedCfg(index, face, value, 30000);
+            return SetLaminatorSpeedCfg(index, face, value, Quanolin.TIMEOUT);
         }
 
         ///<summary>défini la vitesse du laminateur si l'imprimante est paramétrer en mode validation à chaud</summary>
@@ -727,7 +727,7 @@ namespace Quanolin
         ///<returns>true si configuration terminé avec succée</returns>
         public bool SetLaminatorTempCfg(LaminatorIndex index, CardFace face, int value)
         {
-            return SetLaminatorTempCfg(index, face, value, 30000);
+            return SetLaminatorTempCfg(index, face, value, Quanolin.TIMEOUT);
         }
 
         ///<summary>défini la temperature du laminateur si l'imprimante est paramétrer en mode validation à chaud</summary>
@@ -750,7 +750,7 @@ namespace Quanolin
         ///<returns>true si configuration terminé avec succée</returns>
         public bool SetLaminatorMode(LaminatorIndex index, LaminatorMode mode)
         {
-            return SetLaminatorMode(index, mode, 30000);
+            return SetLaminatorMode(index, mode, Quanolin.TIMEOUT);
         }
 
         ///<summary>défini le mode du laminateur si l'imprimante est paramétrer en mode validation à chaud</summary>
@@ -771,7 +771,7 @@ namespace Quanolin
         ///<returns>true si configuration terminé avec succée</returns>
         public bool SetLaminatorFirstPatch(LaminatorIndex index, bool front)
         {
-            return SetLaminatorFirstPatch(index, front, 30000);
+            return SetLaminatorFirstPatch(index, front, Quanolin.TIMEOUT);
         }
 
         ///<summary>défini quelle face est en premier si l'imprimante est paramétrer en mode validation à chaud</summary>
