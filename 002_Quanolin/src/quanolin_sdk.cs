@@ -118,14 +118,14 @@ namespace Quanolin {
 			return null;
 		}
 
-		public bool WaitCardPresent(ushort uid, int timeoutMS = 30000)
+		public bool WaitCardPresent(ushort uid, int timeoutMS = Quanolin.TIMEOUT)
 		{
 			var ret = Wrapper.quanolin_pcsc_wait_card_presentt(_context, uid, timeoutMS);
 			_lastError = ReturnCodeMethods.FromValue(ret);
 			return (_lastError == ReturnCode.OK);
 		}
 
-		public bool WaitCardAbsent(ushort uid, int timeoutMS = 30000)
+		public bool WaitCardAbsent(ushort uid, int timeoutMS = Quanolin.TIMEOUT)
 		{
 			var ret = Wrapper.quanolin_pcsc_wait_card_absentt(_context, uid, timeoutMS);
 			_lastError = ReturnCodeMethods.FromValue(ret);
@@ -675,7 +675,7 @@ namespace Quanolin {
 		public ReturnCode Print()
 		{
 			// 300000 is passed to the native call as the timeout.
-			return Print(300000);
+			return Print(Quanolin.PRINT_TIMEOUT);
 		}
 
 		// Sends card-print command, with initialization if necessary.
