@@ -83,10 +83,10 @@ namespace IDOPictureCapture
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 dialog.Filter = "Images (*.png;*.jpg;*.jpeg;*.bmp;*.gif)|*.png;*.jpg;*.jpeg;*.bmp;*.gif|All files (*.*)|*.*";
-                if (Directory.Exists(PictureCaptureSettings.Default.InputDirectory))
-                {
-                    dialog.InitialDirectory = PictureCaptureSettings.Default.InputDirectory;
-                }
+                // Without an input folder the dialog starts in the home folder, not in the one Mono
+                // last used, which may be gone; a path typed there then does not open.
+                dialog.InitialDirectory = Directory.Exists(PictureCaptureSettings.Default.InputDirectory)
+                    ? PictureCaptureSettings.Default.InputDirectory : Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {
                     return;
