@@ -240,10 +240,6 @@ namespace OnlineServicesLib
             {
                 SetOldConfig();
             }
-            else
-            {
-                SetCurrentConfig();
-            }
 
             return true;
         }
