@@ -15,9 +15,9 @@ namespace OnlineServicesLib
         public override void Connect()
         {
             // A port is added after a comma, which is the SQL Server form of server,port. With
-            // encryption on, the server certificate is not validated.
+            // encryption on, the server certificate is validated.
             String connStr = "Data Source=" + server + (String.IsNullOrEmpty(port) ? "" : "," + port) + ";Initial Catalog='" + databaseName + "';" +
-                (encryptConnection ? "Encrypt=true;TrustServerCertificate=true;" : "") +
+                (encryptConnection ? "Encrypt=true;TrustServerCertificate=false;" : "") +
                 "Integrated Security=" + (useWindowsAuth ? "SSPI" : "false") + ";" +
                 (useWindowsAuth ? "" : ("User id=" + user + ";Password=" + password + ";"));
             sqlConnection = new SqlConnection(connStr);

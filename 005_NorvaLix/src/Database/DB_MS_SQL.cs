@@ -38,7 +38,7 @@ namespace NorvaLix.src.Database
         {
             string connectionString =
             "Data Source=" + databaseConfiguration.server + ((string.IsNullOrEmpty(databaseConfiguration.port)) ? "" : "," + databaseConfiguration.port) + ";Initial Catalog=master;" +
-            ((databaseConfiguration.useEncrypt == 1) ? "Encrypt=true;TrustServerCertificate=true;" : "")
+            ((databaseConfiguration.useEncrypt == 1) ? "Encrypt=true;TrustServerCertificate=false;" : "")
             + "Integrated Security=" + ((databaseConfiguration.useWinAuth == 1) ? "SSPI" : "false") + ";" +
             ((databaseConfiguration.useWinAuth == 1) ? "" : "User id=" + databaseConfiguration.user + ";Password=" + databaseConfiguration.password.Decrypt() + ";");
 
@@ -51,7 +51,7 @@ namespace NorvaLix.src.Database
         {
             string connectionString =
             "Data Source=" + databaseConfiguration.server + ((string.IsNullOrEmpty(databaseConfiguration.port)) ? "" : "," + databaseConfiguration.port) + ";Initial Catalog='" + EscStr(databaseConfiguration.dbName) + "';" +
-            ((databaseConfiguration.useEncrypt == 1) ? "Encrypt=true;TrustServerCertificate=true;" : "")
+            ((databaseConfiguration.useEncrypt == 1) ? "Encrypt=true;TrustServerCertificate=false;" : "")
             + "Integrated Security=" + ((databaseConfiguration.useWinAuth == 1) ? "SSPI" : "false") + ";" +
             ((databaseConfiguration.useWinAuth == 1) ? "" : "User id=" + databaseConfiguration.user + ";Password=" + databaseConfiguration.password.Decrypt() + ";");
 
@@ -2189,7 +2189,7 @@ namespace NorvaLix.src.Database
             // Verbindung zur DB aufbauen
             SqlConnection connection = new SqlConnection(
                 "Data Source=" + databaseConfiguration.server + ((string.IsNullOrEmpty(databaseConfiguration.port)) ? "" : "," + databaseConfiguration.port) + ";Initial Catalog='" + EscStr(databaseConfiguration.dbName) + "';" +
-                ((databaseConfiguration.useEncrypt == 1) ? "Encrypt=true;TrustServerCertificate=true;" : "")
+                ((databaseConfiguration.useEncrypt == 1) ? "Encrypt=true;TrustServerCertificate=false;" : "")
                 + "Integrated Security=" + ((databaseConfiguration.useWinAuth == 1) ? "SSPI" : "false") + ";" +
                 ((databaseConfiguration.useWinAuth == 1) ? "" : "User id=" + databaseConfiguration.user + ";Password=" + databaseConfiguration.password.Decrypt() + ";")
             );
@@ -2328,7 +2328,7 @@ namespace NorvaLix.src.Database
             // Verbindung zur DB aufbauen
             SqlConnection connection = new SqlConnection(
                 "Data Source=" + databaseConfiguration.server + ((string.IsNullOrEmpty(databaseConfiguration.port)) ? "" : "," + databaseConfiguration.port) + ";Initial Catalog='" + EscStr(databaseConfiguration.dbName) + "';" +
-                ((databaseConfiguration.useEncrypt == 1) ? "Encrypt=true;TrustServerCertificate=true;" : "")
+                ((databaseConfiguration.useEncrypt == 1) ? "Encrypt=true;TrustServerCertificate=false;" : "")
                 + "Integrated Security=" + ((databaseConfiguration.useWinAuth == 1) ? "SSPI" : "false") + ";" +
                 ((databaseConfiguration.useWinAuth == 1) ? "" : "User id=" + databaseConfiguration.user + ";Password=" + databaseConfiguration.password.Decrypt() + ";")
             );
