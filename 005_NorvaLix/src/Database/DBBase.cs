@@ -838,15 +838,15 @@ namespace NorvaLix.src.Database
         //Datenbank-Update:
         public void UpdateSystemDatabase()
         {
-            // The stored version is read once; a failed read gives 0, which matches no case below,
-            // so the loop steps past it and runs every update from 1 upward.
+            // The stored version is read once; a failed read gives 0, and then no update runs and
+            // no version is saved.
             int verionNbr = GetDBVersion();
             try
             {
                 // Each pass lifts the database by exactly one version, so the switch must hold one
                 // case for every number from 1 to currentDatabaseVersion - 1. To add an update,
                 // add a case for the old top number and raise currentDatabaseVersion by one.
-                while (verionNbr < currentDatabaseVersion)
+                while (verionNbr > 0 && verionNbr < currentDatabaseVersion)
                 {
                     switch (verionNbr)
                     {
