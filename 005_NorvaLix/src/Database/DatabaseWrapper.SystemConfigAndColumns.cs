@@ -615,7 +615,7 @@ namespace NorvaLix.src.Database
 
             // set crosspoint to null
             string ssql = $"UPDATE {(database.GetDbType() == DB_TYPE.ACCESS ? "" : (dBConfiguration.schema ?? ""))}" +
-                                    $"{DB_Tables.CONFIG} SET {ConfigTable.VALUE}=NULL WHERE {ConfigTable.VALUE}='{ConfigTag.AUTONUM_COL}';";
+                                    $"{DB_Tables.CONFIG} SET {ConfigTable.VALUE}=NULL WHERE {ConfigTable.TAG}='{ConfigTag.AUTONUM_COL}' AND {ConfigTable.VALUE}='{EscStr(columnName)}';";
 
                 // Second statement with its own connect and disconnect, run only if the delete did
                 // not throw.
