@@ -107,12 +107,12 @@ namespace NorvaLix.src.ImgProc
                 using (var ms = new System.IO.MemoryStream(bytes))
                 {
                     var image = Image.FromStream(ms);
-                    ms.Close();
 
                     // The pixels are copied into a new Bitmap because a GDI+ image read from a
                     // stream needs that stream for its whole lifetime, and this stream is
                     // disposed.
                     img = new Bitmap(image);
+                    ms.Close();
                 }
 
                 return img;
