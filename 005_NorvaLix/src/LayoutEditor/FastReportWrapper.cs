@@ -407,8 +407,8 @@ namespace NorvaLix.src.LayoutEditor
                         {
                             if (picture.DataColumn.Contains(columnName))
                             {
-                                result.found = true;
                                 result = GetRatio(picture);
+                                result.found = true;
                             }
                         }
                     }
