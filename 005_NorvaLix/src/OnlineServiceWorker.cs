@@ -124,7 +124,7 @@ namespace NorvaLix
                 if (conf == null)
                     return;
 
-                if (!string.IsNullOrEmpty(conf.token))
+                if (string.IsNullOrEmpty(conf.token))
                     return;
 
                 List<ExternalImageRequest> wDeleteInfos = connector.GetRequests((RequestType)(int)RequestType.WALLET_DELETE);
