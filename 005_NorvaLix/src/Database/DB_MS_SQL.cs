@@ -2536,6 +2536,7 @@ namespace NorvaLix.src.Database
                                 if (string.IsNullOrEmpty(CustomerValue.Value))
                                 {
                                     // Bei leeren Werten versuchen wir lieber nicht das Skript auszuführen
+                                    transaction.Rollback();
                                     return false;
                                 }
                                 queryStr = queryStr.Replace("%" + CustomerValue.Key + "%", "@param" + CustomerValue.Key);
