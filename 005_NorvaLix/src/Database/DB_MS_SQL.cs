@@ -1255,19 +1255,21 @@ namespace NorvaLix.src.Database
                 dbColumns = dbColumns.Remove(dbColumns.Length - 1, 1);
             }
 
-            string selectStatement = "SELECT " + dbColumns + " FROM [" + DatabaseWrapper.GetShemaName() + "].[" + customerData[0].customerTable + "] WHERE [" + customerData[0].primaryKeyColumn + "] IN (" + pkList + ")" + DatabaseWrapper.GetObsaviaString() + ";";
+            string selectStatement = "SELECT " + dbColumns + ",[" + customerData[0].primaryKeyColumn + "] FROM [" + DatabaseWrapper.GetShemaName() + "].[" + customerData[0].customerTable + "] WHERE [" + customerData[0].primaryKeyColumn + "] IN (" + pkList + ")" + DatabaseWrapper.GetObsaviaString() + ";";
 
             try
             {
                 // In "rows" befinden sich alle vorhandenen Datensätze
                 List<List<object>> rows = this.Select(selectStatement);
 
-                // Alle vorhandenen Datensätze werden nacheinander im Objekt gespeichert.
+                // Jeder Datensatz wird über seinen Schlüssel in der letzten Spalte im passenden
+                // Objekt gespeichert.
                 for (int i = 0; i < rows.Count; i++)
                 {
-                    for (int j = 0; j < customerData[i].customerDataList.Count; j++)
+                    CCustomerData entry = customerData.Find(c => c.primaryKeyValue == System.Convert.ToString(rows[i][rows[i].Count - 1]));
+                    for (int j = 0; j < entry.customerDataList.Count; j++)
                     {
-                        customerData[i].customerDataList[j].value = rows[i][j];
+                        entry.customerDataList[j].value = rows[i][j];
                     }
                 }
             }
