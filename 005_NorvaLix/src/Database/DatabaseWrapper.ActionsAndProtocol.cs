@@ -44,7 +44,7 @@ namespace NorvaLix.src.Database
                 // check if user already have configuration
                 if (idUserPrefilter == 0) // insert
                 {
-                    sql = $"INSERT INTO {dBConfiguration.schema}{DB_Tables.USER_SETTINGS} " +
+                    sql = $"INSERT INTO {(database.GetDbType() != DB_TYPE.MS_ACCESS ? dBConfiguration.schema ?? "" : "")}{DB_Tables.USER_SETTINGS} " +
                         $"({UserSettingsColumns.USER_ID},{UserSettingsColumns.COLUMN_SETTINGS}, {UserSettingsColumns.CONFIG_TYPE}) " +
                         $"VALUES " +
                         $"({userId},@preFilter,'{UserConfigType.PREFILTER}');";
