@@ -698,7 +698,8 @@ namespace NorvaLix.src.Database
                                 name = columnName
                             };
 
-                            switch (dataType)
+                            // The catalog gives a timestamp with its precision, e.g. TIMESTAMP(6).
+                            switch (System.Text.RegularExpressions.Regex.Replace(dataType, @"\(\d\)", ""))
                             {
                                 case "VARCHAR2":
                                 case "CHAR":
@@ -713,13 +714,15 @@ namespace NorvaLix.src.Database
                                     var precision = reader["data_precision"] as decimal?;
                                     var scale = reader["data_scale"] as decimal?;
 
-                                    // Any scale above zero maps to LONG. Precision up to 9 digits
-                                    // maps to INTEGER, which fits in Int32. Everything else maps
-                                    // to LONG, including precision above 18 and no precision at
-                                    // all.
+                                    // Any scale above zero is kept as an unknown type, like the
+                                    // default below, so its decimals are never written as an
+                                    // integer. Precision up to 9 digits maps to INTEGER, which fits
+                                    // in Int32. Everything else maps to LONG, including precision
+                                    // above 18 and no precision at all.
                                     if (scale.HasValue && scale.Value > 0)
                                     {
-                                        field.type = DB_DataType.LONG;
+                                        field.unknownType = dataType;
+                                        field.type = DB_DataType.STRING;
                                     }
                                     else if (precision.HasValue && precision.Value <= 9)
                                     {
