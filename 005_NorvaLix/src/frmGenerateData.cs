@@ -560,12 +560,11 @@ namespace NorvaLix
 
                     if (columns.Count > 0)
                     {
-                        var value = "";
-                        int length = 0;
-                        var filler = "";
-
                         foreach (var column in columns)
                         {
+                            var value = "";
+                            int length = 0;
+                            var filler = "";
                             var parameter = column.Split(',');
                             var key = parameter[0].Replace("[", "").Replace("]", "");
 
