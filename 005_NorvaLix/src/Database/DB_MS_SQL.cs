@@ -3008,7 +3008,7 @@ namespace NorvaLix.src.Database
             if (!string.IsNullOrEmpty(selectPart))
             {
                 string selectSearch = "SELECT [" + sysConfig.customerTable + "].[" + sysConfig.customerPrimaryKey + "] FROM [" + DatabaseWrapper.GetShemaName() + "].[" + sysConfig.customerTable + "]" +
-                                    " WHERE " + selectPart + DatabaseWrapper.GetObsaviaString() + ";";
+                                    " WHERE (" + selectPart + ")" + DatabaseWrapper.GetObsaviaString() + ";";
 
                 try
                 {
