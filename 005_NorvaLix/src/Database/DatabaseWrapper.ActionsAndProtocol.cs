@@ -476,7 +476,7 @@ namespace NorvaLix.src.Database
                         }
                         else
                             others = $"{DB_Tables.PROTOCOL}.[{request.customerColumn.name}]={request.protocolValue}";
-                        filterConditions += $"({others}) AND ";
+                        filterConditions += string.IsNullOrEmpty(others) ? "" : $"({others}) AND ";
                         break;
                 }
             }
