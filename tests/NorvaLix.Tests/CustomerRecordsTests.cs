@@ -289,5 +289,28 @@ namespace NorvaLix.Tests
             db.Disconnect();
             Assert.DoesNotContain(id, ListIds(new DbSearchRequest { searchTerm = "" }, new List<DbFilterElement>()));
         }
+
+        // Records loaded together each get their own values, whatever order they are asked in.
+        [Fact]
+        public void RecordsLoadedTogether_EachGetTheirOwnValues()
+        {
+            string first = Save("Erster", "e@example.org", 0, 0, "");
+            string second = Save("Zweiter", "z@example.org", 0, 0, "");
+            CustomerField name = db.GetCustomerColumns(fixture.table).Single(c => c.name == "Name");
+            List<CCustomerData> records = new[] { second, first }.Select(id => new CCustomerData
+            {
+                primaryKeyValue = id,
+                primaryKeyColumn = "ID",
+                customerTable = fixture.table,
+                customerDataList = new List<CustomerDBData> { new CustomerDBData { column = name } }
+            }).ToList();
+
+            DB_MS_SQL database = new DB_MS_SQL(fixture.config);
+            database.Connect();
+            database.GetCustomerEntries(ref records);
+            database.Disconnect();
+
+            Assert.Equal(new object[] { "Zweiter", "Erster" }, records.Select(r => r.customerDataList[0].value));
+        }
     }
 }

@@ -438,6 +438,19 @@ namespace NorvaLix.Tests
             Assert.Equal("Gast-" + fixture.card.cardTypeId.ToString().PadLeft(5, '0'), Value(Read(id), "Name"));
         }
 
+        // A placeholder without length and filler, and one whose system value is empty, take
+        // nothing from the placeholder before them.
+        [Fact]
+        public void GenerateData_FillsEachPlaceholder_WithItsOwnValueAndLength()
+        {
+            string cardtypeCaption = db.GetSystemFields().Single(f => f.systemField == ESystemField.sys_cardTypeId).localeName;
+            string mailCaption = db.GetSystemFields().Single(f => f.systemField == ESystemField.sys_mail).localeName;
+
+            string id = Generate("Gast-[" + cardtypeCaption + ",5 0]-[" + cardtypeCaption + "]-[" + mailCaption + "]", 1).Single();
+
+            Assert.Equal("Gast-" + fixture.card.cardTypeId.ToString().PadLeft(5, '0') + "-" + fixture.card.cardTypeId + "-", Value(Read(id), "Name"));
+        }
+
         [Fact]
         public void SystemDbCleanup_DeletesOnlyTheSystemRowsWithoutARecord()
         {

@@ -133,7 +133,8 @@ namespace NorvaLix.Tests
             }
         }
 
-        // H1: a deleted field leaves the table and its settings, so a new field of that name starts anew.
+        // H1: a deleted field leaves the table and its settings, so a new field of that name starts
+        // anew; as the auto-number field it leaves that setting too.
         [Fact]
         public void DeletedDataField_LeavesTheTableAndItsSettings()
         {
@@ -143,6 +144,9 @@ namespace NorvaLix.Tests
             db.SaveColumnConfigurations(new List<ColumnConfiguration> { new ColumnConfiguration { name = name, isRequired = true, isVisible = true } });
             db.Disconnect();
             Assert.True(StoredConfig(name).isRequired);
+            SystemConfiguration settings = db.GetSystemConfiguration();
+            settings.autoNumCol = name;
+            db.SaveSystemConfig(settings);
 
             // As the delete button does once confirmed.
             DatabaseWrapper customerDB = new DatabaseWrapper(ConfigWrapper.GetConfigData().customerDBConfig);
@@ -151,6 +155,7 @@ namespace NorvaLix.Tests
 
             Assert.DoesNotContain(db.GetCustomerColumns(fixture.table), c => c.name == name);
             Assert.Null(StoredConfig(name));
+            Assert.True(string.IsNullOrEmpty(db.GetSystemConfiguration().autoNumCol));
         }
 
         // H1: the "Liste" cell opens the picklist of the clicked field, whichever row was selected.

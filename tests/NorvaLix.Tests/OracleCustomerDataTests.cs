@@ -45,7 +45,7 @@ namespace NorvaLix.Tests
             customerConfig.user = "norvalix";
             customerConfig.password = "Geheim-1".Encrypt();
             File.WriteAllBytes(customerConfig.server, new byte[0]);
-            Run("CREATE TABLE KUNDEN (ID NUMBER(9) PRIMARY KEY, NAME VARCHAR2(100), ORT VARCHAR2(100), GEBURTSTAG DATE, NUMMER NUMBER(9))");
+            Run("CREATE TABLE KUNDEN (ID NUMBER(9) PRIMARY KEY, NAME VARCHAR2(100), ORT VARCHAR2(100), GEBURTSTAG DATE, NUMMER NUMBER(9), GEAENDERT TIMESTAMP, BETRAG NUMBER(9,2))");
 
             IDO360_DBConfig programConfig = new IDO360_DBConfig { systemDBConfig = systemConfig, customerDBConfig = customerConfig, customerTable = table };
             TestSystemDatabase.KeepingConfigFile(() =>
@@ -189,13 +189,16 @@ namespace NorvaLix.Tests
         public void EditedRecord_KeepsItsCustomerValuesInOracle_AndItsSystemValuesInTheSystemDatabase()
         {
             fixture.Insert(10, "Alt", "Altstadt");
+            fixture.Run("UPDATE NORVALIX.KUNDEN SET BETRAG = 12.5 WHERE ID = 10");
 
-            // As the editor's save button does in edit mode; the place was cleared.
+            // As the editor's save button does in edit mode; the place was cleared. The amount
+            // with decimals is shown and kept as it is.
             CCustomerData cData = Load("10");
             cData.customerDataList.Single(c => c.column.name == "NAME").value = "Neumann";
             cData.customerDataList.Single(c => c.column.name == "ORT").value = null;
             cData.customerDataList.Single(c => c.column.name == "GEBURTSTAG").value = new DateTime(1980, 5, 17);
             cData.customerDataList.Single(c => c.column.name == "NUMMER").value = 4711;
+            cData.customerDataList.Single(c => c.column.name == "GEAENDERT").value = new DateTime(2024, 3, 1, 8, 30, 0);
             DatabaseWrapper.SetMail("neumann@example.org", ref cData);
             DatabaseWrapper.SetCardId(815, ref cData);
             DatabaseWrapper.SetUpdated(frmMainApp.GetCurrentUser(), DateTime.Now, ref cData);
@@ -208,6 +211,8 @@ namespace NorvaLix.Tests
             Assert.Null(Value(saved, "ORT"));
             Assert.Equal(new DateTime(1980, 5, 17), Convert.ToDateTime(Value(saved, "GEBURTSTAG")));
             Assert.Equal(4711, Convert.ToInt32(Value(saved, "NUMMER")));
+            Assert.Equal(new DateTime(2024, 3, 1, 8, 30, 0), Convert.ToDateTime(Value(saved, "GEAENDERT")));
+            Assert.Equal(12.5m, Convert.ToDecimal(Value(saved, "BETRAG")));
             Assert.Equal("neumann@example.org", saved.systemDataList.Single(d => d.column.systemField == ESystemField.sys_mail).value);
             Assert.Equal("815", Convert.ToString(saved.systemDataList.Single(d => d.column.systemField == ESystemField.sys_cardId).value));
         }
