@@ -232,7 +232,7 @@ namespace NorvaLix.src.Database
 
                 // The plain updates run only here, after the four JSON blocks. If any one throws,
                 // the remaining updates and the customer mapping are skipped, and the outer catch
-                // closes the connection.
+                // closes the connection and passes the error on to the caller.
                 database.Connect();
 
 
@@ -306,6 +306,7 @@ namespace NorvaLix.src.Database
             catch (Exception)
             {
                 database.Disconnect();
+                throw;
             }
 
         }
