@@ -1052,6 +1052,16 @@ namespace NorvaLix.src.CustomerData
                             context.Send(callback, "OK");
                         
                     }
+                    else
+                    {
+                        string[] errors = new List<string>() { "FAIL@" + (hasHeader ? i + 1 : i) + " " + "(" + LocaleWrapper.GetMsg(localeComponent.Err_CustomerDataNotSaved) + ")", (LocaleWrapper.GetMsg(localeComponent.Txt_Error)), foundLines[i] }.ToArray();
+                        context.Send(callback, errors);
+                    }
+                    }
+                    else
+                    {
+                        string[] errors = new List<string>() { "FAIL@" + (hasHeader ? i + 1 : i) + " " + "(" + LocaleWrapper.GetMsg(localeComponent.CustomerTableReadOnly) + ")", (LocaleWrapper.GetMsg(localeComponent.Txt_Error)), foundLines[i] }.ToArray();
+                        context.Send(callback, errors);
                     }
                 }
                 catch (Exception ex)
