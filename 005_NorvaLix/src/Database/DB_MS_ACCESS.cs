@@ -475,7 +475,7 @@ namespace NorvaLix.src.Database
         public override void CreateNewCustomerTable(string tableName, string primaryKey, string schema)
         {
             string query = GetCreateTableStatementCustomerTable(tableName, primaryKey, schema);
-            ExecuteSQLQuery(query);
+            CreateCommand(query).ExecuteNonQuery();
         }
 
         public override List<CustomerField> GetCustomerColums(string customerTable, string schema)

@@ -435,7 +435,7 @@ namespace NorvaLix.src.Database
         public override void CreateNewCustomerTable(string tableName, string primaryKey, string schema)
         {
             string query = GetCreateTableStatementCustomerTable(tableName, primaryKey, schema);
-            ExecuteSQLQuery(query);
+            new SqlCommand(query, sqlConnection).ExecuteNonQuery();
         }
 
         public override List<CustomerField> GetCustomerColums(string customerTable, string schema)
@@ -524,13 +524,13 @@ namespace NorvaLix.src.Database
         public override void ChangeCustomerColumnName(string newName, string oldName, string table)
         {
             string query = "EXEC sp_RENAME '" + table + "." + oldName + "' , '" + newName + "', 'COLUMN'";
-            ExecuteSQLQuery(query);
+            new SqlCommand(query, sqlConnection).ExecuteNonQuery();
         }
 
         public override void ChangeCustomerColumnType(string columnName, string table, string newType)
         {
             string query = "ALTER TABLE [" + table + "] ALTER COLUMN [" + columnName + "] " + newType + ";";
-            ExecuteSQLQuery(query);
+            new SqlCommand(query, sqlConnection).ExecuteNonQuery();
         }
 
         public override void AddUserConstraint()
