@@ -2691,7 +2691,7 @@ namespace NorvaLix.src.Database
             {
                 if (cardtypeField.type == DB_DataType.Integer || cardtypeField.type == DB_DataType.Bigint) // Kartenformat-ID
                 {
-                    ret.Add((int)item[1], (int)item[0]);
+                    ret.Add(Convert.ToInt32(item[1]), (int)item[0]);
                 }
                 else // Kartenformat-Name
                 {
