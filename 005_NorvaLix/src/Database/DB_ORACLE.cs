@@ -431,12 +431,17 @@ namespace NorvaLix.src.Database
                         whereCondition = "";
 
                         // NULL values are matched as well, because NOT IN alone never returns rows
-                        // where the column is NULL. Single quotes are removed from the value. The
-                        // whole value is bound as one string, so it is compared as a single entry.
-                        whereCondition += $"{req.customerColumn.name} NOT IN (:p{req.customerColumn.name}) OR {req.customerColumn.name} IS NULL";
-                        param = new OracleParameter($":p{req.customerColumn.name}", OracleDbType.Varchar2);
-                        param.Value = req.notNullValue.Replace("'", "");
-                        filterValues.Add(param);
+                        // where the column is NULL. Each quoted entry of the list is bound as a
+                        // value of its own.
+                        List<string> notInNames = new List<string>();
+                        foreach (string notInValue in DB_MS_SQL.SplitValueList(req.notNullValue ?? ""))
+                        {
+                            notInNames.Add($":p{req.customerColumn.name}{notInNames.Count}");
+                            param = new OracleParameter(notInNames.Last(), OracleDbType.Varchar2);
+                            param.Value = notInValue;
+                            filterValues.Add(param);
+                        }
+                        whereCondition += $"{req.customerColumn.name} NOT IN ({string.Join(",", notInNames)}) OR {req.customerColumn.name} IS NULL";
                     }
                     else
                     {
