@@ -725,11 +725,13 @@ namespace NorvaLix.src.LayoutEditor
                         {
                             switch ((columns[i] as NorvaLix.src.Database.SystemField).type)
                             {
-                                case DB_DataType.dbcNumeric:
                                 case DB_DataType.dbcInteger:
                                 case DB_DataType.dbcSmallInteger:
-                                case DB_DataType.dbcDoublePrecision:
                                     dataTable.Columns.Add((columns[i] as NorvaLix.src.Database.SystemField).systemField.ToString(), typeof(int));
+                                    break;
+                                case DB_DataType.dbcNumeric:
+                                case DB_DataType.dbcDoublePrecision:
+                                    dataTable.Columns.Add((columns[i] as NorvaLix.src.Database.SystemField).systemField.ToString(), typeof(decimal));
                                     break;
                                 case DB_DataType.dbcChar:
                                     dataTable.Columns.Add((columns[i] as NorvaLix.src.Database.SystemField).systemField.ToString(), typeof(String));
@@ -762,11 +764,13 @@ namespace NorvaLix.src.LayoutEditor
 
                             switch ((columns[i] as NorvaLix.src.Database.CustomerField).type)
                             {
-                                case DB_DataType.dbcNumeric:
                                 case DB_DataType.dbcInteger:
                                 case DB_DataType.dbcSmallInteger:
-                                case DB_DataType.dbcDoublePrecision:
                                     dataTable.Columns.Add((columns[i] as NorvaLix.src.Database.CustomerField).name, typeof(int));
+                                    break;
+                                case DB_DataType.dbcNumeric:
+                                case DB_DataType.dbcDoublePrecision:
+                                    dataTable.Columns.Add((columns[i] as NorvaLix.src.Database.CustomerField).name, typeof(decimal));
                                     break;
                                 case DB_DataType.dbcChar:
                                     dataTable.Columns.Add((columns[i] as NorvaLix.src.Database.CustomerField).name, typeof(String));
