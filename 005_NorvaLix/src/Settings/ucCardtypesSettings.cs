@@ -156,9 +156,8 @@ namespace NorvaLix.src.Settings
             chbCodingRetry.Checked = frmMainApp.GetSysConfig().retryFails;
             chbRetry_CheckedChanged(this, new EventArgs());
 
-            // Each handler assigns inEdit instead of combining it with the old value, so the last
-            // handler called decides the result. Calling swAutoNum last leaves inEdit false, since
-            // every control now matches the stored configuration.
+            // A handler only sets inEdit when its control differs from the stored configuration,
+            // so inEdit stays false here, since every control now matches it.
             cbUseStandardCardtype_CheckedChanged(this, new EventArgs());
             swAutoNum_CheckStateChanged(this, new EventArgs());
         }
@@ -191,7 +190,8 @@ namespace NorvaLix.src.Settings
         }
 
         /// <summary>
-        /// True when the most recently handled control differs from the stored configuration.
+        /// True once a control has differed from the stored configuration since the load or the
+        /// last save.
         /// </summary>
         public bool isInEdit()
         {
@@ -444,15 +444,7 @@ namespace NorvaLix.src.Settings
         {
             pnAutoNum.Enabled = swAutoNum.Checked;
 
-            if (frmMainApp.GetSysConfig().globalAutoNum && swAutoNum.Checked)
-            {
-                inEdit = false;
-            }
-            else if (!frmMainApp.GetSysConfig().globalAutoNum && !swAutoNum.Checked)
-            {
-                inEdit = false;
-            }
-            else
+            if (frmMainApp.GetSysConfig().globalAutoNum != swAutoNum.Checked)
             {
                 inEdit = true;
             }
@@ -478,10 +470,6 @@ namespace NorvaLix.src.Settings
             {
                 inEdit = true;
             }
-            else
-            {
-                inEdit = false;
-            }
         }
 
         /// <summary>
@@ -503,20 +491,12 @@ namespace NorvaLix.src.Settings
             {
                 inEdit = true;
             }
-            else
-            {
-                inEdit = false;
-            }
         }
 
         private void ucDbField_Enter(object sender, EventArgs e)
         {
             string dbField = ucDbField.GetText();
-            if (frmMainApp.GetSysConfig().autoNumCol.Equals(dbField))
-            {
-                inEdit = false;
-            }
-            else
+            if (!frmMainApp.GetSysConfig().autoNumCol.Equals(dbField))
             {
                 inEdit = true;
             }
@@ -524,12 +504,12 @@ namespace NorvaLix.src.Settings
 
         /// <summary>
         /// Radio buttons raise CheckedChanged for both the button that is cleared and the one that
-        /// is set, so inEdit comes from whichever fires last. Insert disables the renumbering
-        /// panel; the other three triggers enable it.
+        /// is set; either marks the page edited when the trigger differs from the stored one. Insert
+        /// disables the renumbering panel; the other three triggers enable it.
         /// </summary>
         private void rbInsert_CheckedChanged(object sender, EventArgs e)
         {
-            inEdit = !((frmMainApp.GetSysConfig().autoNumTrigger == AutoNumTrigger.INSERT) == rbInsert.Checked);
+            inEdit |= !((frmMainApp.GetSysConfig().autoNumTrigger == AutoNumTrigger.INSERT) == rbInsert.Checked);
             if (rbInsert.Checked) pnReAutoNum.Enabled = false;
 
         }
@@ -537,33 +517,33 @@ namespace NorvaLix.src.Settings
         private void rbPrint_CheckedChanged(object sender, EventArgs e)
         {
             
-            inEdit = !((frmMainApp.GetSysConfig().autoNumTrigger == AutoNumTrigger.PRINT) == rbPrint.Checked);
+            inEdit |= !((frmMainApp.GetSysConfig().autoNumTrigger == AutoNumTrigger.PRINT) == rbPrint.Checked);
             if(rbPrint.Checked) pnReAutoNum.Enabled = true;
         }
 
         private void rbCode_CheckedChanged(object sender, EventArgs e)
         {
             
-            inEdit = !((frmMainApp.GetSysConfig().autoNumTrigger == AutoNumTrigger.CODE) == rbCode.Checked); 
+            inEdit |= !((frmMainApp.GetSysConfig().autoNumTrigger == AutoNumTrigger.CODE) == rbCode.Checked); 
             if(rbCode.Checked) pnReAutoNum.Enabled = true;
         }
 
         private void rbOnProduction_CheckedChanged(object sender, EventArgs e)
         {
             
-            inEdit = !((frmMainApp.GetSysConfig().autoNumTrigger == AutoNumTrigger.ON_PRODUCTION) == rbOnProduction.Checked);
+            inEdit |= !((frmMainApp.GetSysConfig().autoNumTrigger == AutoNumTrigger.ON_PRODUCTION) == rbOnProduction.Checked);
             if(rbOnProduction.Checked) pnReAutoNum.Enabled = true;
         }
 
         private void chbAllowDuplicates_CheckedChanged(object sender, EventArgs e)
         {
-            inEdit = !(frmMainApp.GetSysConfig().allowDuplicates == chbDuplicate.Checked);
+            inEdit |= !(frmMainApp.GetSysConfig().allowDuplicates == chbDuplicate.Checked);
 
         }
 
         private void chbRetry_CheckedChanged(object sender, EventArgs e)
         {
-            inEdit = !(frmMainApp.GetSysConfig().retryFails == chbCodingRetry.Checked);
+            inEdit |= !(frmMainApp.GetSysConfig().retryFails == chbCodingRetry.Checked);
         }
 
         private void btnHelpAction_Click(object sender, EventArgs e)
@@ -583,12 +563,12 @@ namespace NorvaLix.src.Settings
 
         private void chbReAutoNum_CheckedChanged(object sender, EventArgs e)
         {
-            inEdit = !(chbReAutoNum.Checked == frmMainApp.GetSysConfig().extendedAutoNumSettings.ReAutoNum);
+            inEdit |= !(chbReAutoNum.Checked == frmMainApp.GetSysConfig().extendedAutoNumSettings.ReAutoNum);
         }
 
         private void chbDisableAutoNumInKiosk_CheckedChanged(object sender, EventArgs e)
         {
-            inEdit = !(chbDisableAutoNumInKiosk.Checked == frmMainApp.GetSysConfig().extendedAutoNumSettings.DisableAutoNumInKiosk);
+            inEdit |= !(chbDisableAutoNumInKiosk.Checked == frmMainApp.GetSysConfig().extendedAutoNumSettings.DisableAutoNumInKiosk);
         }
     }
 }
