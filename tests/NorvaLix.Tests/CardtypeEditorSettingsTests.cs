@@ -335,6 +335,19 @@ namespace NorvaLix.Tests
                 Assert.Equal(674, preview.Width);
                 Assert.Equal(425, preview.Height);
             }
+
+            // With the card type kept as a number in a customer column, the tiles count that
+            // column's values, in a BIGINT column too.
+            string table = Unique("Zaehler");
+            db.CreateNewTable(table, "ID", "dbo.");
+            db.CreateNewColumn("Kartentyp", "BIGINT", table);
+            DB_MS_SQL database = new DB_MS_SQL(fixture.config);
+            database.Connect();
+            database.ExecuteSQLQuery($"INSERT INTO dbo.[{table}] (Kartentyp) VALUES ({card.cardTypeId}),({card.cardTypeId});");
+            database.Disconnect();
+            CustomerField column = db.GetCustomerColumns(table).Single(c => c.name == "Kartentyp");
+            Dictionary<int, int> counters = db.GetCustomerCounterFromTable(column, db.GetLayouts(true, false, false), new SystemConfiguration { customerTable = table });
+            Assert.Equal(2, counters[card.cardTypeId]);
         }
 
         // E10: the designer opens on the chosen orientation of an empty side; what it saves

@@ -259,6 +259,19 @@ namespace NorvaLix.Tests
             Assert.Equal("admin", Field(first, ESystemField.sys_createUserId).displayValue);
             Assert.Equal("Bert", Value(Read(FindByName(name + "2")), "Vorname"));
             Assert.Equal("", FindByName(name + "3"));
+
+            // A read-only customer table takes no new record, and the line is reported as failed.
+            frmMainApp.GetSysConfig().customerTableReadOnly = true;
+            try
+            {
+                result = Import(true, "", "Name;Vorname", name + "4;Dora");
+            }
+            finally
+            {
+                frmMainApp.GetSysConfig().customerTableReadOnly = false;
+            }
+            Assert.Equal(0, result.Item1);
+            Assert.Equal(1, result.Item2);
         }
 
         [Fact]
@@ -520,6 +533,18 @@ namespace NorvaLix.Tests
         {
             using (ucCardtypesSettings page = LoadedCardtypePage())
             {
+                // A switch turned and turned back leaves the other edit pending.
+                CheckBox duplicates = Screens.Get<CheckBox>(page, "chbDuplicate");
+                duplicates.Checked = !duplicates.Checked;
+                CheckBox autoNum = Screens.Get<CheckBox>(page, "swAutoNum");
+                for (int i = 0; i < 2; i++)
+                {
+                    // Mono raises no CheckStateChanged when Checked is set; a click raises it.
+                    autoNum.Checked = !autoNum.Checked;
+                    Screens.Call(page, "swAutoNum_CheckStateChanged", autoNum, EventArgs.Empty);
+                }
+                Assert.True(page.isInEdit());
+
                 SetAutoNum(page, "900000", "999999");
                 Screens.Get<RadioButton>(page, "rbPrint").Checked = true;
                 Screens.Get<CheckBox>(page, "chbDuplicate").Checked = true;
@@ -630,6 +655,8 @@ namespace NorvaLix.Tests
             string table = "Pflicht" + Guid.NewGuid().ToString("N").Substring(0, 6);
             db.CreateNewTable(table, "ID", "dbo.");
             db.CreateNewColumn("Ausweisnummer", "NVARCHAR(50)", table);
+            // A table of that name is there already: the settings page is told so.
+            Assert.ThrowsAny<Exception>(() => db.CreateNewTable(table, "ID", "dbo."));
 
             Assert.Equal("ID", ReqFieldsKey(table, "Ausweisnummer"));
             Assert.Equal("Ausweisnummer", ReqFieldsKey(table, "Ausweisnummer"));

@@ -169,6 +169,14 @@ namespace NorvaLix.Tests
             Assert.Contains("1", filtered);
             Assert.DoesNotContain("2", filtered);
 
+            // A not-in filter (the list's one for card types outside the user's role) keeps out
+            // each value it lists.
+            DbFilterElement notIn = Filter("ORT", DbFilterElementType.OTHER, DbFilterCondition.NOT_IN);
+            notIn.notNullValue = "'Berlin','Hamburg'";
+            List<string> kept = ListIds(new DbSearchRequest { searchTerm = "" }, notIn);
+            Assert.DoesNotContain("1", kept);
+            Assert.DoesNotContain("2", kept);
+
             // The search box finds a part of a shown column, whatever its case.
             DbSearchRequest search = new DbSearchRequest { searchTerm = "mül" };
             search.searchColumns.AddRange(customerDB.GetCustomerColumns(fixture.table));

@@ -15,6 +15,7 @@ using NorvaLix.src.DataStructures;
 using DRAROTIA.Core.Models;
 using System.ComponentModel;
 using NorvaLix.src.Database;
+using NorvaLix.src.LayoutEditor;
 using NorvaLix.src.Logging;
 using Xunit;
 
@@ -229,12 +230,23 @@ namespace NorvaLix.Tests
             card.printReport = true;
             card.reportId = db.GetPrintReports().Single(r => r.name == report).id;
             db.UpdateCardtype(card);
-            string printed = CustomerRecordsTests.Save(db, report, "quittung@example.org", 0, card.cardTypeId, card.name);
+            string printed = CustomerRecordsTests.Save(db, report, "quittung@example.org", 5000000000, card.cardTypeId, card.name);
             string notPrinted = CustomerRecordsTests.Save(db, report + "B", "quittung@example.org", 0, card.cardTypeId, card.name);
             // As the production marks a produced record.
             CCustomerData data = DataToolsTests.Read(db, printed);
             DatabaseWrapper.SetPrinted(frmMainApp.GetCurrentUser(), DateTime.Now, ref data);
             db.InsertCustomerSystemData(data, false, false);
+            // The receipt shown on the pad holds the record's card number, beyond the int range too.
+            string numberLayout = ProductionTestsLayout.Replace("/></Report>", "><DataBand Name=\"Daten\" Width=\"300\" Height=\"40\"><TextObject Name=\"Nummer\" Width=\"300\" Height=\"40\" Text=\"{0}\"/></DataBand></ReportPage></Report>");
+            Func<string, byte[]> receipt = text =>
+            {
+                using (MemoryStream png = new MemoryStream())
+                {
+                    FastReportWrapper.ExportReport(data, string.Format(numberLayout, text)).Save(png, ImageFormat.Png);
+                    return png.ToArray();
+                }
+            };
+            Assert.Equal(receipt("5000000000"), receipt("[LayoutData.sys_cardId]"));
 
             using (ucCustomerData grid = Grid())
             {

@@ -121,6 +121,9 @@ namespace NorvaLix.Tests
             Assert.True(saved.allowDuplicates);
             Assert.Equal(AutoNumTrigger.PRINT, saved.autoNumTrigger);
             Assert.Equal(@"C:\Bilder\O'Neil", saved.imageDir);
+
+            // A database that can't be reached takes no save, and the caller learns of it.
+            Assert.ThrowsAny<Exception>(() => new DatabaseWrapper(TestSystemDatabase.Config("Fehlt")).SaveSystemConfig(config));
         }
 
         [Fact]
